@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace Android.Runtime
 {
-    public static class Device
+    public static partial class Device
     {
         static readonly BlockingCollection<Action> uiQueue = new BlockingCollection<Action>();
         static Dictionary<string, Dictionary<string, int>> resourceIds;

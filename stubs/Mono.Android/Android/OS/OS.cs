@@ -1,0 +1,123 @@
+// Platform stand-in: Android.OS — build info, the main looper and handlers, binders, strict mode, storage folders.
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public enum BuildVersionCodes
+    {
+        Lollipop = 21,
+        LollipopMr1 = 22,
+        M = 23,
+        N = 24,
+        NMr1 = 25,
+        O = 26,
+        OMr1 = 27,
+        P = 28,
+        Q = 29,
+        R = 30,
+        S = 31,
+        SV2 = 32,
+        Tiramisu = 33,
+        UpsideDownCake = 34,
+    }
+
+    public static partial class Build
+    {
+        public static string Manufacturer => "StandIn";
+        public static string Model => "Device";
+        public static string Brand => "StandIn";
+
+        public static partial class VERSION
+        {
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.UpsideDownCake;
+            public static string Release => "14";
+        }
+    }
+
+    public partial interface IBinder : IJavaObject
+    {
+    }
+
+    public partial class Binder : Java.Lang.Object, IBinder
+    {
+        public Binder() { }
+
+        protected Binder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public sealed partial class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+
+        public static Looper MyLooper() => Device.IsUiThread ? MainLooper : null;
+
+        public static void Prepare() { }
+    }
+
+    public partial class Handler : Java.Lang.Object
+    {
+        public Handler() { }
+
+        public Handler(Looper looper) { }
+
+        public bool Post(Action action)
+        {
+            Device.Post(action);
+            return true;
+        }
+
+        public bool Post(Java.Lang.IRunnable runnable) => Post(runnable.Run);
+
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => Device.Post(action));
+            return true;
+        }
+
+        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
+
+        public void RemoveCallbacks(Java.Lang.IRunnable runnable) { }
+
+        public void RemoveCallbacksAndMessages(Java.Lang.Object token) { }
+    }
+
+    public static partial class StrictMode
+    {
+        public static VmPolicy Policy { get; private set; }
+
+        public static void SetVmPolicy(VmPolicy policy) => Policy = policy;
+
+        public sealed partial class VmPolicy : Java.Lang.Object
+        {
+            public sealed partial class Builder : Java.Lang.Object
+            {
+                public VmPolicy Build() => new VmPolicy();
+            }
+        }
+    }
+
+    public static partial class Environment
+    {
+        public const string DirectoryDownloads = "Download";
+        public const string DirectoryMusic = "Music";
+        public const string DirectoryMovies = "Movies";
+        public const string DirectoryPictures = "Pictures";
+        public const string DirectoryDocuments = "Documents";
+
+        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Path.Combine(Device.DataDir, "external"));
+
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(Path.Combine(Device.DataDir, "external", type));
+
+        public static string ExternalStorageState => "mounted";
+    }
+
+    public static partial class SystemClock
+    {
+        public static long ElapsedRealtime() => System.Environment.TickCount64;
+
+        public static long UptimeMillis() => System.Environment.TickCount64;
+    }
+}

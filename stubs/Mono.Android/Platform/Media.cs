@@ -1,0 +1,263 @@
+// Platform stand-in: Android.Media — a media player whose position moves with the clock while it plays (no decoding),
+// the audio manager, and EXIF orientation read from JPEG files.
+using System;
+using System.Diagnostics;
+using System.IO;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Media
+{
+    public enum Orientation
+    {
+        Undefined = 0,
+        Normal = 1,
+        FlipHorizontal = 2,
+        Rotate180 = 3,
+        FlipVertical = 4,
+        Transpose = 5,
+        Rotate90 = 6,
+        Transverse = 7,
+        Rotate270 = 8,
+    }
+
+    public enum Stream
+    {
+        VoiceCall = 0,
+        System = 1,
+        Ring = 2,
+        Music = 3,
+        Alarm = 4,
+        Notification = 5,
+    }
+
+    public partial class AudioAttributes : Java.Lang.Object
+    {
+        public partial class Builder : Java.Lang.Object
+        {
+            public Builder SetUsage(AudioUsageKind usage) => this;
+
+            public Builder SetContentType(AudioContentType contentType) => this;
+
+            public AudioAttributes Build() => new AudioAttributes();
+        }
+    }
+
+    public enum AudioUsageKind
+    {
+        Media = 1,
+        Notification = 5,
+    }
+
+    public enum AudioContentType
+    {
+        Music = 2,
+        Movie = 3,
+        Speech = 1,
+    }
+
+    public partial class AudioManager : Java.Lang.Object
+    {
+        public const string ActionAudioBecomingNoisy = "android.media.AUDIO_BECOMING_NOISY";
+
+        public int GetStreamVolume(Stream streamType) => 7;
+
+        public int GetStreamMaxVolume(Stream streamType) => 15;
+    }
+
+    public partial class MediaPlayer : Java.Lang.Object
+    {
+        static int sessions;
+        readonly Stopwatch clock = new Stopwatch();
+        int offset;
+        string source;
+
+        public MediaPlayer()
+        {
+            AudioSessionId = ++sessions;
+        }
+
+        public int AudioSessionId { get; }
+
+        public bool Looping { get; set; }
+
+        public bool IsPlaying => clock.IsRunning && !Finished();
+
+        public int Duration { get; private set; }
+
+        public int CurrentPosition => Math.Min(offset + (int)clock.ElapsedMilliseconds, Duration);
+
+        public event EventHandler Prepared;
+        public event EventHandler Completion;
+        public event EventHandler<ErrorEventArgs> Error;
+        public event EventHandler<BufferingUpdateEventArgs> BufferingUpdate;
+        public event EventHandler SeekComplete;
+
+        bool Finished()
+        {
+            if (Duration > 0 && offset + clock.ElapsedMilliseconds >= Duration)
+            {
+                clock.Reset();
+                offset = Duration;
+                Completion?.Invoke(this, EventArgs.Empty);
+                completionListener?.OnCompletion(this);
+                return true;
+            }
+            return false;
+        }
+
+        IOnCompletionListener completionListener;
+
+        public void SetOnCompletionListener(IOnCompletionListener listener) => completionListener = listener;
+
+        public void SetDataSource(string path) => source = path;
+
+        public void SetDataSource(Context context, Android.Net.Uri uri) => source = uri.ToString();
+
+        public void SetAudioStreamType(Stream streamtype) { }
+
+        public void SetAudioAttributes(AudioAttributes attributes) { }
+
+        public void SetWakeMode(Context context, int mode) { }
+
+        public void SetVolume(float leftVolume, float rightVolume) { }
+
+        public void Prepare()
+        {
+            if (source == null)
+            {
+                throw new Java.Lang.IllegalStateException("No data source");
+            }
+            var path = source.StartsWith("file://") ? source.Substring(7) : source;
+            // Without decoding, the length of an audio file is taken at 128 kbit/s; a remote source reports none.
+            Duration = File.Exists(path) ? (int)(new FileInfo(path).Length * 8 / 128) : 0;
+            offset = 0;
+        }
+
+        public void PrepareAsync()
+        {
+            Prepare();
+            Device.Post(() =>
+            {
+                BufferingUpdate?.Invoke(this, new BufferingUpdateEventArgs(100));
+                Prepared?.Invoke(this, EventArgs.Empty);
+            });
+        }
+
+        public void Start() => clock.Start();
+
+        public void Pause()
+        {
+            offset = CurrentPosition;
+            clock.Reset();
+        }
+
+        public void Stop() => Pause();
+
+        public void SeekTo(int msec)
+        {
+            offset = Math.Max(0, Duration > 0 ? Math.Min(msec, Duration) : msec);
+            if (clock.IsRunning)
+            {
+                clock.Restart();
+            }
+            SeekComplete?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void Reset()
+        {
+            clock.Reset();
+            offset = 0;
+            Duration = 0;
+            source = null;
+        }
+
+        public void Release() => Reset();
+
+        public partial interface IOnCompletionListener : IJavaObject
+        {
+            void OnCompletion(MediaPlayer mp);
+        }
+
+        public partial interface IOnPreparedListener : IJavaObject
+        {
+            void OnPrepared(MediaPlayer mp);
+        }
+
+        public partial class ErrorEventArgs : EventArgs
+        {
+            public bool Handled { get; set; }
+            public MediaError What { get; set; }
+            public int Extra { get; set; }
+        }
+
+        public partial class BufferingUpdateEventArgs : EventArgs
+        {
+            public BufferingUpdateEventArgs(int percent)
+            {
+                Percent = percent;
+            }
+
+            public int Percent { get; }
+        }
+    }
+
+    public enum MediaError
+    {
+        Unknown = 1,
+        ServerDied = 100,
+    }
+
+    public partial class ExifInterface : Java.Lang.Object
+    {
+        public const string TagOrientation = "Orientation";
+
+        readonly int orientation;
+
+        public ExifInterface(string filename)
+        {
+            orientation = ReadOrientation(File.ReadAllBytes(filename));
+        }
+
+        public int GetAttributeInt(string tag, int defaultValue) => tag == TagOrientation && orientation > 0 ? orientation : defaultValue;
+
+        static int ReadOrientation(byte[] data)
+        {
+            for (var i = 2; i + 10 < data.Length && data[i] == 0xFF;)
+            {
+                var marker = data[i + 1];
+                var length = data[i + 2] << 8 | data[i + 3];
+                if (marker == 0xE1 && data[i + 4] == 'E' && data[i + 5] == 'x' && data[i + 6] == 'i' && data[i + 7] == 'f')
+                {
+                    var tiff = i + 10;
+                    var little = data[tiff] == 'I';
+                    int U16(int at) => little ? data[at] | data[at + 1] << 8 : data[at] << 8 | data[at + 1];
+                    int U32(int at) => little ? U16(at) | U16(at + 2) << 16 : U16(at) << 16 | U16(at + 2);
+                    var ifd = tiff + U32(tiff + 4);
+                    var count = U16(ifd);
+                    for (var e = 0; e < count; e++)
+                    {
+                        var entry = ifd + 2 + e * 12;
+                        if (U16(entry) == 0x0112)
+                        {
+                            return U16(entry + 8);
+                        }
+                    }
+                    return 0;
+                }
+                i += 2 + length;
+            }
+            return 0;
+        }
+    }
+}
+
+namespace Android.Media.Session
+{
+    public partial class MediaSession : Java.Lang.Object
+    {
+        public MediaSession(Context context, string tag) { }
+
+        public bool Active { get; set; }
+    }
+}
