@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Android.Content.Res;
+using Orientation = Android.Media.Orientation;
 
 namespace com.elvatec.android
 {

@@ -7,7 +7,6 @@ using com.elvatec.android;
 using com.elvatec.android.Dto;
 using com.elvatec.android.Handlers;
 using com.elvatec.android.Models;
-using com.elvatec.android.Enumerations;
 using com.elvatec.android.Services;
 using com.elvatec.android.ServiceConnections;
 using Mindscape.Raygun4Net;
@@ -15,7 +14,7 @@ using Mindscape.Raygun4Net.Messages;
 using Newtonsoft.Json;
 using PubSub;
 using TinyIoC;
-using com.elvatec.android.Models.NotifySettings;
+using static com.elvatec.android.Models.NotifySettings;
 using static Android.App.Application;
 using static Android.Provider.Settings;
 

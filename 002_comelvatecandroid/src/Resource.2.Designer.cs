@@ -1663,6 +1663,183 @@ namespace com.elvatec.android {
 			
 			// aapt resource value: 0x7f08022e
 			public const int QUALENIA_News_Alert = 2131231278;
+
+			// aapt resource value: 0x7f08022f
+			public const int Profile = 2131231279;
+			
+			// aapt resource value: 0x7f080230
+			public const int bag_2x = 2131231280;
+			
+			// aapt resource value: 0x7f080231
+			public const int bag_selected_2x = 2131231281;
+			
+			// aapt resource value: 0x7f080232
+			public const int banner_2 = 2131231282;
+			
+			// aapt resource value: 0x7f080233
+			public const int document_2x = 2131231283;
+			
+			// aapt resource value: 0x7f080234
+			public const int folder_2x = 2131231284;
+			
+			// aapt resource value: 0x7f080235
+			public const int folder_selected_2x = 2131231285;
+			
+			// aapt resource value: 0x7f080236
+			public const int icon_calendar = 2131231286;
+			
+			// aapt resource value: 0x7f080237
+			public const int icon_community = 2131231287;
+			
+			// aapt resource value: 0x7f080238
+			public const int icon_computer = 2131231288;
+			
+			// aapt resource value: 0x7f080239
+			public const int icon_edibles = 2131231289;
+			
+			// aapt resource value: 0x7f08023a
+			public const int icon_learn_badge = 2131231290;
+			
+			// aapt resource value: 0x7f08023b
+			public const int icon_mybusiness_arrow = 2131231291;
+			
+			// aapt resource value: 0x7f08023c
+			public const int icon_pcxfirst = 2131231292;
+			
+			// aapt resource value: 0x7f08023d
+			public const int icon_speaking = 2131231293;
+			
+			// aapt resource value: 0x7f08023e
+			public const int icon_title_store = 2131231294;
+			
+			// aapt resource value: 0x7f08023f
+			public const int iphone_x_2x = 2131231295;
+			
+			// aapt resource value: 0x7f080240
+			public const int iphone_x_selected_2x = 2131231296;
+			
+			// aapt resource value: 0x7f080241
+			public const int new_banner6 = 2131231297;
+			
+			// aapt resource value: 0x7f080242
+			public const int new_banner_android = 2131231298;
+			
+			// aapt resource value: 0x7f080243
+			public const int no_image_available = 2131231299;
+			
+			// aapt resource value: 0x7f080244
+			public const int qualenia_logoicon_outline = 2131231300;
+			
+			// aapt resource value: 0x7f080245
+			public const int receipt_2x = 2131231301;
+			
+			// aapt resource value: 0x7f080246
+			public const int receipt_selected_2x = 2131231302;
+			
+			// aapt resource value: 0x7f080247
+			public const int stats_dots_2x = 2131231303;
+			
+			// aapt resource value: 0x7f080248
+			public const int stats_dots_selected_2x = 2131231304;
+			
+			// aapt resource value: 0x7f080249
+			public const int tab_archived_normal_24 = 2131231305;
+			
+			// aapt resource value: 0x7f08024a
+			public const int tab_archived_selected_24 = 2131231306;
+			
+			// aapt resource value: 0x7f08024b
+			public const int tab_audio_normal_24 = 2131231307;
+			
+			// aapt resource value: 0x7f08024c
+			public const int tab_audio_selected_24 = 2131231308;
+			
+			// aapt resource value: 0x7f08024d
+			public const int tab_camera_normal_24 = 2131231309;
+			
+			// aapt resource value: 0x7f08024e
+			public const int tab_camera_selected_24 = 2131231310;
+			
+			// aapt resource value: 0x7f08024f
+			public const int tab_check_in_normal = 2131231311;
+			
+			// aapt resource value: 0x7f080250
+			public const int tab_check_in_selected = 2131231312;
+			
+			// aapt resource value: 0x7f080251
+			public const int tab_cloud_normal_24 = 2131231313;
+			
+			// aapt resource value: 0x7f080252
+			public const int tab_cloud_selected_24 = 2131231314;
+			
+			// aapt resource value: 0x7f080253
+			public const int tab_computer_normal_24 = 2131231315;
+			
+			// aapt resource value: 0x7f080254
+			public const int tab_computer_selected_24 = 2131231316;
+			
+			// aapt resource value: 0x7f080255
+			public const int tab_finish_normal_24 = 2131231317;
+			
+			// aapt resource value: 0x7f080256
+			public const int tab_finish_selected_24 = 2131231318;
+			
+			// aapt resource value: 0x7f080257
+			public const int tab_function_normal = 2131231319;
+			
+			// aapt resource value: 0x7f080258
+			public const int tab_function_selected = 2131231320;
+			
+			// aapt resource value: 0x7f080259
+			public const int tab_group_email_normal_24 = 2131231321;
+			
+			// aapt resource value: 0x7f08025a
+			public const int tab_group_email_selected_24 = 2131231322;
+			
+			// aapt resource value: 0x7f08025b
+			public const int tab_lighting_normal_24 = 2131231323;
+			
+			// aapt resource value: 0x7f08025c
+			public const int tab_lighting_selected_24 = 2131231324;
+			
+			// aapt resource value: 0x7f08025d
+			public const int tab_page_normal_24 = 2131231325;
+			
+			// aapt resource value: 0x7f08025e
+			public const int tab_page_selected_24 = 2131231326;
+			
+			// aapt resource value: 0x7f08025f
+			public const int tab_share_normal_24 = 2131231327;
+			
+			// aapt resource value: 0x7f080260
+			public const int tab_share_selected_24 = 2131231328;
+			
+			// aapt resource value: 0x7f080261
+			public const int tab_track_finish_normal_24 = 2131231329;
+			
+			// aapt resource value: 0x7f080262
+			public const int tab_track_finish_selected_24 = 2131231330;
+			
+			// aapt resource value: 0x7f080263
+			public const int tab_users_normal_24 = 2131231331;
+			
+			// aapt resource value: 0x7f080264
+			public const int tab_users_selected_24 = 2131231332;
+			
+			// aapt resource value: 0x7f080265
+			public const int tab_watch_normal_24 = 2131231333;
+			
+			// aapt resource value: 0x7f080266
+			public const int tab_watch_selected_24 = 2131231334;
+			
+			// aapt resource value: 0x7f080267
+			public const int tag_2x = 2131231335;
+			
+			// aapt resource value: 0x7f080268
+			public const int trend_upwards_2x = 2131231336;
+			
+			// aapt resource value: 0x7f080269
+			public const int trend_upwards_selected_2x = 2131231337;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

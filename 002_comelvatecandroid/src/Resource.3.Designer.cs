@@ -2,11 +2,514 @@
 
 namespace com.elvatec.android
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.0.5")]
     public partial class Resource
     {
         public partial class Id
         {
+            // aapt resource value: 0x7f0a0000
+            public const int Home = 2131361792;
+            
+            // aapt resource value: 0x7f0a0001
+            public const int RLayout = 2131361793;
+            
+            // aapt resource value: 0x7f0a0002
+            public const int accountIssueContainer = 2131361794;
+            
+            // aapt resource value: 0x7f0a0003
+            public const int accountIssueTextView = 2131361795;
+            
+            // aapt resource value: 0x7f0a0004
+            public const int app_image = 2131361796;
+            
+            // aapt resource value: 0x7f0a0005
+            public const int app_name = 2131361797;
+            
+            // aapt resource value: 0x7f0a0006
+            public const int busy = 2131361798;
+            
+            // aapt resource value: 0x7f0a0007
+            public const int cmdBasics = 2131361799;
+            
+            // aapt resource value: 0x7f0a0008
+            public const int cmdCardinal = 2131361800;
+            
+            // aapt resource value: 0x7f0a0009
+            public const int cmdCore = 2131361801;
+            
+            // aapt resource value: 0x7f0a000a
+            public const int cmdDblEagle = 2131361802;
+            
+            // aapt resource value: 0x7f0a000b
+            public const int cmdEagle = 2131361803;
+            
+            // aapt resource value: 0x7f0a000c
+            public const int cmdProcess = 2131361804;
+            
+            // aapt resource value: 0x7f0a000d
+            public const int container = 2131361805;
+            
+            // aapt resource value: 0x7f0a000e
+            public const int delete = 2131361806;
+            
+            // aapt resource value: 0x7f0a000f
+            public const int empty = 2131361807;
+            
+            // aapt resource value: 0x7f0a0010
+            public const int fragmentContainer = 2131361808;
+            
+            // aapt resource value: 0x7f0a0011
+            public const int frmAppPanel = 2131361809;
+            
+            // aapt resource value: 0x7f0a0012
+            public const int frmMainContent = 2131361810;
+            
+            // aapt resource value: 0x7f0a0013
+            public const int genericContainer = 2131361811;
+            
+            // aapt resource value: 0x7f0a0014
+            public const int home_btn_ec = 2131361812;
+            
+            // aapt resource value: 0x7f0a0015
+            public const int home_btn_ec_large = 2131361813;
+            
+            // aapt resource value: 0x7f0a0016
+            public const int home_btn_help = 2131361814;
+            
+            // aapt resource value: 0x7f0a0017
+            public const int home_btn_invite = 2131361815;
+            
+            // aapt resource value: 0x7f0a0018
+            public const int home_btn_invite_container = 2131361816;
+            
+            // aapt resource value: 0x7f0a0019
+            public const int home_btn_kate = 2131361817;
+            
+            // aapt resource value: 0x7f0a001a
+            public const int home_btn_management = 2131361818;
+            
+            // aapt resource value: 0x7f0a001b
+            public const int home_btn_management_container = 2131361819;
+            
+            // aapt resource value: 0x7f0a001c
+            public const int home_btn_management_large = 2131361820;
+            
+            // aapt resource value: 0x7f0a001d
+            public const int home_btn_news = 2131361821;
+            
+            // aapt resource value: 0x7f0a001e
+            public const int home_btn_settings = 2131361822;
+            
+            // aapt resource value: 0x7f0a001f
+            public const int home_view_ads = 2131361823;
+            
+            // aapt resource value: 0x7f0a0020
+            public const int hybridviewtab_image_Archived_Clickable = 2131361824;
+            
+            // aapt resource value: 0x7f0a0021
+            public const int hybridviewtab_image_CORE_Clickable = 2131361825;
+            
+            // aapt resource value: 0x7f0a0022
+            public const int hybridviewtab_image_Share_One_Clickable = 2131361826;
+            
+            // aapt resource value: 0x7f0a0023
+            public const int hybridviewtab_image_Tab_left_clickable = 2131361827;
+            
+            // aapt resource value: 0x7f0a0024
+            public const int hybridviewtab_image_To_Clickable = 2131361828;
+            
+            // aapt resource value: 0x7f0a0025
+            public const int hybridviewtab_layout_CORE = 2131361829;
+            
+            // aapt resource value: 0x7f0a0026
+            public const int hybridviewtab_layout_Share_One = 2131361830;
+            
+            // aapt resource value: 0x7f0a0027
+            public const int hybridviewtab_layout_TO = 2131361831;
+            
+            // aapt resource value: 0x7f0a0028
+            public const int hybridviewtab_layout_archived = 2131361832;
+            
+            // aapt resource value: 0x7f0a0029
+            public const int hybridviewtab_layout_prospect = 2131361833;
+            
+            // aapt resource value: 0x7f0a002a
+            public const int hybridviewtab_text_CORE = 2131361834;
+            
+            // aapt resource value: 0x7f0a002b
+            public const int hybridviewtab_text_archived = 2131361835;
+            
+            // aapt resource value: 0x7f0a002c
+            public const int hybridviewtab_text_prospect = 2131361836;
+            
+            // aapt resource value: 0x7f0a002d
+            public const int hybridviewtab_text_shareOne = 2131361837;
+            
+            // aapt resource value: 0x7f0a002e
+            public const int hybridviewtab_text_to = 2131361838;
+            
+            // aapt resource value: 0x7f0a002f
+            public const int icon_img1_hpi = 2131361839;
+            
+            // aapt resource value: 0x7f0a0030
+            public const int icon_img2_hpi = 2131361840;
+            
+            // aapt resource value: 0x7f0a0031
+            public const int icon_img3_hpi = 2131361841;
+            
+            // aapt resource value: 0x7f0a0032
+            public const int icon_img4_hpi = 2131361842;
+            
+            // aapt resource value: 0x7f0a0033
+            public const int icon_img5_hpi = 2131361843;
+            
+            // aapt resource value: 0x7f0a0034
+            public const int icon_img6_hpi = 2131361844;
+            
+            // aapt resource value: 0x7f0a0035
+            public const int icon_img7_hpi = 2131361845;
+            
+            // aapt resource value: 0x7f0a0036
+            public const int icon_img8_hpi = 2131361846;
+            
+            // aapt resource value: 0x7f0a0037
+            public const int icon_img9_hpi = 2131361847;
+            
+            // aapt resource value: 0x7f0a0038
+            public const int imgQuestion = 2131361848;
+            
+            // aapt resource value: 0x7f0a0039
+            public const int img_appIcon = 2131361849;
+            
+            // aapt resource value: 0x7f0a003a
+            public const int layContainer = 2131361850;
+            
+            // aapt resource value: 0x7f0a003b
+            public const int layDetails = 2131361851;
+            
+            // aapt resource value: 0x7f0a003c
+            public const int layHolder = 2131361852;
+            
+            // aapt resource value: 0x7f0a003d
+            public const int layTemplate_Attend = 2131361853;
+            
+            // aapt resource value: 0x7f0a003e
+            public const int layTemplate_Crown = 2131361854;
+            
+            // aapt resource value: 0x7f0a003f
+            public const int layTemplate_CrownIBO = 2131361855;
+            
+            // aapt resource value: 0x7f0a0040
+            public const int layTemplate_CrownPro = 2131361856;
+            
+            // aapt resource value: 0x7f0a0041
+            public const int layTemplate_DblEagleReq = 2131361857;
+            
+            // aapt resource value: 0x7f0a0042
+            public const int layTemplate_EagleReq = 2131361858;
+            
+            // aapt resource value: 0x7f0a0043
+            public const int layTemplate_Legs = 2131361859;
+            
+            // aapt resource value: 0x7f0a0044
+            public const int layTemplate_PR = 2131361860;
+            
+            // aapt resource value: 0x7f0a0045
+            public const int layTemplate_PV = 2131361861;
+            
+            // aapt resource value: 0x7f0a0046
+            public const int layTemplate_PVProfessionals = 2131361862;
+            
+            // aapt resource value: 0x7f0a0047
+            public const int layTemplate_PVProspective = 2131361863;
+            
+            // aapt resource value: 0x7f0a0048
+            public const int layTemplate_PermBonusLegs = 2131361864;
+            
+            // aapt resource value: 0x7f0a0049
+            public const int layTemplate_PersonallySponsoredProspective = 2131361865;
+            
+            // aapt resource value: 0x7f0a004a
+            public const int layTemplate_PinGoal = 2131361866;
+            
+            // aapt resource value: 0x7f0a004b
+            public const int layTemplate_ThresholdPro = 2131361867;
+            
+            // aapt resource value: 0x7f0a004c
+            public const int layTemplate_Top = 2131361868;
+            
+            // aapt resource value: 0x7f0a004d
+            public const int lblAttend = 2131361869;
+            
+            // aapt resource value: 0x7f0a004e
+            public const int lblDate = 2131361870;
+            
+            // aapt resource value: 0x7f0a004f
+            public const int lblDblReq = 2131361871;
+            
+            // aapt resource value: 0x7f0a0050
+            public const int lblDiamond = 2131361872;
+            
+            // aapt resource value: 0x7f0a0051
+            public const int lblDoubleEagle = 2131361873;
+            
+            // aapt resource value: 0x7f0a0052
+            public const int lblEagle = 2131361874;
+            
+            // aapt resource value: 0x7f0a0053
+            public const int lblEagleReq = 2131361875;
+            
+            // aapt resource value: 0x7f0a0054
+            public const int lblEmerald = 2131361876;
+            
+            // aapt resource value: 0x7f0a0055
+            public const int lblFourThousandPV = 2131361877;
+            
+            // aapt resource value: 0x7f0a0056
+            public const int lblLegs = 2131361878;
+            
+            // aapt resource value: 0x7f0a0057
+            public const int lblNote = 2131361879;
+            
+            // aapt resource value: 0x7f0a0058
+            public const int lblOneThousandPV = 2131361880;
+            
+            // aapt resource value: 0x7f0a0059
+            public const int lblOverall = 2131361881;
+            
+            // aapt resource value: 0x7f0a005a
+            public const int lblPR = 2131361882;
+            
+            // aapt resource value: 0x7f0a005b
+            public const int lblPV = 2131361883;
+            
+            // aapt resource value: 0x7f0a005c
+            public const int lblPVPro = 2131361884;
+            
+            // aapt resource value: 0x7f0a005d
+            public const int lblPersonallySponsoredProspective = 2131361885;
+            
+            // aapt resource value: 0x7f0a005e
+            public const int lblRuby = 2131361886;
+            
+            // aapt resource value: 0x7f0a005f
+            public const int lblSilver = 2131361887;
+            
+            // aapt resource value: 0x7f0a0060
+            public const int lessonpartdigitalLinearLayout = 2131361888;
+            
+            // aapt resource value: 0x7f0a0061
+            public const int ll_layout = 2131361889;
+            
+            // aapt resource value: 0x7f0a0062
+            public const int login_app_version = 2131361890;
+            
+            // aapt resource value: 0x7f0a0063
+            public const int login_au_branding = 2131361891;
+            
+            // aapt resource value: 0x7f0a0064
+            public const int login_busy = 2131361892;
+            
+            // aapt resource value: 0x7f0a0065
+            public const int login_button = 2131361893;
+            
+            // aapt resource value: 0x7f0a0066
+            public const int login_password = 2131361894;
+            
+            // aapt resource value: 0x7f0a0067
+            public const int login_username = 2131361895;
+            
+            // aapt resource value: 0x7f0a0068
+            public const int lvItems = 2131361896;
+            
+            // aapt resource value: 0x7f0a0069
+            public const int main_content = 2131361897;
+            
+            // aapt resource value: 0x7f0a006a
+            public const int maintenance_banner_view = 2131361898;
+            
+            // aapt resource value: 0x7f0a006b
+            public const int measuringView = 2131361899;
+            
+            // aapt resource value: 0x7f0a006c
+            public const int myVv = 2131361900;
+            
+            // aapt resource value: 0x7f0a006d
+            public const int newsFeedAlertView = 2131361901;
+            
+            // aapt resource value: 0x7f0a006e
+            public const int newsFeedCountLabel = 2131361902;
+            
+            // aapt resource value: 0x7f0a006f
+            public const int newsFeedIconContainer = 2131361903;
+            
+            // aapt resource value: 0x7f0a0070
+            public const int notifyIconViewText = 2131361904;
+            
+            // aapt resource value: 0x7f0a0071
+            public const int notify_busy = 2131361905;
+            
+            // aapt resource value: 0x7f0a0072
+            public const int notify_list = 2131361906;
+            
+            // aapt resource value: 0x7f0a0073
+            public const int pbProgress = 2131361907;
+            
+            // aapt resource value: 0x7f0a0074
+            public const int pdBuff = 2131361908;
+            
+            // aapt resource value: 0x7f0a0075
+            public const int play = 2131361909;
+            
+            // aapt resource value: 0x7f0a0076
+            public const int player_custome_content = 2131361910;
+            
+            // aapt resource value: 0x7f0a0077
+            public const int productSummaryCostPerDay = 2131361911;
+            
+            // aapt resource value: 0x7f0a0078
+            public const int productSummaryImage = 2131361912;
+            
+            // aapt resource value: 0x7f0a0079
+            public const int productSummaryMinus = 2131361913;
+            
+            // aapt resource value: 0x7f0a007a
+            public const int productSummaryName = 2131361914;
+            
+            // aapt resource value: 0x7f0a007b
+            public const int productSummaryPackaging = 2131361915;
+            
+            // aapt resource value: 0x7f0a007c
+            public const int productSummaryPlus = 2131361916;
+            
+            // aapt resource value: 0x7f0a007d
+            public const int productSummaryQuantity = 2131361917;
+            
+            // aapt resource value: 0x7f0a007e
+            public const int shelfContainer = 2131361918;
+            
+            // aapt resource value: 0x7f0a007f
+            public const int sku = 2131361919;
+            
+            // aapt resource value: 0x7f0a0080
+            public const int spacer = 2131361920;
+            
+            // aapt resource value: 0x7f0a0081
+            public const int speakers = 2131361921;
+            
+            // aapt resource value: 0x7f0a0082
+            public const int subCategoryContainer = 2131361922;
+            
+            // aapt resource value: 0x7f0a0083
+            public const int subCategoryName = 2131361923;
+            
+            // aapt resource value: 0x7f0a0084
+            public const int subCategoryTotalCost = 2131361924;
+            
+            // aapt resource value: 0x7f0a0085
+            public const int subCategoryTotalPV = 2131361925;
+            
+            // aapt resource value: 0x7f0a0086
+            public const int subHeaderDailyTotal = 2131361926;
+            
+            // aapt resource value: 0x7f0a0087
+            public const int subHeaderDailyTotalLabel = 2131361927;
+            
+            // aapt resource value: 0x7f0a0088
+            public const int subHeaderPV = 2131361928;
+            
+            // aapt resource value: 0x7f0a0089
+            public const int support_button = 2131361929;
+            
+            // aapt resource value: 0x7f0a008a
+            public const int tblRowTag = 2131361930;
+            
+            // aapt resource value: 0x7f0a008b
+            public const int text_img1_hpi = 2131361931;
+            
+            // aapt resource value: 0x7f0a008c
+            public const int text_img2_hpi = 2131361932;
+            
+            // aapt resource value: 0x7f0a008d
+            public const int text_img3_hpi = 2131361933;
+            
+            // aapt resource value: 0x7f0a008e
+            public const int text_img4_hpi = 2131361934;
+            
+            // aapt resource value: 0x7f0a008f
+            public const int text_img5_hpi = 2131361935;
+            
+            // aapt resource value: 0x7f0a0090
+            public const int text_img6_hpi = 2131361936;
+            
+            // aapt resource value: 0x7f0a0091
+            public const int text_img7_hpi = 2131361937;
+            
+            // aapt resource value: 0x7f0a0092
+            public const int text_img8_hpi = 2131361938;
+            
+            // aapt resource value: 0x7f0a0093
+            public const int text_img9_hpi = 2131361939;
+            
+            // aapt resource value: 0x7f0a0094
+            public const int theme_color = 2131361940;
+            
+            // aapt resource value: 0x7f0a0095
+            public const int theme_isSelected = 2131361941;
+            
+            // aapt resource value: 0x7f0a0096
+            public const int themes_container = 2131361942;
+            
+            // aapt resource value: 0x7f0a0097
+            public const int title = 2131361943;
+            
+            // aapt resource value: 0x7f0a0098
+            public const int tmpLinearLayout1 = 2131361944;
+            
+            // aapt resource value: 0x7f0a0099
+            public const int txFFProgressText = 2131361945;
+            
+            // aapt resource value: 0x7f0a009a
+            public const int txtAppName = 2131361946;
+            
+            // aapt resource value: 0x7f0a009b
+            public const int txt_appName = 2131361947;
+            
+            // aapt resource value: 0x7f0a009c
+            public const int view_genericFullMessage_body = 2131361948;
+            
+            // aapt resource value: 0x7f0a009d
+            public const int view_genericFullMessage_dismiss = 2131361949;
+            
+            // aapt resource value: 0x7f0a009e
+            public const int view_genericMessage_body = 2131361950;
+            
+            // aapt resource value: 0x7f0a009f
+            public const int view_genericMessage_date = 2131361951;
+            
+            // aapt resource value: 0x7f0a00a0
+            public const int view_genericMessage_img = 2131361952;
+            
+            // aapt resource value: 0x7f0a00a1
+            public const int view_genericMessage_title = 2131361953;
+            
+            // aapt resource value: 0x7f0a00a2
+            public const int view_notifyicon_button = 2131361954;
+            
+            // aapt resource value: 0x7f0a00a3
+            public const int visualleg_bar = 2131361955;
+            
+            // aapt resource value: 0x7f0a00a4
+            public const int webView = 2131361956;
+            
+            // aapt resource value: 0x7f0a00a5
+            public const int webview_tab_icon = 2131361957;
+            
+            // aapt resource value: 0x7f0a00a6
+            public const int webview_tab_text = 2131361958;
+            
+            // aapt resource value: 0x7f0a00a7
+            public const int webview_tabs = 2131361959;
+            
             static Id()
             {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -870,6 +1373,111 @@ namespace com.elvatec.android
 
             // aapt resource value: 0x7f0d00ee
             public const int velribex_toolbar = 2131558638;
+
+            // aapt resource value: 0x7f0d00ef
+            public const int AppShelf = 2131558639;
+            
+            // aapt resource value: 0x7f0d00f0
+            public const int BSMStoreOffline = 2131558640;
+            
+            // aapt resource value: 0x7f0d00f1
+            public const int HomePageDisplay = 2131558641;
+            
+            // aapt resource value: 0x7f0d00f2
+            public const int HomePageDisplayRow = 2131558642;
+            
+            // aapt resource value: 0x7f0d00f3
+            public const int HomePageIcontsFragment = 2131558643;
+            
+            // aapt resource value: 0x7f0d00f4
+            public const int Notify = 2131558644;
+            
+            // aapt resource value: 0x7f0d00f5
+            public const int activity_home_v5 = 2131558645;
+            
+            // aapt resource value: 0x7f0d00f6
+            public const int activity_mediavideo = 2131558646;
+            
+            // aapt resource value: 0x7f0d00f7
+            public const int activity_standalone_webview = 2131558647;
+            
+            // aapt resource value: 0x7f0d00f8
+            public const int frag_PocketCalendar_Core = 2131558648;
+            
+            // aapt resource value: 0x7f0d00f9
+            public const int frag_PocketCalendar_GettingStarted = 2131558649;
+            
+            // aapt resource value: 0x7f0d00fa
+            public const int frag_PocketCalendar_Goals = 2131558650;
+            
+            // aapt resource value: 0x7f0d00fb
+            public const int frag_PocketCalendar_Qualifications = 2131558651;
+            
+            // aapt resource value: 0x7f0d00fc
+            public const int frag_PocketCalendar_STP = 2131558652;
+            
+            // aapt resource value: 0x7f0d00fd
+            public const int frag_Pocketcalendar_GoalDetail = 2131558653;
+            
+            // aapt resource value: 0x7f0d00fe
+            public const int frag_settings_theme = 2131558654;
+            
+            // aapt resource value: 0x7f0d00ff
+            public const int fragment_home = 2131558655;
+            
+            // aapt resource value: 0x7f0d0100
+            public const int inline_digitalitem = 2131558656;
+            
+            // aapt resource value: 0x7f0d0101
+            public const int lesson_list_item_app = 2131558657;
+            
+            // aapt resource value: 0x7f0d0102
+            public const int lessonpartdigital = 2131558658;
+            
+            // aapt resource value: 0x7f0d0103
+            public const int lv_item_sectionheader_right = 2131558659;
+            
+            // aapt resource value: 0x7f0d0104
+            public const int notify_icon_view = 2131558660;
+            
+            // aapt resource value: 0x7f0d0105
+            public const int product_summary = 2131558661;
+            
+            // aapt resource value: 0x7f0d0106
+            public const int subcategory = 2131558662;
+            
+            // aapt resource value: 0x7f0d0107
+            public const int subheader = 2131558663;
+            
+            // aapt resource value: 0x7f0d0108
+            public const int v_login = 2131558664;
+            
+            // aapt resource value: 0x7f0d0109
+            public const int v_notification_settings = 2131558665;
+            
+            // aapt resource value: 0x7f0d010a
+            public const int view_genericFullMessage = 2131558666;
+            
+            // aapt resource value: 0x7f0d010b
+            public const int view_genericMessage = 2131558667;
+            
+            // aapt resource value: 0x7f0d010c
+            public const int view_hybridtab = 2131558668;
+            
+            // aapt resource value: 0x7f0d010d
+            public const int view_notifyicon = 2131558669;
+            
+            // aapt resource value: 0x7f0d010e
+            public const int view_theme = 2131558670;
+            
+            // aapt resource value: 0x7f0d010f
+            public const int view_visualLeg = 2131558671;
+            
+            // aapt resource value: 0x7f0d0110
+            public const int view_webviewtab = 2131558672;
+            
+            // aapt resource value: 0x7f0d0111
+            public const int view_webviewtabs = 2131558673;
             
             static Layout()
             {
@@ -958,6 +1566,12 @@ namespace com.elvatec.android
 
             // aapt resource value: 0x7f0e0018
             public const int pre_chat_menu = 2131623960;
+
+            // aapt resource value: 0x7f0e0019
+            public const int main_menu = 2131623961;
+            
+            // aapt resource value: 0x7f0e001a
+            public const int save = 2131623962;
             
             static Menu()
             {

@@ -862,6 +862,27 @@ namespace com.elvatec.android {
             public const int You_need_to_verify_your_email_address = 2131820625;
             
             public const int You_need_to_verify_your_phone_number = 2131820626;
+
+            // aapt resource value: 0x7f1101ae
+            public const int Yes = 2131820974;
+            
+            // aapt resource value: 0x7f1101af
+            public const int ediblesDisclaimerFooterCA = 2131820975;
+            
+            // aapt resource value: 0x7f1101b0
+            public const int ediblesDisclaimerFooterUS = 2131820976;
+            
+            // aapt resource value: 0x7f1101b1
+            public const int grandTotal = 2131820977;
+            
+            // aapt resource value: 0x7f1101b2
+            public const int productCostPerDay = 2131820978;
+            
+            // aapt resource value: 0x7f1101b3
+            public const int totalCost = 2131820979;
+            
+            // aapt resource value: 0x7f1101b4
+            public const int totalRetail = 2131820980;
             
             static String() {
                 Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -145,7 +145,7 @@ namespace com.elvatec.android.Activities
 
 			RunOnUiThread (() =>
 			{
-				var intent = new Intent (this, typeof (HomeActivityV2));
+				var intent = new Intent (this, typeof (HomeActivityV5));
                 intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
                 
                 this.StartActivity (intent);

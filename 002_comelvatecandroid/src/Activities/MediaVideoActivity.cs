@@ -36,7 +36,7 @@ namespace com.elvatec.android.Activities
         private ProgressBar pdBuff;
         private bool _isBuffering;
 
-        Orientation lastOrientation;
+        Android.Content.Res.Orientation lastOrientation;
         public override void OnConfigurationChanged(Configuration newConfig)
         {
             System.Console.WriteLine("video OnConfigurationChanged");
@@ -297,7 +297,7 @@ namespace com.elvatec.android.Activities
         {
             if (wifiLock == null)
             {
-                wifiLock = wifiManager.CreateWifiLock(WifiMode.Full, "qualenia_wifi_lock");
+                wifiLock = wifiManager.CreateWifiLock(Android.Net.WifiMode.Full, "qualenia_wifi_lock");
             }
             wifiLock.Acquire();
         }

@@ -28,7 +28,6 @@ using Java.Lang;
 using Android.Content.Res;
 using JavaString = Java.Lang.String;
 
-using com.elvatec.android.Networking;
 using Android.Net;
 using AndroidX.AppCompat.Widget;
 using com.elvatec.android.Controls;

@@ -92,7 +92,7 @@ namespace com.elvatec.android.Fragments
                  "Council upline or use the True North to Diamond Parameters PDF, which can be found on Info Center, to set goal dates for each pin level.")
                  .SetPositiveButton("OK", (se, ea) =>
                  {
-                     ((se as AndroidX.AppCompat.App.AlertDialog).Dismiss());
+                     (se as AndroidX.AppCompat.App.AlertDialog).Dismiss();
                  })
                  .Show();
             }

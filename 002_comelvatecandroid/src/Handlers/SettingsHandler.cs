@@ -29,8 +29,6 @@ using com.elvatec.android.Models;
 using com.elvatec.android.Services;
 using com.elvatec.android.Messages;
 
-using com.elvatec.android.Converters;
-using com.elvatec.android.Messages.Radio;
 
 using Android.Content;
 using Android.Content.PM;

@@ -114,7 +114,8 @@ namespace com.elvatec.android.Models
         Seek,
         Resume,
         Next,
-        SkipForward
+        SkipForward,
+        ChangeTrack
     }
 
     public enum PriceTypes

@@ -14,7 +14,7 @@ using com.elvatec.android;
 using com.elvatec.android.Dto;
 using com.elvatec.android.Handlers;
 using com.elvatec.android.Models;
-using com.elvatec.android.Models.NotifySettings;
+using static com.elvatec.android.Models.NotifySettings;
 using Newtonsoft.Json;
 using PubSub;
 
@@ -26,21 +26,27 @@ namespace com.elvatec.android.Views
     /// </summary>
     public abstract class BaseNotifyIconView : FrameLayout
     {
-        protected ImageView button;
+        public ImageButton button;
         protected TextView text;
         protected Hub hub = Utils.hub;
 
         public BaseNotifyIconView(Context context) : base(context)
         {
+            // Virtual call from the constructor: the override runs before any subclass constructor
+            // body.
             Initialize(null);
         }
 
         protected virtual void Initialize(IAttributeSet attrs)
         {
+            var itemView = View.Inflate(Context, Resource.Layout.view_notifyicon, null);
+
+            button = itemView.FindViewById<ImageButton>(Resource.Id.view_notifyicon_button);
+            this.AddView(itemView);
+
             var view = View.Inflate(Context, Resource.Layout.notify_icon_view, null);
             Focusable = false;
             FocusableInTouchMode = false;
-            button = view.FindViewById<ImageView>(Resource.Id.notifyIconViewButton);
             text = view.FindViewById<TextView>(Resource.Id.notifyIconViewText);
 
             // The badge background takes the theme's primary color.

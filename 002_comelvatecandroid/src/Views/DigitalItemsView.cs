@@ -8,10 +8,8 @@ using com.elvatec.android.Data.SQL_Lite;
 using com.elvatec.android.Dto;
 using com.elvatec.android.Handlers;
 using com.elvatec.android.Models;
-using com.elvatec.android.Models.EmailModel;
 using Newtonsoft.Json;
 using PubSub;
-using com.elvatec.android.Enumerations;
 using System;
 
 namespace com.elvatec.android.Views
@@ -117,7 +115,7 @@ namespace com.elvatec.android.Views
                     Console.WriteLine("our player...");
                     hub.Publish(new playRequest
                     {
-                        PlayRequestType = QUALENIAApplication.Media_mItem == null ? playRequestType.PLAY : playRequestType.CHANGETRACK,
+                        PlayRequestType = QUALENIAApplication.Media_mItem == null ? playRequestType.Play : playRequestType.ChangeTrack,
                         mItem = r
                     });
                 }

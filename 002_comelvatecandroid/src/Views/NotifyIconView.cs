@@ -9,7 +9,6 @@ using Android.Util;
 using com.elvatec.android;
 using PubSub;
 using com.elvatec.android.Activities.NewHome;
-using static com.elvatec.android.Activities.NewHome.NotifyIconAdapter;
 
 namespace com.elvatec.android.Views
 {

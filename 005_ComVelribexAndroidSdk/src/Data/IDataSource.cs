@@ -6,6 +6,115 @@ using Java.Interop;
 namespace Com.Velribex.Android.Sdk.Data
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.velribex.android.sdk.data']/interface[@name='DataSource']"
+	[Register ("com/velribex/android/sdk/data/DataSource", "", "Com.Velribex.Android.Sdk.Data.IDataSourceInvoker")]
+	public partial interface IDataSource : IJavaObject {
+		global::Com.Velribex.Android.Sdk.Model.Account Account {
+			[Register ("getAccount", "()Lcom/velribex/android/sdk/model/Account;", "GetGetAccountHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Java.Util.LinkedHashMap Agents {
+			[Register ("getAgents", "()Ljava/util/LinkedHashMap;", "GetGetAgentsHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Java.Util.LinkedHashMap ChatLog {
+			[Register ("getChatLog", "()Ljava/util/LinkedHashMap;", "GetGetChatLogHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Com.Velribex.Android.Sdk.Model.ChattingStatus ChattingStatus {
+			[Register ("getChattingStatus", "()Lcom/velribex/android/sdk/model/ChattingStatus;", "GetGetChattingStatusHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Com.Velribex.Android.Sdk.Model.Connection Connection {
+			[Register ("getConnection", "()Lcom/velribex/android/sdk/model/Connection;", "GetGetConnectionHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::System.Collections.Generic.IDictionary<string, global::Com.Velribex.Android.Sdk.Model.Department> Departments {
+			[Register ("getDepartments", "()Ljava/util/Map;", "GetGetDepartmentsHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Com.Velribex.Android.Sdk.Model.FileSending FileSending {
+			[Register ("getFileSending", "()Lcom/velribex/android/sdk/model/FileSending;", "GetGetFileSendingHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Com.Velribex.Android.Sdk.Model.Forms Forms {
+			[Register ("getForms", "()Lcom/velribex/android/sdk/model/Forms;", "GetGetFormsHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		global::Com.Velribex.Android.Sdk.Model.Profile Profile {
+			[Register ("getProfile", "()Lcom/velribex/android/sdk/model/Profile;", "GetGetProfileHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+			get;
+		}
+
+		[Register ("addAccountObserver", "(Lcom/velribex/android/sdk/data/observers/AccountObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddAccountObserver_Lcom_velribex_android_sdk_data_observers_AccountObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddAccountObserver (global::Com.Velribex.Android.Sdk.Data.Observers.AccountObserver p0);
+
+		[Register ("addAgentsObserver", "(Lcom/velribex/android/sdk/data/observers/AgentsObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddAgentsObserver_Lcom_velribex_android_sdk_data_observers_AgentsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddAgentsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.AgentsObserver p0);
+
+		[Register ("addChatLogObserver", "(Lcom/velribex/android/sdk/data/observers/ChatLogObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddChatLogObserver_Lcom_velribex_android_sdk_data_observers_ChatLogObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddChatLogObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ChatLogObserver p0);
+
+		[Register ("addChattingStatusObserver", "(Lcom/velribex/android/sdk/data/observers/ChattingStatusObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddChattingStatusObserver_Lcom_velribex_android_sdk_data_observers_ChattingStatusObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddChattingStatusObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ChattingStatusObserver p0);
+
+		[Register ("addConnectionObserver", "(Lcom/velribex/android/sdk/data/observers/ConnectionObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddConnectionObserver_Lcom_velribex_android_sdk_data_observers_ConnectionObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddConnectionObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ConnectionObserver p0);
+
+		[Register ("addDepartmentsObserver", "(Lcom/velribex/android/sdk/data/observers/DepartmentsObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddDepartmentsObserver_Lcom_velribex_android_sdk_data_observers_DepartmentsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddDepartmentsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.DepartmentsObserver p0);
+
+		[Register ("addFileSendingObserver", "(Lcom/velribex/android/sdk/data/observers/FileSendingObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddFileSendingObserver_Lcom_velribex_android_sdk_data_observers_FileSendingObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddFileSendingObserver (global::Com.Velribex.Android.Sdk.Data.Observers.FileSendingObserver p0);
+
+		[Register ("addFormsObserver", "(Lcom/velribex/android/sdk/data/observers/FormsObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddFormsObserver_Lcom_velribex_android_sdk_data_observers_FormsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddFormsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.FormsObserver p0);
+
+		[Register ("addProfileObserver", "(Lcom/velribex/android/sdk/data/observers/ProfileObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;", "GetAddProfileObserver_Lcom_velribex_android_sdk_data_observers_ProfileObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		global::Com.Velribex.Android.Sdk.Api.IObservableTrigger AddProfileObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ProfileObserver p0);
+
+		[Register ("clear", "()V", "GetClearHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void Clear ();
+
+		[Register ("deleteAccountObserver", "(Lcom/velribex/android/sdk/data/observers/AccountObserver;)V", "GetDeleteAccountObserver_Lcom_velribex_android_sdk_data_observers_AccountObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteAccountObserver (global::Com.Velribex.Android.Sdk.Data.Observers.AccountObserver p0);
+
+		[Register ("deleteAgentsObserver", "(Lcom/velribex/android/sdk/data/observers/AgentsObserver;)V", "GetDeleteAgentsObserver_Lcom_velribex_android_sdk_data_observers_AgentsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteAgentsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.AgentsObserver p0);
+
+		[Register ("deleteChatLogObserver", "(Lcom/velribex/android/sdk/data/observers/ChatLogObserver;)V", "GetDeleteChatLogObserver_Lcom_velribex_android_sdk_data_observers_ChatLogObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteChatLogObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ChatLogObserver p0);
+
+		[Register ("deleteChattingStatusObserver", "(Lcom/velribex/android/sdk/data/observers/ChattingStatusObserver;)V", "GetDeleteChattingStatusObserver_Lcom_velribex_android_sdk_data_observers_ChattingStatusObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteChattingStatusObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ChattingStatusObserver p0);
+
+		[Register ("deleteConnectionObserver", "(Lcom/velribex/android/sdk/data/observers/ConnectionObserver;)V", "GetDeleteConnectionObserver_Lcom_velribex_android_sdk_data_observers_ConnectionObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteConnectionObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ConnectionObserver p0);
+
+		[Register ("deleteDepartmentsObserver", "(Lcom/velribex/android/sdk/data/observers/DepartmentsObserver;)V", "GetDeleteDepartmentsObserver_Lcom_velribex_android_sdk_data_observers_DepartmentsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteDepartmentsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.DepartmentsObserver p0);
+
+		[Register ("deleteFileSendingObserver", "(Lcom/velribex/android/sdk/data/observers/FileSendingObserver;)V", "GetDeleteFileSendingObserver_Lcom_velribex_android_sdk_data_observers_FileSendingObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteFileSendingObserver (global::Com.Velribex.Android.Sdk.Data.Observers.FileSendingObserver p0);
+
+		[Register ("deleteFormsObserver", "(Lcom/velribex/android/sdk/data/observers/FormsObserver;)V", "GetDeleteFormsObserver_Lcom_velribex_android_sdk_data_observers_FormsObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteFormsObserver (global::Com.Velribex.Android.Sdk.Data.Observers.FormsObserver p0);
+
+		[Register ("deleteObservers", "()V", "GetDeleteObserversHandler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteObservers ();
+
+		[Register ("deleteProfileObserver", "(Lcom/velribex/android/sdk/data/observers/ProfileObserver;)V", "GetDeleteProfileObserver_Lcom_velribex_android_sdk_data_observers_ProfileObserver_Handler:Com.Velribex.Android.Sdk.Data.IDataSourceInvoker, Syravo.Api")]
+		void DeleteProfileObserver (global::Com.Velribex.Android.Sdk.Data.Observers.ProfileObserver p0);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.velribex.android.sdk.data']/interface[@name='DataSource']"
 	[Register("com/velribex/android/sdk/data/DataSource", DoNotGenerateAcw = true)]
 	internal class IDataSourceInvoker : global::Java.Lang.Object, global::Com.Velribex.Android.Sdk.Data.IDataSource
 		{

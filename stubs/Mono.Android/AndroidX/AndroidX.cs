@@ -489,6 +489,8 @@ namespace AndroidX.Core.App
 
         public void Cancel(int id) => manager.Cancel(id);
 
+        public void CancelAll() => manager.CancelAll();
+
         public bool AreNotificationsEnabled() => true;
     }
 
@@ -605,7 +607,7 @@ namespace AndroidX.AppCompat.Widget
     {
         public PopupMenu(Context context, View anchor)
         {
-            Menu = new Android.Views.Menu(context);
+            Menu = (IMenu)Activator.CreateInstance(typeof(IMenu).Assembly.GetType("Android.Views.MenuBuilder"), context);
         }
 
         public IMenu Menu { get; }

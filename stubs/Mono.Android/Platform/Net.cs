@@ -63,6 +63,7 @@ namespace Android.Net
     {
         Mobile = 0,
         Wifi = 1,
+        Bluetooth = 7,
     }
 
     public partial class NetworkInfo : Java.Lang.Object
@@ -87,7 +88,7 @@ namespace Android.Net
     }
 }
 
-namespace Android.Net.Wifi
+namespace Android.Net
 {
     public enum WifiMode
     {
@@ -95,6 +96,10 @@ namespace Android.Net.Wifi
         ScanOnly = 2,
         FullHighPerf = 3,
     }
+}
+
+namespace Android.Net.Wifi
+{
 
     public partial class WifiManager : Java.Lang.Object
     {

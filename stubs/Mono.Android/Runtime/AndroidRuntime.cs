@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Java.Interop;
 
 namespace Android.Runtime
@@ -69,16 +70,23 @@ namespace Android.Runtime
         }
     }
 
-    public unsafe struct JValue
+    [StructLayout(LayoutKind.Explicit)]
+    public struct JValue
     {
-        public readonly IntPtr l;
-        public readonly long j;
+        [FieldOffset(0)] public readonly bool z;
+        [FieldOffset(0)] public readonly int i;
+        [FieldOffset(0)] public readonly long j;
+        [FieldOffset(0)] public readonly float f;
+        [FieldOffset(0)] public readonly double d;
+        [FieldOffset(0)] public readonly IntPtr l;
 
-        public JValue(IntPtr value) { l = value; j = (long)value; }
+        public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this(value == null ? IntPtr.Zero : value.Handle) { }
-        public JValue(bool value) { l = IntPtr.Zero; j = value ? 1 : 0; }
-        public JValue(int value) { l = IntPtr.Zero; j = value; }
-        public JValue(long value) { l = IntPtr.Zero; j = value; }
+        public JValue(bool value) : this() { z = value; }
+        public JValue(int value) : this() { i = value; }
+        public JValue(long value) : this() { j = value; }
+        public JValue(float value) : this() { f = value; }
+        public JValue(double value) : this() { d = value; }
     }
 
     public static class Extensions
@@ -103,7 +111,7 @@ namespace Android.Runtime
 
         public void Dispose() { }
 
-        public static IntPtr ToLocalJniHandle(IList<T> list) => list == null ? IntPtr.Zero : (list as IJavaObject)?.Handle ?? new JavaList<T>(list).Handle;
+        public static IntPtr ToLocalJniHandle(IList<T> list) => list == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle(list as IJavaObject ?? new JavaList<T>(list));
 
         public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Find(handle) as IList<T>;
     }
@@ -118,7 +126,7 @@ namespace Android.Runtime
 
         public void Dispose() { }
 
-        public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => dictionary == null ? IntPtr.Zero : (dictionary as IJavaObject)?.Handle ?? new JavaDictionary<K, V>(dictionary).Handle;
+        public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => dictionary == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle(dictionary as IJavaObject ?? new JavaDictionary<K, V>(dictionary));
 
         public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Find(handle) as IDictionary<K, V>;
     }

@@ -51,7 +51,7 @@ namespace Android.Runtime
         public static void Launch(Assembly app)
         {
             App = app;
-            UiThreadId = Environment.CurrentManagedThreadId;
+            UiThreadId = System.Environment.CurrentManagedThreadId;
             Directory.CreateDirectory(DataDir);
             var applicationType = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t));
             var application = applicationType == null ? new Application()
@@ -223,7 +223,7 @@ namespace Android.Runtime
 
         public static void BuildMenu(Activity activity)
         {
-            var menu = new Android.Views.Menu(activity);
+            var menu = (Android.Views.IMenu)Activator.CreateInstance(typeof(Android.Views.IMenu).Assembly.GetType("Android.Views.MenuBuilder"), activity);
             if (activity.OnCreateOptionsMenu(menu) && activity.OnPrepareOptionsMenu(menu))
             {
                 activity.OptionsMenu = menu;

@@ -20,6 +20,7 @@ namespace Java.Interop
     {
         static long lastHandle = 0x1000;
         static readonly Dictionary<IntPtr, WeakReference<object>> peers = new Dictionary<IntPtr, WeakReference<object>>();
+        static readonly Dictionary<IntPtr, object> kept = new Dictionary<IntPtr, object>();
 
         public static IntPtr NewHandle()
         {
@@ -53,6 +54,24 @@ namespace Java.Interop
             }
         }
 
+        /// <summary>Holds a peer strongly while the Java side owns a reference to it (a local reference in flight).</summary>
+        public static IntPtr Keep(IntPtr handle, object peer)
+        {
+            lock (peers)
+            {
+                kept[handle] = peer;
+            }
+            return handle;
+        }
+
+        public static void Release(IntPtr handle)
+        {
+            lock (peers)
+            {
+                kept.Remove(handle);
+            }
+        }
+
         public static void Remove(IntPtr handle)
         {
             lock (peers)
@@ -69,7 +88,7 @@ namespace Java.Interop
                 return type;
             }
             var register = type.GetCustomAttribute<RegisterAttribute>(false);
-            var invokerName = register?.Connector;
+            var invokerName = register?.Connector?.Replace('/', '+');
             if (string.IsNullOrEmpty(invokerName))
             {
                 invokerName = type.Namespace + "." + type.Name + "Invoker";
@@ -113,6 +132,10 @@ namespace Java.Lang
         {
             handle = value;
             JavaPeers.Bind(value, this);
+            if (transfer == JniHandleOwnership.TransferLocalRef)
+            {
+                JavaPeers.Release(value);
+            }
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class
@@ -134,6 +157,10 @@ namespace Java.Lang
             var peer = JavaPeers.Find(handle);
             if (peer != null && type.IsInstanceOfType(peer))
             {
+                if (transfer == JniHandleOwnership.TransferLocalRef)
+                {
+                    JavaPeers.Release(handle);
+                }
                 return peer;
             }
             var peerType = JavaPeers.PeerType(type);
@@ -293,6 +320,8 @@ namespace Java.Lang
         protected Throwable(IntPtr javaReference, JniHandleOwnership transfer) { Handle = javaReference; JavaPeers.Bind(javaReference, this); }
 
         public IntPtr Handle { get; }
+
+        public void PrintStackTrace() => Console.Error.WriteLine(this);
 
         public void Dispose() { }
     }

@@ -132,7 +132,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
             var lvItems = FindViewById<ListView>(Resource.Id.lvItems);
            // The flag passed to the adapter is true when the configured player package name
            // contains Utils.PlayerPackageName as a substring.
-           var adapter = new DigitalItemsAdapter(downloads, MasterClass.HomePageSetUp.PlayerPackageName.IndexOf(com.elvatec.android.Library.Utils.PlayerPackageName) >= 0);
+           var adapter = new DigitalItemsAdapter(downloads, MasterClass.HomePageSetUp.PlayerPackageName.IndexOf(Utils.PlayerPackageName) >= 0);
 
             lvItems.Adapter = adapter;
             adapter.NotifyDataSetChanged();
@@ -144,7 +144,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
         /// </summary>
         public override void OnBackPressed()
         {
-            var intent = new Intent(this, typeof(HomeActivityV2));
+            var intent = new Intent(this, typeof(New_Home.HomeActivityV5));
             intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask | ActivityFlags.ClearTask);
             StartActivity(intent);
             Finish();
@@ -161,7 +161,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
             }
             try
             {
-                mWaitText.Text = Library.Utils.GetLocalizedText(this, strMessage);
+                mWaitText.Text = Utils.GetLocalizedText(this, strMessage);
                 mWaitText.Visibility = ViewStates.Visible;
                 mWaitSpinner.Visibility = (blnShowSpinner ? ViewStates.Visible : ViewStates.Gone);
             }
@@ -173,7 +173,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
                 {
                     h.Post(() =>
                     {
-                        mWaitText.Text = Library.Utils.GetLocalizedText(this, strMessage);
+                        mWaitText.Text = Utils.GetLocalizedText(this, strMessage);
                         mWaitText.Visibility = ViewStates.Visible;
                         mWaitSpinner.Visibility = (blnShowSpinner ? ViewStates.Visible : ViewStates.Gone);
                     });

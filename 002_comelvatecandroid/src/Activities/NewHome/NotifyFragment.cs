@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using Java.Lang;
 using com.elvatec.android.Views;
 using com.elvatec.android.Views.Notify;
-using com.elvatec.android.Colors;
 using Newtonsoft.Json.Linq;
 using Exception = System.Exception;
 

@@ -17,7 +17,6 @@ using Android.Text;
 using Android.Text.Method;
 using Android.Webkit;
 using static com.elvatec.android.Activities.New_Home.MenuBodyFragment;
-using static com.elvatec.android.Dto.RestDto;
 using AndroidX.Fragment.App;
 
 namespace com.elvatec.android.Activities.New_Home

@@ -1,5 +1,4 @@
 using System;
-using DataLibrary;
 using Android.OS;
 using AndroidX.Fragment.App;
 using Android.Views;

@@ -277,7 +277,7 @@ namespace com.elvatec.android.Activities.New_Home
 
             // Under HomeActivityV2 the banner and issue banner are not set here. They are filled
             // when the corresponding hub messages arrive.
-            if (!(Activity is HomeActivityV2))
+            if (!(Activity is HomeActivityV5))
             {
                 CropAndSetBannerImage();
                 SetAccountIssueBanner();

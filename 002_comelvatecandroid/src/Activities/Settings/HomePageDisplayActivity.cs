@@ -1,10 +1,7 @@
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using com.elvatec.android.Activities.TabMenu;
 using com.elvatec.android.Activities;
-using static com.elvatec.android.Models.BasePhoneValidationModel;
-using com.elvatec.android.customviews;
 using AndroidX.Core.Content;
 using Android.Content;
 using Android.Graphics;
@@ -14,7 +11,6 @@ using System;
 using com.elvatec.android.Models;
 using Xamarin.Essentials;
 using com.elvatec.android.Activities.New_Home.ViewModels;
-using com.elvatec.android.Activities.New_Home.VIews.VIewHolders;
 using System.Linq;
 using com.elvatec.android.Activities.New_Home;
 using com.elvatec.android.Fragments;

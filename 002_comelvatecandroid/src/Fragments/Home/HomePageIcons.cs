@@ -6,7 +6,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using PubSub;
-using MasterClass = com.elvatec.android.Models.MasterClass;
+using MasterClass = com.elvatec.android.MasterClass;
 using com.elvatec.android.Models;
 using com.elvatec.android.Activities;
 using com.elvatec.android.Activities.DigitalDelivery;

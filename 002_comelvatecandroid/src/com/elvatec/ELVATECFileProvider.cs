@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Util;
 using Android.OS;
 using AndroidX.Core.Content;
+using com.elvatec.android;
 using Android.Webkit;
 
 

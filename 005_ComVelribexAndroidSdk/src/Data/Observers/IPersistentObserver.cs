@@ -3,6 +3,10 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Velribex.Android.Sdk.Data.Observers {
+	[Register ("com/velribex/android/sdk/data/observers/PersistentObserver", "", "Com.Velribex.Android.Sdk.Data.Observers.IPersistentObserverInvoker")]
+	public partial interface IPersistentObserver : IJavaObject {
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.velribex.android.sdk.data.observers']/interface[@name='PersistentObserver']"
 	[global::Android.Runtime.Register ("com/velribex/android/sdk/data/observers/PersistentObserver", DoNotGenerateAcw=true)]
 	internal class IPersistentObserverInvoker : global::Java.Lang.Object, IPersistentObserver {

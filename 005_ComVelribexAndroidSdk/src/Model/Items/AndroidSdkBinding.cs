@@ -5,18 +5,13 @@ using Android.Runtime;
 namespace Com.Velribex.Android.Sdk.Model.Items {
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.velribex.android.sdk.model.items']/interface[@name='Updatable']"
-	[Register ("com/velribex/android/sdk/model/items/Updatable", "", "Com.Velribex.Android.Sdk.Model.Items.IUpdatableInvoker")]
 	[global::Java.Interop.JavaTypeParameters (new string [] {"T"})]
-	public interface IUpdatable : global::Android.Runtime.IJavaObject, global::System.IDisposable {
+	public partial interface IUpdatable : global::Android.Runtime.IJavaObject, global::System.IDisposable {
 
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.model.items']/interface[@name='Updatable']/method[@name='canBeCastTo' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
-		[global::Android.Runtime.Register ("canBeCastTo", "(Ljava/lang/Object;)Z", "GetCanBeCastTo_Ljava_lang_Object_Handler:Com.Velribex.Android.Sdk.Model.Items.IUpdatableInvoker, Syravo.Api")]
-		bool CanBeCastTo (global::Java.Lang.Object p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.model.items']/interface[@name='Updatable']/method[@name='update' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
-		[global::Android.Runtime.Register ("update", "(Ljava/lang/Object;)V", "GetUpdate_Ljava_lang_Object_Handler:Com.Velribex.Android.Sdk.Model.Items.IUpdatableInvoker, Syravo.Api")]
-		void Update (global::Java.Lang.Object p0);
 	}
 }
 

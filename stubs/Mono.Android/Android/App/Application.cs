@@ -102,7 +102,9 @@ namespace Android.App
 
         public ScreenOrientation RequestedOrientation { get; set; }
 
-        public virtual Window Window { get; } = new Window();
+        public virtual Window Window => window ??= new Window(this);
+
+        Window window;
 
         public MenuInflater MenuInflater => new MenuInflater(this);
 
@@ -336,16 +338,6 @@ namespace Android.App
         public string Process { get; set; }
         public bool IsolatedProcess { get; set; }
         public Android.Content.PM.ForegroundService ForegroundServiceType { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed partial class BroadcastReceiverAttribute : Attribute
-    {
-        public bool Enabled { get; set; }
-        public bool Exported { get; set; }
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public string Permission { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

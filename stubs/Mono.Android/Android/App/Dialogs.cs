@@ -8,13 +8,6 @@ using Android.Views;
 
 namespace Android.App
 {
-    public enum DialogButtonType
-    {
-        Positive = -1,
-        Negative = -2,
-        Neutral = -3,
-    }
-
     public partial class Dialog : Java.Lang.Object, IDialogInterface
     {
         public Dialog(Context context)
@@ -60,7 +53,9 @@ namespace Android.App
 
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => Buttons[whichButton] = (text, handler);
 
-        public Window Window { get; } = new Window();
+        public Window Window => window ??= new Window(Context);
+
+        Window window;
 
         public virtual void Show()
         {

@@ -203,6 +203,23 @@ namespace Android.Content
         void OnDismiss(IDialogInterface dialog);
     }
 
+    public enum DialogButtonType
+    {
+        Positive = -1,
+        Negative = -2,
+        Neutral = -3,
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed partial class BroadcastReceiverAttribute : Attribute
+    {
+        public bool Enabled { get; set; }
+        public bool Exported { get; set; }
+        public string Name { get; set; }
+        public string Label { get; set; }
+        public string Permission { get; set; }
+    }
+
     public partial class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which)

@@ -152,7 +152,7 @@ namespace Android.Content.Res
     {
         public static AssetManager Instance { get; } = new AssetManager();
 
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Device.AssetsDir, fileName));
+        public Stream Open(string fileName) => File.Exists(Path.Combine(Device.AssetsDir, fileName)) ? File.OpenRead(Path.Combine(Device.AssetsDir, fileName)) : throw new Java.IO.FileNotFoundException(fileName);
 
         public Stream Open(string fileName, Access accessMode) => Open(fileName);
 
@@ -242,6 +242,8 @@ namespace Android.Content.PM
         public string Name { get; set; }
         public string PackageName { get; set; }
         public ApplicationInfo ApplicationInfo { get; set; }
+
+        public Android.Graphics.Drawables.Drawable LoadIcon(PackageManager pm) => new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.Gray);
     }
 
     public partial class ApplicationInfo : Java.Lang.Object
@@ -282,7 +284,7 @@ namespace Android.Content.PM
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
         {
             var audio = intent.Type != null && intent.Type.StartsWith("audio/");
-            return (audio ? AudioPlayers : new List<(string, string)>())
+            return (audio ? AudioPlayers : new List<(string package, string label)>())
                 .Select(p => new ResolveInfo { ActivityInfo = new ActivityInfo { Name = p.package + ".Player", PackageName = p.package, ApplicationInfo = new ApplicationInfo { PackageName = p.package, Label = p.label } } })
                 .ToList();
         }

@@ -71,15 +71,39 @@ namespace Android.OS
 
         public bool Post(Java.Lang.IRunnable runnable) => Post(runnable.Run);
 
+        readonly System.Collections.Generic.List<Action> pending = new System.Collections.Generic.List<Action>();
+
         public bool PostDelayed(Action action, long delayMillis)
         {
-            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => Device.Post(action));
+            lock (pending)
+            {
+                pending.Add(action);
+            }
+            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ =>
+            {
+                lock (pending)
+                {
+                    if (!pending.Remove(action))
+                    {
+                        return;
+                    }
+                }
+                Device.Post(action);
+            });
             return true;
         }
 
         public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
 
-        public void RemoveCallbacks(Java.Lang.IRunnable runnable) { }
+        public void RemoveCallbacks(Java.Lang.IRunnable runnable) => RemoveCallbacks(runnable.Run);
+
+        public void RemoveCallbacks(Action action)
+        {
+            lock (pending)
+            {
+                pending.RemoveAll(p => p.Equals(action));
+            }
+        }
 
         public void RemoveCallbacksAndMessages(Java.Lang.Object token) { }
     }
@@ -112,6 +136,24 @@ namespace Android.OS
         public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(Path.Combine(Device.DataDir, "external", type));
 
         public static string ExternalStorageState => "mounted";
+    }
+
+    public partial class StatFs : Java.Lang.Object
+    {
+        readonly DriveInfo drive;
+
+        public StatFs(string path)
+        {
+            if (!Directory.Exists(path))
+            {
+                throw new Java.Lang.IllegalArgumentException("Invalid path: " + path);
+            }
+            drive = new DriveInfo(Path.GetFullPath(path));
+        }
+
+        public long BlockSizeLong => 4096;
+
+        public long AvailableBlocksLong => drive.AvailableFreeSpace / BlockSizeLong;
     }
 
     public static partial class SystemClock

@@ -1,0 +1,31 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Syravo.Belvedere {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.syravo.belvedere']/class[@name='BelvedereSource']"
+	[global::Android.Runtime.Register ("com/syravo/belvedere/BelvedereSource", DoNotGenerateAcw=true)]
+	public sealed class BelvedereSource : global::Java.Lang.Enum {
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal BelvedereSource (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/syravo/belvedere/BelvedereSource", typeof (BelvedereSource));
+	}
+}

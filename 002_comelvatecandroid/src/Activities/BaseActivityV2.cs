@@ -1,0 +1,106 @@
+using Android;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.App;
+using AndroidX.Core.App;
+using AndroidX.Core.Content;
+using com.elvatec.android.Activities.DigitalDelivery;
+using com.elvatec.android.Activities.New_Home;
+using com.elvatec.android.Models;
+using PubSub;
+
+namespace com.elvatec.android.Activities
+{
+    public partial class BaseActivityV2 : AppCompatActivity
+    {
+        protected Hub hub = Utils.hub;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            SetTheme(MasterClass.ThemeInfo.StyleRefId);
+            base.OnCreate(savedInstanceState);
+            Utils.Log("OnCreate " + ToString());
+        }
+
+        public void MakeToast(string message)
+        {
+            RunOnUiThread(() => Toast.MakeText(this, message, ToastLength.Long).Show());
+        }
+
+        public void ErrorToast(string message, string details)
+        {
+            MakeToast(message);
+            Android.Util.Log.Error("qualenia", details ?? message);
+        }
+
+        public void showMessageAlert(string header, string body)
+        {
+            RunOnUiThread(() =>
+            {
+                if (IsFinishing)
+                {
+                    return;
+                }
+                new Android.App.AlertDialog.Builder(this)
+                    .SetTitle(header)
+                    .SetMessage(body)
+                    .SetPositiveButton("OK", (s, e) => { })
+                    .Show();
+            });
+        }
+
+        protected void _ActionBarSetup(string title, bool showBack)
+        {
+            Title = title;
+            SupportActionBar?.SetDisplayHomeAsUpEnabled(showBack);
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId == Android.Resource.Id.Home)
+            {
+                OnBackPressed();
+                return true;
+            }
+            return base.OnOptionsItemSelected(item);
+        }
+
+        protected void hybridGoTo(int tabIndex, ViewingTypeOf viewingTypeOf)
+        {
+            MasterClass.Current_IsViewingV2.ViewingTypeOf = viewingTypeOf;
+            MasterClass.Current_IsViewingV2.TabIndex = tabIndex;
+
+            if (!MasterClass._settingsHandler.isConnected())
+            {
+                if (viewingTypeOf == ViewingTypeOf.DigitalDeliveryV2)
+                {
+                    StartActivity(new Intent(this, typeof(BSMStoreOffline)));
+                    return;
+                }
+                hub.Publish(new Messages.ErrorMessage() { Details = "", Message = "You are offline. This section of QUALENIA requires a data connection." });
+                return;
+            }
+            StartActivity(new Intent(this, typeof(HybridActivityNoSwipe)));
+        }
+
+        protected bool GetReadAndWritePermissionAsync(PermissionRequestIds requestId)
+        {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Q
+                || ContextCompat.CheckSelfPermission(this, Manifest.Permission.WriteExternalStorage) == Permission.Granted)
+            {
+                return true;
+            }
+            ActivityCompat.RequestPermissions(this, new[] { Manifest.Permission.ReadExternalStorage, Manifest.Permission.WriteExternalStorage }, (int)requestId);
+            return false;
+        }
+
+        protected void RefreshAppShelf()
+        {
+            hub.Publish(new ReloadAppShelvesData());
+        }
+    }
+}

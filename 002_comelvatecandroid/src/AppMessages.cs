@@ -1,0 +1,14 @@
+namespace com.elvatec.android
+{
+    public class LoadBannerMessage
+    {
+    }
+
+    public class LoadAccountIssuesMessage
+    {
+    }
+
+    public class GetAccountExtraDataMessage
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+
+namespace com.elvatec.android.Dto
+{
+    public class NativeAppRequest
+    {
+        [JsonProperty("type")]
+        public string Type { get; set; }
+    }
+
+    public class NativeResponseTypes
+    {
+    }
+}

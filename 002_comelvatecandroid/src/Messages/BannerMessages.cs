@@ -1,0 +1,11 @@
+namespace com.elvatec.android.Messages
+{
+    public class BannerSetImage
+    {
+    }
+
+    public class BlockAppUsage
+    {
+        public bool ShouldBlock { get; set; }
+    }
+}

@@ -1,0 +1,87 @@
+// Platform stand-in: Android.OS parcels and the Parcelable contract, used by the picker's result type.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    [Flags]
+    public enum ParcelableWriteFlags
+    {
+        None = 0,
+        ReturnValue = 1,
+    }
+
+    [Register("android/os/Parcelable", "", "")]
+    public partial interface IParcelable : IJavaObject
+    {
+    }
+
+    [Register("android/os/Parcelable$Creator", "", "Android.OS.IParcelableCreatorInvoker")]
+    public partial interface IParcelableCreator : IJavaObject
+    {
+        Java.Lang.Object CreateFromParcel(Parcel source);
+
+        Java.Lang.Object[] NewArray(int size);
+    }
+
+    [Register("android/os/Parcelable$Creator", DoNotGenerateAcw = true)]
+    internal partial class IParcelableCreatorInvoker : Java.Lang.Object, IParcelableCreator
+    {
+        public IParcelableCreatorInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        unsafe Java.Lang.Object Invoke(string name, string signature, object argument)
+        {
+            var args = stackalloc JValue[1];
+            args[0] = argument is int size ? new JValue(size) : new JValue((IJavaObject)argument);
+            var result = JNIEnv.CallObjectMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), name, signature), args);
+            return GetObject<Java.Lang.Object>(result, JniHandleOwnership.TransferLocalRef);
+        }
+
+        public Java.Lang.Object CreateFromParcel(Parcel source) => Invoke("createFromParcel", "(Landroid/os/Parcel;)Ljava/lang/Object;", source);
+
+        public Java.Lang.Object[] NewArray(int size) => (Java.Lang.Object[])JNIEnv.GetArray(Invoke("newArray", "(I)[Ljava/lang/Object;", size)?.Handle ?? IntPtr.Zero, JniHandleOwnership.TransferLocalRef, typeof(Java.Lang.Object));
+    }
+
+    [Register("android/os/Parcel", DoNotGenerateAcw = true)]
+    public sealed partial class Parcel : Java.Lang.Object
+    {
+        readonly List<object> values = new List<object>();
+        int position;
+
+        Parcel() { }
+
+        public Parcel(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public static Parcel Obtain() => new Parcel();
+
+        public int DataPosition() => position;
+
+        public void SetDataPosition(int pos) => position = pos;
+
+        public void Recycle() => values.Clear();
+
+        public void WriteInt(int val) => Write(val);
+
+        public int ReadInt() => Read() is int value ? value : 0;
+
+        public void WriteString(string val) => Write(val);
+
+        public string ReadString() => Read() as string;
+
+        void Write(object value)
+        {
+            if (position < values.Count)
+            {
+                values[position] = value;
+            }
+            else
+            {
+                values.Add(value);
+            }
+            position++;
+        }
+
+        object Read() => position < values.Count ? values[position++] : null;
+    }
+}
