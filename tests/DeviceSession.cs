@@ -15,7 +15,7 @@ namespace Tests
         public DeviceSession(string dataDir, string arguments = "")
         {
             DataDir = dataDir;
-            process = Start(Build("Device"), "--data \"" + dataDir + "\" " + arguments);
+            process = Start(Build("Device"), "--data \"" + dataDir + "\" --server " + ServerFixture.Url + " " + arguments);
             Screen = ReadScreen();
         }
 
@@ -84,11 +84,15 @@ namespace Tests
             }
         }
 
-        /// <summary>The built program of a stand-in, in the configuration the tests were built in.</summary>
+        /// <summary>The built program of a stand-in, in the configuration and layout the tests were built in.</summary>
         internal static string Build(string name)
         {
-            var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Parent.Name;
-            return Path.Combine(Root, "stubs", name, "bin", configuration, "net10.0", name + ".dll");
+            var here = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            if (here.Parent.Name == "Tests")
+            {
+                return Path.Combine(here.Parent.Parent.FullName, name, here.Name, name + ".dll");
+            }
+            return Path.Combine(Root, "stubs", name, "bin", here.Parent.Name, here.Name, name + ".dll");
         }
 
         internal static Process Start(string dll, string arguments)
@@ -105,18 +109,17 @@ namespace Tests
         }
     }
 
-    /// <summary>The server stand-in on 127.0.0.1:5080, started once for the tests that need it.</summary>
+    /// <summary>The server stand-in on a free port of 127.0.0.1, started once for the tests; the device is pointed at it.</summary>
     public sealed class ServerFixture : IDisposable
     {
+        static readonly int port = FreePort();
         readonly Process process;
+
+        public static string Url => "http://127.0.0.1:" + port;
 
         public ServerFixture()
         {
-            if (Listening())
-            {
-                return;
-            }
-            process = DeviceSession.Start(DeviceSession.Build("Server"), "");
+            process = DeviceSession.Start(DeviceSession.Build("Server"), "--urls " + Url);
             var until = DateTime.UtcNow.AddSeconds(30);
             while (!Listening() && DateTime.UtcNow < until)
             {
@@ -124,11 +127,20 @@ namespace Tests
             }
         }
 
+        static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var free = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return free;
+        }
+
         static bool Listening()
         {
             try
             {
-                using var client = new TcpClient("127.0.0.1", 5080);
+                using var client = new TcpClient("127.0.0.1", port);
                 return true;
             }
             catch (SocketException)

@@ -17,7 +17,9 @@ namespace StandIn.Device
 {
     static class Program
     {
-        static int toastsShown, notificationsShown, externalShown;
+        static int toastsShown, notificationsShown, externalShown, logShown;
+        static TextWriter screenOut;
+        static DateTime waitUntil;
 
         static int Main(string[] args)
         {
@@ -28,6 +30,11 @@ namespace StandIn.Device
                 {
                     data = args[++i];
                 }
+                else if (args[i] == "--server" && i + 1 < args.Length)
+                {
+                    var server = args[++i].TrimEnd('/');
+                    Android.Runtime.Device.AssetFilter = text => text.Replace("http://127.0.0.1:5080", server);
+                }
                 else if (args[i] == "--players" && i + 1 < args.Length)
                 {
                     foreach (var player in args[++i].Split(',', StringSplitOptions.RemoveEmptyEntries))
@@ -37,11 +44,20 @@ namespace StandIn.Device
                     }
                 }
             }
+            screenOut = Console.Out;
+            Console.SetOut(Console.Error);
             Android.Runtime.Device.DataDir = Path.GetFullPath(data);
             Android.Runtime.Device.AppDir = AppContext.BaseDirectory;
             SynchronizationContext.SetSynchronizationContext(new UiContext());
-            Android.Runtime.Device.Launch(typeof(com.elvatec.android.QUALENIAApplication).Assembly);
-            Settle(500);
+            try
+            {
+                Android.Runtime.Device.Launch(typeof(com.elvatec.android.QUALENIAApplication).Assembly);
+                Settle(500);
+            }
+            catch (Exception e)
+            {
+                return Crash(e);
+            }
             Print();
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -59,21 +75,46 @@ namespace StandIn.Device
                 {
                     if (!Run(line))
                     {
-                        Console.WriteLine("? " + line);
+                        screenOut.WriteLine("? " + line);
                     }
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine("! " + (e is TargetInvocationException t ? t.InnerException : e).Message);
+                    screenOut.WriteLine("! " + (e is TargetInvocationException t ? t.InnerException : e).Message);
                 }
-                Settle(300);
+                try
+                {
+                    Settle(300);
+                }
+                catch (Exception e)
+                {
+                    return Crash(e);
+                }
                 Print();
             }
             return 0;
         }
 
+        /// <summary>An exception the app left unhandled on its UI thread stops it, as on Android.</summary>
+        static int Crash(Exception e)
+        {
+            Console.Error.WriteLine(e);
+            screenOut.WriteLine("crash: " + e.GetType().Name + ": " + e.Message);
+            screenOut.WriteLine("--");
+            screenOut.Flush();
+            return 1;
+        }
+
         /// <summary>Runs the UI thread's queued work until it has been idle for the given time.</summary>
-        static void Settle(int idleMilliseconds) => Android.Runtime.Device.Pump(idleMilliseconds);
+        static void Settle(int idleMilliseconds)
+        {
+            do
+            {
+                Android.Runtime.Device.Pump(Math.Max(1, Math.Min(idleMilliseconds, (int)(waitUntil - DateTime.UtcNow).TotalMilliseconds)));
+            }
+            while (DateTime.UtcNow < waitUntil);
+            Android.Runtime.Device.Pump(idleMilliseconds);
+        }
 
         static bool Run(string line)
         {
@@ -123,11 +164,7 @@ namespace StandIn.Device
                     Android.Runtime.Device.SendBroadcast(Application.Context, press);
                     return true;
                 case "wait":
-                    var until = DateTime.UtcNow.AddMilliseconds(int.Parse(rest));
-                    while (DateTime.UtcNow < until)
-                    {
-                        Settle(Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds));
-                    }
+                    waitUntil = DateTime.UtcNow.AddMilliseconds(int.Parse(rest));
                     return true;
             }
             return false;
@@ -217,9 +254,12 @@ namespace StandIn.Device
             Since(Android.Runtime.Device.Toasts, ref toastsShown, "toast: ", screen);
             Since(Android.Runtime.Device.Notifications, ref notificationsShown, "notification: ", screen);
             Since(Android.Runtime.Device.External, ref externalShown, "opened: ", screen);
-            Console.Write(screen.ToString());
-            Console.WriteLine("--");
-            Console.Out.Flush();
+            var log = new StringBuilder();
+            Since(Android.Runtime.Device.Log, ref logShown, "log: ", log);
+            Console.Error.Write(log.ToString());
+            screenOut.Write(screen.ToString());
+            screenOut.WriteLine("--");
+            screenOut.Flush();
         }
 
         static void Since(List<string> list, ref int shown, string prefix, StringBuilder screen)

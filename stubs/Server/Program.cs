@@ -1,7 +1,10 @@
-// Stand-in for the app's web services: an ASP.NET Core minimal API on 127.0.0.1 with real behaviour over seed.json.
+// Stand-in for the app's web services: an ASP.NET Core minimal API on 127.0.0.1 with real behaviour over the seed data
+// in seed/. Each area of the app's services maps its endpoints in a Map* method of its own file.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -13,7 +16,7 @@ namespace StandIn.Server
 {
     public static partial class Program
     {
-        static JsonObject seed;
+        static readonly Dictionary<string, JsonNode> seeds = new Dictionary<string, JsonNode>();
 
         public static void Main(string[] args)
         {
@@ -21,17 +24,31 @@ namespace StandIn.Server
             builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5080");
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             var app = builder.Build();
-            seed = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, builder.Configuration["seed"] ?? "seed.json"))).AsObject();
-            MapLogin(app);
+            foreach (var map in typeof(Program).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Where(m => m.Name.StartsWith("Map")))
+            {
+                map.Invoke(null, new object[] { app });
+            }
             app.Run();
         }
 
-        static JsonArray Accounts => seed["accounts"].AsArray();
+        /// <summary>One seed file of seed/, read once and then kept (and changed) in memory.</summary>
+        static JsonNode Seed(string name)
+        {
+            lock (seeds)
+            {
+                if (!seeds.TryGetValue(name, out var node))
+                {
+                    seeds[name] = node = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed", name + ".json")));
+                }
+                return node;
+            }
+        }
+
+        static JsonArray Accounts => Seed("accounts")["accounts"].AsArray();
 
         /// <summary>The seed account whose HTTP Basic credentials the request carries, or null.</summary>
-        static JsonObject Authenticate(HttpRequest request, out bool known)
+        static JsonObject Authenticate(HttpRequest request)
         {
-            known = false;
             var header = request.Headers.Authorization.ToString();
             if (!header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
             {
@@ -39,39 +56,7 @@ namespace StandIn.Server
             }
             var pair = Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(6))).Split(':', 2);
             var account = Accounts.Select(a => a.AsObject()).FirstOrDefault(a => string.Equals((string)a["username"], pair[0], StringComparison.OrdinalIgnoreCase));
-            known = account != null;
             return account != null && pair.Length == 2 && (string)account["password"] == pair[1] ? account : null;
-        }
-
-        static void MapLogin(WebApplication app)
-        {
-            app.MapGet("/mobile/login/", (HttpRequest request) =>
-            {
-                var account = Authenticate(request, out _);
-                if (account == null)
-                {
-                    return Results.Unauthorized();
-                }
-                if (account["maintenance"] is JsonObject maintenance)
-                {
-                    return Results.Json(maintenance, statusCode: 503);
-                }
-                if (account["blocked"] != null)
-                {
-                    return Results.Json(new JsonObject { ["Message"] = (string)account["blocked"] }, statusCode: 403);
-                }
-                if (account["faulty"] != null)
-                {
-                    return Results.Json(new JsonObject { ["Message"] = "An error has occurred.", ["ExceptionMessage"] = (string)account["faulty"] }, statusCode: 500);
-                }
-                return Results.Json(new JsonObject
-                {
-                    ["IBONumber"] = (int)account["ibo"],
-                    ["PinLevel"] = (int)account["pinLevel"],
-                    ["AvailableAppShelves"] = account["availableAppShelves"]?.DeepClone() ?? new JsonArray(),
-                    ["Users"] = account["users"].DeepClone(),
-                });
-            });
         }
     }
 }

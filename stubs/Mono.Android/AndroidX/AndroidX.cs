@@ -607,7 +607,7 @@ namespace AndroidX.AppCompat.Widget
     {
         public PopupMenu(Context context, View anchor)
         {
-            Menu = (IMenu)Activator.CreateInstance(typeof(IMenu).Assembly.GetType("Android.Views.MenuBuilder"), context);
+            Menu = new Android.Views.Menu(context);
         }
 
         public IMenu Menu { get; }
@@ -648,7 +648,7 @@ namespace AndroidX.ViewPager.Widget
 
         public int OffscreenPageLimit { get; set; }
 
-        public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+        public override bool OnInterceptTouchEvent(MotionEvent ev) => false;
 
         public override bool OnTouchEvent(MotionEvent e) => false;
     }

@@ -36,6 +36,9 @@ namespace Android.Runtime
 
         public static bool Online { get; set; } = true;
 
+        /// <summary>Rewrites the text of the app's JSON assets as they are read (the device's --server option).</summary>
+        public static Func<string, string> AssetFilter { get; set; }
+
         public static event Action<string> Recorded;
 
         public static void Record(List<string> list, string text)

@@ -223,7 +223,7 @@ namespace Android.Runtime
 
         public static void BuildMenu(Activity activity)
         {
-            var menu = (Android.Views.IMenu)Activator.CreateInstance(typeof(Android.Views.IMenu).Assembly.GetType("Android.Views.MenuBuilder"), activity);
+            var menu = new Android.Views.Menu(activity);
             if (activity.OnCreateOptionsMenu(menu) && activity.OnPrepareOptionsMenu(menu))
             {
                 activity.OptionsMenu = menu;

@@ -73,7 +73,7 @@ namespace Android.Content.Res
 
         public string GetResourceEntryName(int resid) => Device.ResourceName(resid).name ?? throw new NotFoundException("#0x" + resid.ToString("x"));
 
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Device.ResourceName(id).name != null ? new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.Transparent) : throw new NotFoundException("Drawable resource ID #0x" + id.ToString("x"));
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Android.Graphics.Drawables.Drawable.Load(Android.App.Application.Context, id) ?? throw new NotFoundException("Drawable resource ID #0x" + id.ToString("x"));
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
 
@@ -152,7 +152,15 @@ namespace Android.Content.Res
     {
         public static AssetManager Instance { get; } = new AssetManager();
 
-        public Stream Open(string fileName) => File.Exists(Path.Combine(Device.AssetsDir, fileName)) ? File.OpenRead(Path.Combine(Device.AssetsDir, fileName)) : throw new Java.IO.FileNotFoundException(fileName);
+        public Stream Open(string fileName)
+        {
+            var path = Path.Combine(Device.AssetsDir, fileName);
+            if (!File.Exists(path))
+            {
+                throw new Java.IO.FileNotFoundException(fileName);
+            }
+            return Device.AssetFilter == null || !path.EndsWith(".json") ? File.OpenRead(path) : new MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(Device.AssetFilter(File.ReadAllText(path))));
+        }
 
         public Stream Open(string fileName, Access accessMode) => Open(fileName);
 
