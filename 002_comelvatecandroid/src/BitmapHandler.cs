@@ -30,7 +30,7 @@ namespace com.elvatec.android
 			int imageWidth = options.OutWidth;
 			int inSampleSize = 1;
 
-			if (imageHeight > maxWidth || imageWidth > maxWidth)
+			if (imageHeight > maxHeight || imageWidth > maxWidth)
 			{
 				// Integer division gives the sample size, e.g. a 4000x3000 image with maxHeight
 				// 1000 takes 3000 / 1000 = 3.

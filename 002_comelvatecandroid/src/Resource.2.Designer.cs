@@ -1841,6 +1841,9 @@ namespace com.elvatec.android {
 			// aapt resource value: 0x7f080269
 			public const int trend_upwards_selected_2x = 2131231337;
 			
+			// aapt resource value: 0x7f08026a
+			public const int document_selected_2x = 2131231338;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

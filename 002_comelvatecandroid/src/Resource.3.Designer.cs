@@ -510,6 +510,51 @@ namespace com.elvatec.android
             // aapt resource value: 0x7f0a00a7
             public const int webview_tabs = 2131361959;
             
+            // aapt resource value: 0x7f0a00a8
+            public const int hybrid_tabbar = 2131361960;
+            
+            // aapt resource value: 0x7f0a00a9
+            public const int pocketCalendarTabs = 2131361961;
+            
+            // aapt resource value: 0x7f0a00aa
+            public const int ediblesWholesale = 2131361962;
+            
+            // aapt resource value: 0x7f0a00ab
+            public const int ediblesRetail = 2131361963;
+            
+            // aapt resource value: 0x7f0a00ac
+            public const int ediblesUS = 2131361964;
+            
+            // aapt resource value: 0x7f0a00ad
+            public const int ediblesCA = 2131361965;
+            
+            // aapt resource value: 0x7f0a00ae
+            public const int ediblesShowPV = 2131361966;
+            
+            // aapt resource value: 0x7f0a00af
+            public const int ediblesSubCategories = 2131361967;
+            
+            // aapt resource value: 0x7f0a00b0
+            public const int skuSummary = 2131361968;
+            
+            // aapt resource value: 0x7f0a00b1
+            public const int skuPV = 2131361969;
+            
+            // aapt resource value: 0x7f0a00b2
+            public const int skuIngredients = 2131361970;
+            
+            // aapt resource value: 0x7f0a00b3
+            public const int skuNutrition = 2131361971;
+            
+            // aapt resource value: 0x7f0a00b4
+            public const int notify_icons = 2131361972;
+            
+            // aapt resource value: 0x7f0a00b5
+            public const int notify_settings = 2131361973;
+            
+            // aapt resource value: 0x7f0a00b6
+            public const int save = 2131361974;
+            
             static Id()
             {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -25,5 +25,29 @@ namespace Com.Ralmelin.Picassocompat {
 		}
 
 		internal PicassoCompatLoadedFrom (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.LoadedFrom']/field[@name='DISK']"
+		[Register ("DISK")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom Disk {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom> (_members.StaticFields.GetObjectValue ("DISK.Lcom/ralmelin/picassocompat/PicassoCompat$LoadedFrom;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.LoadedFrom']/field[@name='MEMORY']"
+		[Register ("MEMORY")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom Memory {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom> (_members.StaticFields.GetObjectValue ("MEMORY.Lcom/ralmelin/picassocompat/PicassoCompat$LoadedFrom;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.LoadedFrom']/field[@name='NETWORK']"
+		[Register ("NETWORK")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom Network {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatLoadedFrom> (_members.StaticFields.GetObjectValue ("NETWORK.Lcom/ralmelin/picassocompat/PicassoCompat$LoadedFrom;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

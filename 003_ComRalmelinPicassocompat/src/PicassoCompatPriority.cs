@@ -25,5 +25,29 @@ namespace Com.Ralmelin.Picassocompat {
 		}
 
 		internal PicassoCompatPriority (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.Priority']/field[@name='HIGH']"
+		[Register ("HIGH")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatPriority High {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatPriority> (_members.StaticFields.GetObjectValue ("HIGH.Lcom/ralmelin/picassocompat/PicassoCompat$Priority;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.Priority']/field[@name='LOW']"
+		[Register ("LOW")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatPriority Low {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatPriority> (_members.StaticFields.GetObjectValue ("LOW.Lcom/ralmelin/picassocompat/PicassoCompat$Priority;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralmelin.picassocompat']/class[@name='PicassoCompat.Priority']/field[@name='NORMAL']"
+		[Register ("NORMAL")]
+		public static global::Com.Ralmelin.Picassocompat.PicassoCompatPriority Normal {
+			get {
+				return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.PicassoCompatPriority> (_members.StaticFields.GetObjectValue ("NORMAL.Lcom/ralmelin/picassocompat/PicassoCompat$Priority;").Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

@@ -45,6 +45,8 @@ namespace StandIn.Device
                 }
             }
             screenOut = Console.Out;
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             Console.SetOut(Console.Error);
             Android.Runtime.Device.DataDir = Path.GetFullPath(data);
             Android.Runtime.Device.AppDir = AppContext.BaseDirectory;
@@ -166,6 +168,19 @@ namespace StandIn.Device
                 case "wait":
                     waitUntil = DateTime.UtcNow.AddMilliseconds(int.Parse(rest));
                     return true;
+                case "js":
+                    var call = rest.Split(' ', 3);
+                    Android.Runtime.Device.Javascript(call[0], call[1], call.Length > 2 ? call[2] : null);
+                    return true;
+                case "link":
+                    Android.Runtime.Device.Link(rest);
+                    return true;
+                case "tapnear":
+                    var near = rest.Split(' ', 2);
+                    var label = Roots().SelectMany(Visible).FirstOrDefault(v => v is TextView t && string.Equals(t.Text, near.Length > 1 ? near[1] : "", StringComparison.OrdinalIgnoreCase));
+                    var beside = label?.Parent is ViewGroup row ? Visible(row).FirstOrDefault(v => v.Id == Android.Runtime.Device.ResourceId("id", near[0])) : null;
+                    (beside ?? throw new InvalidOperationException("nothing to tap: " + rest)).PerformClick();
+                    return true;
             }
             return false;
         }
@@ -221,6 +236,10 @@ namespace StandIn.Device
             if (view == null)
             {
                 throw new InvalidOperationException("nothing to tap: " + target);
+            }
+            while (!view.Clickable && !view.HasOnClickListeners && view.Parent is View parent)
+            {
+                view = parent;
             }
             if (!view.Enabled)
             {
@@ -290,6 +309,10 @@ namespace StandIn.Device
             if (view is TextView text && !string.IsNullOrEmpty(text.Text))
             {
                 line.Append(' ').Append(Quote(text.Text));
+            }
+            if (view is Android.Webkit.WebView web)
+            {
+                line.Append(Android.Runtime.Device.Page(web));
             }
             if (!view.Enabled)
             {

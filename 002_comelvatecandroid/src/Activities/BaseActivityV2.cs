@@ -26,6 +26,32 @@ namespace com.elvatec.android.Activities
             Utils.Log("OnCreate " + ToString());
         }
 
+        protected override void OnResume()
+        {
+            base.OnResume();
+            hub.Subscribe<Messages.ErrorMessage>(this, a =>
+            {
+                if (IsFinishing)
+                {
+                    return;
+                }
+                if (a.ShowAsDialog == true)
+                {
+                    showMessageAlert(a.Details, a.Message);
+                }
+                else
+                {
+                    MakeToast(a.Message);
+                }
+            });
+        }
+
+        protected override void OnPause()
+        {
+            hub.Unsubscribe<Messages.ErrorMessage>(this);
+            base.OnPause();
+        }
+
         public void MakeToast(string message)
         {
             RunOnUiThread(() => Toast.MakeText(this, message, ToastLength.Long).Show());

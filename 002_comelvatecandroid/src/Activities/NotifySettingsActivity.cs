@@ -25,12 +25,25 @@ namespace com.elvatec.android.Activities
 			return base.OnCreateOptionsMenu (menu);
 		}
 
+		public override bool OnOptionsItemSelected (IMenuItem item)
+		{
+			if (item.ItemId == Resource.Id.save)
+			{
+				OnBackPressed ();
+				return true;
+			}
+			return base.OnOptionsItemSelected (item);
+		}
+
 		public override void OnBackPressed ()
 		{
-			var topics = categories.SelectMany (a => a.Settings).ToDictionary (a => a.Tag, a => a.UserSelected);
+			if (categories != null)
+			{
+				var topics = categories.SelectMany (a => a.Settings).ToDictionary (a => a.Tag, a => a.UserSelected);
 
-			MasterClass._settingsHandler.UpdateUserTopics (topics);
-			MasterClass._settingsHandler.RegisterForSelectedTopics ().ConfigureAwait (false);
+				MasterClass._settingsHandler.UpdateUserTopics (topics);
+				MasterClass._settingsHandler.RegisterForSelectedTopics ().ConfigureAwait (false);
+			}
 			base.OnBackPressed ();
 			hybridGoTo (0, ViewingTypeOf.Settings);
 		}

@@ -97,9 +97,9 @@ namespace com.elvatec.android.Data
 			}
 			else if (settings.SelectedLocationType == LocationTypes.ByZipCode)
 			{
-				// Distance is sent in kilometres: a value in miles is sent unchanged, otherwise it
-				// is multiplied by 1.609344, so 10 becomes 16.09344.
-				request.AddParameter("distanceFromZip", settings.Distance * (settings.UseMiles ? 1.0 : 1.609344));
+				// Distance is sent in miles: a value in miles is sent unchanged, a value in
+				// kilometres is divided by 1.609344, so 16.09344 becomes 10.
+				request.AddParameter("distanceFromZip", settings.Distance * (settings.UseMiles ? 1.0 : 1 / 1.609344));
 				// A null zip is sent as an empty string, and spaces are stripped so "AB1 2CD" is
 				// sent as "AB12CD".
 				request.AddParameter("zip", (settings.Zip ?? "").Replace(" ", ""));
@@ -216,7 +216,7 @@ namespace com.elvatec.android.Data
 
 		public async Task<SearchLegsModel> SearchLegs(int eventId, string search, CancellationToken cancelToken)
 		{
-			var request = GetRequest("/calendarMonth/searchLegs");
+			var request = GetRequest("/calendarmonth/searchLegs");
 
 			request.AddParameter("eventId", eventId);
 			request.AddParameter("searchTerm", search);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
@@ -11,15 +12,47 @@ namespace com.elvatec.android.Handlers
     public class EdiblesHandler
     {
         readonly Context context;
+        readonly ISharedPreferences preferences;
 
         public EdiblesHandler(Context context)
         {
             this.context = context;
+            preferences = context.GetSharedPreferences("com.elvatec.android.EdiblesHandler", FileCreationMode.Private);
+            Settings = JsonConvert.DeserializeObject<EdiblesSettings>(preferences.GetString("settings", "{}"));
+            LoadProducts();
+            Utils.hub.Subscribe<Product>(this, a => Products.Where(p => p.Equals(a)).ToList().ForEach(p => p.quantity = a.quantity));
         }
 
         public List<Product> Products { get; } = new List<Product>();
 
-        public EdiblesSettings Settings { get; } = new EdiblesSettings();
+        public List<SubCategory> SubCategories { get; } = new List<SubCategory>();
+
+        public EdiblesSettings Settings { get; private set; }
+
+        void LoadProducts()
+        {
+            using (var reader = new StreamReader(context.Assets.Open("ediblesCatalog.json")))
+            {
+                SubCategories.Clear();
+                SubCategories.AddRange(JsonConvert.DeserializeObject<List<SubCategory>>(reader.ReadToEnd()).Where(a => a.Country == Settings.Country.ToString()).OrderBy(a => a.LoadOrder));
+            }
+            Products.Clear();
+            foreach (var subCategory in SubCategories)
+            {
+                subCategory.Products.ForEach(a => a.SubCategory = subCategory);
+                Products.AddRange(subCategory.Products);
+            }
+        }
+
+        public void SaveSettings()
+        {
+            preferences.Edit().PutString("settings", JsonConvert.SerializeObject(Settings)).Apply();
+            if (SubCategories.FirstOrDefault()?.Country != Settings.Country.ToString())
+            {
+                LoadProducts();
+            }
+            Utils.hub.Publish(Settings);
+        }
 
         public double DailyTotalCost()
         {

@@ -117,7 +117,7 @@ namespace com.elvatec.android.Handlers
                         m.IsRead = settings.ReadMessages.Contains(m.MessageId);
                     }
 
-                    settings.ReadMessages.AddRange(r.Data.Where(p => p.IsRead).Select(p => p.MessageId));
+                    settings.ReadMessages.AddRange(r.Data.Where(p => p.IsRead).Select(p => p.MessageId).Except(settings.ReadMessages).ToList());
                     settings.UnviewedMessages = r.Data.Where(p => !p.IsRead).Count();
                 }
 
@@ -141,7 +141,7 @@ namespace com.elvatec.android.Handlers
             {
                 var nm = (NotificationManager)Android.App.Application.Context.GetSystemService(Android.App.Application.NotificationService);
 
-                NotificationChannel channel = nm.GetNotificationChannel("Calendar");
+                NotificationChannel channel = nm.GetNotificationChannel(calendar_CHANNEL);
                 if (channel == null)
                 {
                     Console.WriteLine("calendar channel created");
@@ -154,7 +154,7 @@ namespace com.elvatec.android.Handlers
                     nm.CreateNotificationChannel(channel);
                 }
 
-                channel = nm.GetNotificationChannel("MediaPlayer");
+                channel = nm.GetNotificationChannel(mediaplayer_CHANNEL);
                 if (channel == null)
                 {
                     Console.WriteLine("player channel created");
@@ -166,7 +166,7 @@ namespace com.elvatec.android.Handlers
                     nm.CreateNotificationChannel(channel);
                 }
 
-                channel = nm.GetNotificationChannel("Messages");
+                channel = nm.GetNotificationChannel(message_CHANNEL);
                 if (channel == null)
                 {
                     Console.WriteLine("message channel created");
@@ -188,6 +188,7 @@ namespace com.elvatec.android.Handlers
             hub.Subscribe<MessageDto>(this, (a) => MarkMessageAsRead(a));
             hub.Subscribe<NotifySettings>(this, (a) => SaveNotifySettings());
             hub.Subscribe<LanguageSettings>(this, (a) => SaveLanguageSettings());
+            hub.Subscribe<LogoutMessage>(this, async (a) => await UnregisterDevice());
         }
 
         #region public
@@ -405,7 +406,7 @@ namespace com.elvatec.android.Handlers
                 {
                     var err = JsonConvert.DeserializeAnonymousType(r.Content, new { body = "" });
 
-                    hub.Publish<ErrorMessage>(new ErrorMessage() { Details = "Unavailable", Message = err.ToString() });
+                    hub.Publish<ErrorMessage>(new ErrorMessage() { Details = "Unavailable", Message = err.body });
                 }
                 else if((int)r.StatusCode == 0)
                 {
@@ -424,6 +425,16 @@ namespace com.elvatec.android.Handlers
                 hub.Publish<NotifySettings>(null);
             }
             catch { }
+        }
+
+        public async Task UnregisterDevice()
+        {
+            if (NotifySettings?.DeviceId != null)
+            {
+                await MasterClass._notifyData.Unregister(NotifySettings.DeviceId);
+                NotifySettings.DeviceId = null;
+                SaveNotifySettings();
+            }
         }
 
         public void UpdateUserTopics(Dictionary<string, bool> topics)

@@ -76,6 +76,7 @@ namespace com.elvatec.android.Services
                     values.Add(aData.Key, aData.Value);
                 }
                 CreateNotification(this.ApplicationContext, Convert.ToInt32(values["id"]), values["message"].ToString(),values["type"],Convert.ToInt32( values["typeId"]));
+                MasterClass._settingsHandler.AddUnviewedMessage();
                 hub.Publish(new Message() { Values = values });
             }
             catch (Exception ex)
@@ -114,7 +115,7 @@ namespace com.elvatec.android.Services
 
                 using (NotificationManager notificationManager = this.GetSystemService(Context.NotificationService) as NotificationManager)
                 {
-                    Intent i = new Intent(this, SwipeBaseActivity.CurrentActivity.Class);
+                    Intent i = new Intent(this, SwipeBaseActivity.CurrentActivity?.Class ?? Java.Lang.Class.FromType(typeof(LoginActivity)));
 
                     i.SetFlags(ActivityFlags.SingleTop | ActivityFlags.ClearTop);
                     i.PutExtra("type", type);
@@ -149,7 +150,7 @@ namespace com.elvatec.android.Services
                     catch (Exception) { }
                     builder.Build();
 
-                    const int notificationId = 34;
+                    int notificationId = id;
                     NotificationManagerCompat notificationManagerCompat = NotificationManagerCompat.From(this);
                     notificationManagerCompat.Notify(notificationId, builder.Build());
                 }

@@ -88,10 +88,10 @@ namespace com.elvatec.android.Views
 			base.OnViewAdded(child);
 		}
 
-		public override void OnViewRemoved(View child)
+		protected override void OnDetachedFromWindow()
 		{
-			base.OnViewRemoved(child);
-            // Unsubscribes when any child is removed, so later ProcessedDate results are ignored.
+			base.OnDetachedFromWindow();
+            // Once the view has left the window, later ProcessedDate results are ignored.
             hub.Unsubscribe<MomentBridgeHandler.ProcessedDate>(this);
         }
 	}

@@ -104,13 +104,11 @@ namespace com.elvatec.android.Views
                 AppShelfName = appShelf?.ShelfName
             });
         } 
-        /// <summary>
-        /// Redraws from the index already stored; the parameter itself is not read.
-        /// </summary>
         public void SetAndSendFromPocketCalendar(int tabIndex)
         {
-
+            MasterClass.Current_IsViewingV2.TabIndex = tabIndex;
             LoadItem();
+            hub.Publish(new TabChange1 { TabIndex = tabIndex, AppShelfName = appShelf?.ShelfName });
         }
 
         /// <summary>
@@ -161,9 +159,7 @@ namespace com.elvatec.android.Views
                         _tabText1.Text = Utils.GetLocalizedText(Context, "Events");
                         _tabText2.Text = Utils.GetLocalizedText(Context, "Check-In");
                         _tabImage1.SetImageResource((tabIndex == 0) ? Resource.Drawable.tab_function_selected : Resource.Drawable.tab_function_normal);
-                        // The icon choice here is reversed compared with the other sections: index
-                        // 1 picks the normal drawable.
-                        _tabImage2.SetImageResource((tabIndex == 1) ? Resource.Drawable.tab_check_in_normal : Resource.Drawable.tab_check_in_selected);
+                        _tabImage2.SetImageResource((tabIndex == 1) ? Resource.Drawable.tab_check_in_selected : Resource.Drawable.tab_check_in_normal);
                         _tabLayout3.Visibility = ViewStates.Gone;
                         _tabLayout4.Visibility = ViewStates.Gone;
                     }
@@ -190,10 +186,7 @@ namespace com.elvatec.android.Views
                         _tabText2.Text = Utils.GetLocalizedText(Context, "QUALENIA Store");
                         _tabText3.Text = Utils.GetLocalizedText(Context, "My Lists");
                         _tabText4.Text = Utils.GetLocalizedText(Context, "Cart");
-                        // Both branches use the same drawable, so the first tab icon does not
-                        // change with selection; highlighting comes only from the color filter
-                        // below.
-                        _tabImage1.SetImageResource((tabIndex == 0) ? Resource.Drawable.document_2x : Resource.Drawable.document_2x);
+                        _tabImage1.SetImageResource((tabIndex == 0) ? Resource.Drawable.document_selected_2x : Resource.Drawable.document_2x);
                         _tabImage2.SetImageResource((tabIndex == 1) ? Resource.Drawable.iphone_x_selected_2x : Resource.Drawable.iphone_x_2x);
                         _tabImage3.SetImageResource((tabIndex == 2) ? Resource.Drawable.folder_selected_2x : Resource.Drawable.folder_2x);
                         _tabImage4.SetImageResource((tabIndex == 3) ? Resource.Drawable.bag_selected_2x : Resource.Drawable.bag_2x);

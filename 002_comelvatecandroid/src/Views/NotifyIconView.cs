@@ -9,6 +9,7 @@ using Android.Util;
 using com.elvatec.android;
 using PubSub;
 using com.elvatec.android.Activities.NewHome;
+using static com.elvatec.android.Activities.NewHome.NotifyIconAdapter;
 
 namespace com.elvatec.android.Views
 {
@@ -29,6 +30,7 @@ namespace com.elvatec.android.Views
 			base.Initialize(attrs);
 			button.SetImageResource(Resource.Drawable.Profile);
 			button.Click += ((se, ea) => {
+				Context.StartActivity(new Intent(Context, typeof(NotifyActivity)).SetFlags(ActivityFlags.SingleTop));
             });
 		}
 	}

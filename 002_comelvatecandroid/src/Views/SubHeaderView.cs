@@ -40,6 +40,9 @@ namespace com.elvatec.android.Views
             hub.Subscribe<EdiblesSettings>(this, (a) => {
                 UpdateValues();
             });
+            hub.Subscribe<Product>(this, (a) => {
+                UpdateValues();
+            });
 
             UpdateValues();
 

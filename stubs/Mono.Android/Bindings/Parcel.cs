@@ -30,17 +30,14 @@ namespace Android.OS
     {
         public IParcelableCreatorInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        unsafe Java.Lang.Object Invoke(string name, string signature, object argument)
+        unsafe IntPtr Invoke(string name, string signature, JValue argument)
         {
-            var args = stackalloc JValue[1];
-            args[0] = argument is int size ? new JValue(size) : new JValue((IJavaObject)argument);
-            var result = JNIEnv.CallObjectMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), name, signature), args);
-            return GetObject<Java.Lang.Object>(result, JniHandleOwnership.TransferLocalRef);
+            return JNIEnv.CallObjectMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), name, signature), &argument);
         }
 
-        public Java.Lang.Object CreateFromParcel(Parcel source) => Invoke("createFromParcel", "(Landroid/os/Parcel;)Ljava/lang/Object;", source);
+        public Java.Lang.Object CreateFromParcel(Parcel source) => GetObject<Java.Lang.Object>(Invoke("createFromParcel", "(Landroid/os/Parcel;)Ljava/lang/Object;", new JValue(source)), JniHandleOwnership.TransferLocalRef);
 
-        public Java.Lang.Object[] NewArray(int size) => (Java.Lang.Object[])JNIEnv.GetArray(Invoke("newArray", "(I)[Ljava/lang/Object;", size)?.Handle ?? IntPtr.Zero, JniHandleOwnership.TransferLocalRef, typeof(Java.Lang.Object));
+        public Java.Lang.Object[] NewArray(int size) => (Java.Lang.Object[])JNIEnv.GetArray(Invoke("newArray", "(I)[Ljava/lang/Object;", new JValue(size)), JniHandleOwnership.TransferLocalRef, typeof(Java.Lang.Object));
     }
 
     [Register("android/os/Parcel", DoNotGenerateAcw = true)]

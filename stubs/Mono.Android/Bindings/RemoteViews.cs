@@ -1,5 +1,6 @@
 // Platform stand-in: Android.Widget.RemoteViews, the view tree of a notification or home-screen widget.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Widget
@@ -18,5 +19,9 @@ namespace Android.Widget
         public string Package { get; }
 
         public int LayoutId { get; }
+
+        public Dictionary<int, Android.Graphics.Bitmap> Bitmaps { get; } = new Dictionary<int, Android.Graphics.Bitmap>();
+
+        public void SetImageViewBitmap(int viewId, Android.Graphics.Bitmap bitmap) => Bitmaps[viewId] = bitmap;
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using Java.Interop;
 
@@ -60,13 +61,39 @@ namespace Android.Runtime
         public static Delegate CreateDelegate(Delegate dlg) => dlg;
     }
 
+    // Gives each library's resource designer the ids its resources have in the app, as the app's merged
+    // designer does on Android: a library field takes the value of the app's field of the same kind and name.
     public static class ResourceIdManager
     {
-        static bool updated;
+        static readonly HashSet<Assembly> updated = new HashSet<Assembly>();
 
         public static void UpdateIdValues()
         {
-            updated = true;
+            var app = Device.App?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.DeclaringType == null);
+            if (app == null)
+            {
+                return;
+            }
+            foreach (var library in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")))
+            {
+                lock (updated)
+                {
+                    if (library == app.Assembly || !updated.Add(library))
+                    {
+                        continue;
+                    }
+                }
+                foreach (var kind in library.GetTypes().Where(t => t.DeclaringType?.Name == "Resource" && t.DeclaringType.DeclaringType == null))
+                {
+                    foreach (var field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int) && !f.IsLiteral && !f.IsInitOnly))
+                    {
+                        if (app.GetNestedType(kind.Name)?.GetField(field.Name, BindingFlags.Public | BindingFlags.Static)?.GetValue(null) is int id)
+                        {
+                            field.SetValue(null, id);
+                        }
+                    }
+                }
+            }
         }
     }
 
@@ -113,7 +140,12 @@ namespace Android.Runtime
 
         public static IntPtr ToLocalJniHandle(IList<T> list) => list == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle(list as IJavaObject ?? new JavaList<T>(list));
 
-        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Find(handle) as IList<T>;
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Find(handle) switch
+        {
+            IList<T> list => list,
+            IEnumerable items => new JavaList<T>(items.Cast<object>().Select(e => (T)JavaVM.ToManaged(e, typeof(T)))),
+            _ => null,
+        };
     }
 
     public class JavaDictionary<K, V> : Dictionary<K, V>, IJavaObject
@@ -128,6 +160,16 @@ namespace Android.Runtime
 
         public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => dictionary == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle(dictionary as IJavaObject ?? new JavaDictionary<K, V>(dictionary));
 
-        public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Find(handle) as IDictionary<K, V>;
+        public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
+        {
+            var entries = JavaPeers.Find(handle) switch
+            {
+                IDictionary<K, V> typed => null,
+                IDictionary map => map.Keys.Cast<object>().Select(k => (k, map[k])),
+                Java.Util.AbstractMap map => map.KeySet().Select(k => ((object)k, (object)map.Get(k))),
+                _ => null,
+            };
+            return entries == null ? JavaPeers.Find(handle) as IDictionary<K, V> : new JavaDictionary<K, V>(entries.ToDictionary(e => (K)JavaVM.ToManaged(e.Item1, typeof(K)), e => (V)JavaVM.ToManaged(e.Item2, typeof(V))));
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace Java.Interop
             }
         }
 
-        /// <summary>Holds a peer strongly while the Java side owns a reference to it (a local reference in flight).</summary>
+        // Holds a peer strongly while the Java side owns a reference to it (a local reference in flight).
         public static IntPtr Keep(IntPtr handle, object peer)
         {
             lock (peers)
@@ -80,7 +80,47 @@ namespace Java.Interop
             }
         }
 
-        /// <summary>The type that wraps a handle for T: T itself, or the invoker its [Register] names for an interface or abstract class.</summary>
+        static readonly Dictionary<string, List<Type>> bound = new Dictionary<string, List<Type>>();
+        static readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
+
+        // The most derived bound type of a Java class (or of its nearest superclass that has one) that is a T
+        // and can wrap a handle, as the runtime's type manager finds it; null when there is none.
+        public static Type ManagedType(string jniClass, Type type)
+        {
+            lock (bound)
+            {
+                foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(scanned.Add))
+                {
+                    if (assembly.GetName().Name != "Mono.Android" && !assembly.GetReferencedAssemblies().Any(a => a.Name == "Mono.Android"))
+                    {
+                        continue;
+                    }
+                    foreach (var candidate in assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(IJavaObject).IsAssignableFrom(t)))
+                    {
+                        var register = candidate.GetCustomAttribute<RegisterAttribute>(false);
+                        if (register != null && candidate.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null) != null)
+                        {
+                            if (!bound.TryGetValue(register.Name, out var types))
+                            {
+                                bound[register.Name] = types = new List<Type>();
+                            }
+                            types.Add(candidate);
+                        }
+                    }
+                }
+                for (var name = jniClass; name != null; name = JavaVM.Superclass(name))
+                {
+                    var match = bound.GetValueOrDefault(name)?.FirstOrDefault(type.IsAssignableFrom);
+                    if (match != null)
+                    {
+                        return match;
+                    }
+                }
+            }
+            return null;
+        }
+
+        // The type that wraps a handle for T: T itself, or the invoker its [Register] names for an interface or abstract class.
         public static Type PeerType(Type type)
         {
             if (!type.IsInterface && !type.IsAbstract)
@@ -163,7 +203,7 @@ namespace Java.Lang
                 }
                 return peer;
             }
-            var peerType = JavaPeers.PeerType(type);
+            var peerType = JavaPeers.ManagedType(JavaVM.ObjectClass(handle), type) ?? JavaPeers.PeerType(type);
             var constructor = peerType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null)
                 ?? throw new NotSupportedException("No (IntPtr, JniHandleOwnership) constructor on " + peerType.FullName);
             return constructor.Invoke(new object[] { handle, transfer });
@@ -181,9 +221,9 @@ namespace Java.Lang
 
         public virtual bool Equals(Object obj) => base.Equals(obj);
 
-        public override bool Equals(object obj) => base.Equals(obj);
+        public override bool Equals(object obj) => obj is Object other && handle != IntPtr.Zero ? other.handle == handle : base.Equals(obj);
 
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => handle == IntPtr.Zero ? base.GetHashCode() : handle.GetHashCode();
 
         public override string ToString() => base.ToString();
 
@@ -307,7 +347,15 @@ namespace Java.Lang
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]
     public abstract partial class Enum : Object
     {
+        static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Enum", typeof(Enum));
+
         protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public unsafe string Name() => JNIEnv.GetString(_members.InstanceMethods.InvokeVirtualObjectMethod("name.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+
+        public unsafe int Ordinal() => _members.InstanceMethods.InvokeVirtualInt32Method("ordinal.()I", this, null);
+
+        public override string ToString() => Name();
     }
 
     [Register("java/lang/Throwable", DoNotGenerateAcw = true)]

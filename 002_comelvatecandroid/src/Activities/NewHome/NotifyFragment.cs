@@ -79,13 +79,11 @@ namespace com.elvatec.android.Activities.NewHome
             this.webView.AddJavascriptInterface(this.bridge, "bridge");
             this.webView.LoadUrl("file:///android_asset/moment/index.html");
             // Hub subscriptions are keyed on this fragment, and OnDestroy removes them all through
-            // hub.Unsubscribe().
+            // hub.Unsubscribe(this).
             hub.Subscribe<Busy>(this, a => busy.Visibility = a.IsBusy ? ViewStates.Visible : ViewStates.Gone);
             hub.Subscribe<HandleGenericMessage>(this, async a => await ShowGenericMessage(a.Dto));
             hub.Subscribe<Refresh>(this, async a => await Load());
-            // Blocks the UI thread until the first load finishes. Load touches views, so its view
-            // updates run on a thread-pool thread here.
-            Task.Run(() => Load()).Wait();
+            _ = Load();
             return root;
         }
 
@@ -103,7 +101,7 @@ namespace com.elvatec.android.Activities.NewHome
 
         public override void OnDestroy()
         {
-            hub.Unsubscribe();
+            hub.Unsubscribe(this);
             base.OnDestroy();
         }
 
@@ -242,9 +240,6 @@ namespace com.elvatec.android.Activities.NewHome
                     }
 
                     var notifyView = CreateNotifyMessageView(message);
-                    // The lambda captures the message of this loop pass, so each row opens its own
-                    // message.
-                    notifyView.Click += async (o, s) => await ShowGenericMessage(message);
                     container.AddView(notifyView);
                 }
             }

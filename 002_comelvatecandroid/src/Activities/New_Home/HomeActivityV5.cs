@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.OS;
 using AndroidX.Fragment.App;
 using Android.Views;
@@ -6,6 +7,10 @@ using Android.Widget;
 using Newtonsoft.Json;
 using PubSub;
 using com.elvatec.android.Activities.New_Home.ViewModels;
+using com.elvatec.android.Activities.NewHome.Banner;
+using com.elvatec.android.Messages;
+using com.elvatec.android.Models;
+using Android.Content;
 using Android.Content.PM;
 using Android.App;
 using Java.Util;
@@ -22,19 +27,122 @@ namespace com.elvatec.android.Activities.New_Home
 
     [Android.Runtime.Preserve(AllMembers = true)]
 	[Activity(Label = "@string/app_name",ScreenOrientation = ScreenOrientation.FullSensor)]
-	public class HomeActivityV5 : FragmentActivity, AppShelfItemFragment.OnFragmentInteractionListener
+	public class HomeActivityV5 : BaseActivityV2, AppShelfItemFragment.OnFragmentInteractionListener, MenuBodyFragment.OnFragmentInteractionListener
     {
+        static readonly Dictionary<AppItemType, ViewingTypeOf> sections = new Dictionary<AppItemType, ViewingTypeOf>
+        {
+            { AppItemType.Calendar, ViewingTypeOf.Calendar },
+            { AppItemType.DigitalDelivery, ViewingTypeOf.DigitalDeliveryV2 },
+            { AppItemType.Edibles, ViewingTypeOf.Edibles },
+            { AppItemType.GettingStarted, ViewingTypeOf.PocketCalendar },
+            { AppItemType.People, ViewingTypeOf.Prospects },
+            { AppItemType.IdeaCenter, ViewingTypeOf.IdeaCenter },
+            { AppItemType.InfoCenter, ViewingTypeOf.WebTraining },
+            { AppItemType.MyBusiness, ViewingTypeOf.MyBusiness },
+            { AppItemType.LocalFunctions, ViewingTypeOf.LocalFunctions },
+        };
 
         View mainContentContainer;
 		
 		/// <summary>
-		/// Taps are only logged; the label falls back from the custom header name to the custom
-		/// name to the plain name.
+		/// An item of an app group with a section opens that section on the item's tab (x001 to
+		/// x003 are tabs 1 to 3); any other item opens its web page.
 		/// </summary>
 		public void OnAppItemClick (AppShelfItem item)
 		{
 			Android.Util.Log.Debug ("HomeAcitivityV5.OnAppItemClick", item.CustomHeaderName ?? item.CustomName ?? item.Name);
+			if (sections.TryGetValue((AppItemType)((int)item.Id / 1000 * 1000), out var section))
+			{
+				hybridGoTo((int)item.Id % 1000, section);
+			}
+			else
+			{
+				OpenPage(Utils.HYBRID_WEB + item.RelativePath);
+			}
 		}
+
+        public void OnNewsClick() => hybridGoTo(0, ViewingTypeOf.HomeFeed);
+
+        public void OnHelpClick() => hybridGoTo(0, ViewingTypeOf.Help);
+
+        public void OnSettingsClick() => hybridGoTo(0, ViewingTypeOf.Settings);
+
+        public void OnKateClick() => OpenPage(Utils.HYBRID_WEB + "/kate");
+
+        public void OnInviteClick() => OpenPage(Utils.HYBRID_WEB + "/invite");
+
+        public void OnMTClick() => OpenPage(Utils.HYBRID_WEB + "/management-team");
+
+        public void OnECClick() => OpenPage(Utils.HYBRID_WEB + "/executive-committee");
+
+        public void OnIssueClick(IssueDto issueDto) => OpenPage(Utils.APP_PROFILE_WEB + "/issues");
+
+        public void OnBannerClick(BannerDto bannerDto)
+        {
+            if (bannerDto?.Data?.Link != null)
+            {
+                OpenPage(bannerDto.Data.Link);
+            }
+        }
+
+        void OpenPage(string url)
+        {
+            MasterClass.Current_IsViewingV2.ViewingTypeOf = ViewingTypeOf.Home;
+            MasterClass.Current_IsViewingV2.TabIndex = 0;
+            var intent = new Intent(this, typeof(HybridActivityNoSwipe));
+            intent.PutExtra("redirectTo", url);
+            StartActivity(intent);
+        }
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            hub.Subscribe<ViewingTypeOfMaster>(this, message => hybridGoTo(message.TabIndex, message.ViewingTypeOf));
+            hub.Subscribe<LogoutMessage>(this, message => RunOnUiThread(() => Logout(message.Message)));
+        }
+
+        /// <summary>
+        /// Posted, so the menu fragment committed in OnCreate has started and subscribed before the
+        /// banner and the account issues are asked for.
+        /// </summary>
+        protected override void OnResume()
+        {
+            base.OnResume();
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                hub.Publish(new LoadBannerMessage());
+                hub.Publish(new LoadAccountIssuesMessage());
+            });
+        }
+
+        /// <summary>
+        /// Back on the home screen the shelves are read again, as the settings screen may have
+        /// reordered them while the menu fragment was stopped and not listening.
+        /// </summary>
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+            new Handler(Looper.MainLooper).Post(() => hub.Publish(new ReloadAppShelvesData()));
+        }
+
+        protected override void OnStop()
+        {
+            base.OnStop();
+            hub.Unsubscribe<ViewingTypeOfMaster>(this);
+            hub.Unsubscribe<LogoutMessage>(this);
+        }
+
+        void Logout(string message)
+        {
+            MasterClass._settingsHandler.LoginSettings.IBO = 0;
+            MasterClass._settingsHandler.LoginSettings.Password = "";
+            hub.Publish<LoginSettings>(null);
+            var intent = new Intent(this, typeof(LoginActivity));
+            intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
+            intent.PutExtra("LogoutMessage", message);
+            StartActivity(intent);
+            Finish();
+        }
 
         protected override void OnCreate (Bundle savedInstanceState)
         {

@@ -275,7 +275,7 @@ namespace com.elvatec.android.Activities.New_Home
             bannerImageView.SetScaleType(ScaleType.FitXy);
             bannerImageView.Click += (sender, e) => { listener.OnBannerClick(bannerDto); if (isOffline) { LoadBanner(true); } };
 
-            // Under HomeActivityV2 the banner and issue banner are not set here. They are filled
+            // Under HomeActivityV5 the banner and issue banner are not set here. They are filled
             // when the corresponding hub messages arrive.
             if (!(Activity is HomeActivityV5))
             {
@@ -550,7 +550,7 @@ namespace com.elvatec.android.Activities.New_Home
                                         if (!IsDialogDisplayed)
                                         {
                                             IsDialogDisplayed = true;
-                                            new AndroidX.AppCompat.App.AlertDialog.Builder(Context, Resource.Style.AlertDialogAppCompatCustom)
+                                            Activity.RunOnUiThread(() => new AndroidX.AppCompat.App.AlertDialog.Builder(Context, Resource.Style.AlertDialogAppCompatCustom)
                                                 .SetCancelable(false)
                                                  .SetTitle(Utils.GetLocalizedText(Activity, "Membership canceled"))
                                                 .SetMessage(Utils.GetLocalizedText(Activity, "Your membership has been canceled. In order to reinstate your account functionality, please renew your membership."))
@@ -566,7 +566,7 @@ namespace com.elvatec.android.Activities.New_Home
                                                     intent.PutExtra("hideToolbar", true);
                                                     StartActivity(intent);
                                                 })
-                                                .Show();
+                                                .Show());
                                         }
                                     }
                                     else if (issue.Type == "membership-expired")
@@ -576,7 +576,7 @@ namespace com.elvatec.android.Activities.New_Home
                                         if (!IsDialogDisplayed)
                                         {
                                             IsDialogDisplayed = true;
-                                            new AndroidX.AppCompat.App.AlertDialog.Builder(Context, Resource.Style.AlertDialogAppCompatCustom)
+                                            Activity.RunOnUiThread(() => new AndroidX.AppCompat.App.AlertDialog.Builder(Context, Resource.Style.AlertDialogAppCompatCustom)
                                                 .SetCancelable(false)
                                                  .SetTitle(Utils.GetLocalizedText(Activity, "Membership expired"))
                                                 .SetMessage(Utils.GetLocalizedText(Activity, "Your membership is expired. In order to reinstate your account functionality, please renew your membership."))
@@ -589,7 +589,7 @@ namespace com.elvatec.android.Activities.New_Home
                                                     intent.PutExtra("hideToolbar", true);
                                                     StartActivity(intent);
                                                 })
-                                                .Show();
+                                                .Show());
                                         }
                                     }
                                 }
@@ -609,9 +609,7 @@ namespace com.elvatec.android.Activities.New_Home
                                 }
                             }
                         }
-                        // Runs from the background thread and sets view visibility directly,
-                        // unlike the other paths that post to the UI thread.
-                        SetAccountIssueBanner();
+                        Activity?.RunOnUiThread(SetAccountIssueBanner);
                     }
                     catch (Exception e)
                     {
@@ -688,7 +686,7 @@ namespace com.elvatec.android.Activities.New_Home
 
             new Thread(() =>
             {
-                maintenance_banner_view.Visibility = ViewStates.Gone;
+                Activity?.RunOnUiThread(() => maintenance_banner_view.Visibility = ViewStates.Gone);
 
                 var requestUri = new Uri(Utils.BANNER_ELVATEC_COM);
 
@@ -703,9 +701,10 @@ namespace com.elvatec.android.Activities.New_Home
 
                             if (result.Cards != null)
                             {
-                                // Counts cards whose ViewStatus is not 0. The badge then shows
-                                // that count, and a count of 0 hides it.
-                                newsFeedCount = result.Cards.Where(a => (int)a.ViewStatus != 0).Count();
+                                // Counts cards whose ViewStatus is not 0 plus the news-feed pushes
+                                // stored for the user. The badge then shows that count, and a
+                                // count of 0 hides it.
+                                newsFeedCount = result.Cards.Where(a => (int)a.ViewStatus != 0).Count() + MasterClass._sqlLite.DB_GetNewsFeedNotifications(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
                                 UpdateNewsFeedCount();
                             }
 
@@ -737,7 +736,7 @@ namespace com.elvatec.android.Activities.New_Home
                         }
                         else if (((int)response.StatusCode) == 404)
                         {
-                            maintenance_banner_view.Visibility = ViewStates.Visible;
+                            Activity?.RunOnUiThread(() => maintenance_banner_view.Visibility = ViewStates.Visible);
                             return;
                         }
                         else if (((int)response.StatusCode) == 401)
@@ -812,7 +811,7 @@ namespace com.elvatec.android.Activities.New_Home
                     // On download failure the static bannerBitmap is also set to the fallback. A
                     // toast is shown, and the fallback is returned to the caller.
                     bannerBitmap = BitmapFactory.DecodeResource(Resources, Resource.Drawable.banner_2, bitmapOption);
-                    Toast.MakeText(this.Activity, "There was an issue loading banner. Please contact support!", ToastLength.Long).Show();
+                    Activity?.RunOnUiThread(() => Toast.MakeText(this.Activity, "There was an issue loading banner. Please contact support!", ToastLength.Long).Show());
                     return BitmapFactory.DecodeResource(Resources, Resource.Drawable.banner_2, bitmapOption);
                 }
             }
@@ -996,6 +995,11 @@ namespace com.elvatec.android.Activities.New_Home
             // result replaces the static viewModel, so later calls only see visible shelves.
             viewModel.shelves = viewModel.shelves.Where(a => a.Hidden == false).OrderBy(a => a.SortOrder).ToList();
 
+            var removal = ChildFragmentManager.BeginTransaction();
+            shelfFragments.ForEach(a => removal.Remove(a));
+            removal.Commit();
+            shelfFragments.Clear();
+
             foreach (var shelf in viewModel.shelves)
             {
                 LoadAppShelf(shelf);
@@ -1013,8 +1017,7 @@ namespace com.elvatec.android.Activities.New_Home
             appShelfFragment.shelf = shelf;
             shelfFragments.Add(appShelfFragment);
             var transaction = ChildFragmentManager.BeginTransaction();
-            // Adds only, nothing is removed. Calling LoadAppShelves again, as the
-            // ReloadAppShelvesData handler does, adds a second set of shelf fragments.
+            // Adds only; LoadAppShelves removes the previous set before a reload adds the new one.
             transaction.Add(Resource.Id.shelfContainer, appShelfFragment);
             transaction.Commit();
         }

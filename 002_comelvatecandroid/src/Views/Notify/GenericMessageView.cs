@@ -39,10 +39,10 @@ namespace com.elvatec.android.Views.Notify
 			base.OnViewAdded(child);
 		}
 
-		public override void OnViewRemoved(View child)
+		protected override void OnDetachedFromWindow()
 		{
-			base.OnViewRemoved(child);
-            // Unsubscribes on any child removal; the hub keys the subscription by this instance.
+			base.OnDetachedFromWindow();
+            // The hub keys the subscription by this instance.
             hub.Unsubscribe<MomentBridgeHandler.ProcessedDate>(this);
         }
 	}

@@ -50,8 +50,17 @@ namespace Android.Content.Res
             return colors.TryGetValue(name, out var text) ? text : null;
         }
 
+        static readonly Dictionary<int, string> platformStrings = new Dictionary<int, string>
+        {
+            [Android.Resource.String.Ok] = "OK", [Android.Resource.String.Cancel] = "Cancel", [Android.Resource.String.Yes] = "Yes", [Android.Resource.String.No] = "No",
+        };
+
         public string GetString(int id)
         {
+            if (platformStrings.TryGetValue(id, out var platform))
+            {
+                return platform;
+            }
             var name = Device.ResourceName("string", id) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
             return StringValue(name) ?? throw new NotFoundException("String resource " + name);
         }

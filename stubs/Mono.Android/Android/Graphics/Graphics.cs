@@ -1,5 +1,5 @@
-// Platform stand-in: android.graphics — Color, Bitmap (size and format kept; pixels are not decoded), BitmapFactory
-// (reads the size from PNG, JPEG and GIF headers), Matrix, Rect, PorterDuff.
+// Platform stand-in: android.graphics — Color, Bitmap (pixels decoded, scaled, transformed and encoded by SkiaSharp),
+// BitmapFactory (bounds read from PNG, JPEG and GIF headers), Matrix, Rect, PorterDuff.
 using System;
 using System.Globalization;
 using System.IO;
@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Android.Content.Res;
 using Android.Runtime;
 using Java.Interop;
+using SkiaSharp;
 
 namespace Android.Graphics
 {
@@ -253,6 +254,8 @@ namespace Android.Graphics
             var ys = new[] { 0, b * width, d * height, b * width + d * height };
             return (xs.Max() - xs.Min(), ys.Max() - ys.Min());
         }
+
+        internal SKMatrix ToSKMatrix() => new SKMatrix((float)a, (float)c, (float)tx, (float)b, (float)d, (float)ty, 0, 0, 1);
     }
 
     [Register("android/graphics/Bitmap", DoNotGenerateAcw = true)]
@@ -281,13 +284,16 @@ namespace Android.Graphics
 
         public bool IsMutable { get; internal set; } = true;
 
-        internal byte[] Encoded { get; set; }
-
-        internal string MimeType { get; set; }
+        internal SKBitmap Pixels { get; set; }
 
         public Config GetConfig() => config;
 
-        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
+        public static Bitmap CreateBitmap(int width, int height, Config config)
+        {
+            var bitmap = new Bitmap(width, height, config) { Pixels = new SKBitmap(width, height) };
+            bitmap.Pixels.Erase(SKColors.Transparent);
+            return bitmap;
+        }
 
         public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => CreateBitmap(source, x, y, width, height, null, false);
 
@@ -311,10 +317,17 @@ namespace Android.Graphics
             }
             var (mappedWidth, mappedHeight) = m?.MapSize(width, height) ?? (width, height);
             var bitmap = new Bitmap((int)Math.Round(mappedWidth), (int)Math.Round(mappedHeight), source.config) { Density = source.Density };
-            if (x == 0 && y == 0 && width == source.Width && height == source.Height && (m == null || m.IsIdentity))
+            if (source.Pixels != null)
             {
-                bitmap.Encoded = source.Encoded;
-                bitmap.MimeType = source.MimeType;
+                var transform = m?.ToSKMatrix() ?? SKMatrix.Identity;
+                var bounds = transform.MapRect(SKRect.Create(width, height));
+                bitmap.Pixels = new SKBitmap(bitmap.Width, bitmap.Height);
+                using var canvas = new SKCanvas(bitmap.Pixels);
+                using var image = SKImage.FromBitmap(source.Pixels);
+                canvas.Clear(SKColors.Transparent);
+                canvas.Translate(-bounds.Left, -bounds.Top);
+                canvas.Concat(transform);
+                canvas.DrawImage(image, SKRect.Create(x, y, width, height), SKRect.Create(width, height), new SKSamplingOptions(filter ? SKFilterMode.Linear : SKFilterMode.Nearest));
             }
             return bitmap;
         }
@@ -325,11 +338,12 @@ namespace Android.Graphics
             {
                 throw new InvalidOperationException("Can't compress a recycled bitmap");
             }
-            if (Encoded == null || MimeType != format.MimeType)
+            using var data = Pixels?.Encode(format.Format, quality);
+            if (data == null)
             {
                 return false;
             }
-            stream.Write(Encoded, 0, Encoded.Length);
+            data.SaveTo(stream);
             return true;
         }
 
@@ -338,7 +352,8 @@ namespace Android.Graphics
         public void Recycle()
         {
             IsRecycled = true;
-            Encoded = null;
+            Pixels?.Dispose();
+            Pixels = null;
         }
 
         protected override void Dispose(bool disposing)
@@ -367,21 +382,21 @@ namespace Android.Graphics
         [Register("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
         public sealed partial class CompressFormat : Java.Lang.Enum
         {
-            CompressFormat(string name, string mimeType) : base(JavaPeers.NewHandle(), JniHandleOwnership.DoNotTransfer)
+            CompressFormat(string name, SKEncodedImageFormat format) : base(JavaPeers.NewHandle(), JniHandleOwnership.DoNotTransfer)
             {
                 Name = name;
-                MimeType = mimeType;
+                Format = format;
             }
 
             public string Name { get; }
 
-            internal string MimeType { get; }
+            internal SKEncodedImageFormat Format { get; }
 
             public override string ToString() => Name;
 
-            public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG", "image/jpeg");
-            public static CompressFormat Png { get; } = new CompressFormat("PNG", "image/png");
-            public static CompressFormat Webp { get; } = new CompressFormat("WEBP", "image/webp");
+            public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG", SKEncodedImageFormat.Jpeg);
+            public static CompressFormat Png { get; } = new CompressFormat("PNG", SKEncodedImageFormat.Png);
+            public static CompressFormat Webp { get; } = new CompressFormat("WEBP", SKEncodedImageFormat.Webp);
         }
     }
 
@@ -493,7 +508,7 @@ namespace Android.Graphics
             {
                 return null;
             }
-            var (width, height, mime) = header.Value;
+            var (width, height, _) = header.Value;
             var sample = 1;
             while (opts != null && sample * 2 <= opts.InSampleSize)
             {
@@ -520,11 +535,13 @@ namespace Android.Graphics
                 opts.OutHeight = scaledHeight;
             }
             var bitmap = new Bitmap(scaledWidth, scaledHeight, config) { IsMutable = opts?.InMutable == true, Density = bitmapDensity == 0 ? 160 : bitmapDensity };
-            if (scaledWidth == width && scaledHeight == height)
+            var decoded = SKBitmap.Decode(data);
+            if (decoded != null && (decoded.Width != scaledWidth || decoded.Height != scaledHeight))
             {
-                bitmap.Encoded = data;
-                bitmap.MimeType = mime;
+                using var full = decoded;
+                decoded = full.Resize(new SKImageInfo(scaledWidth, scaledHeight), new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.Linear));
             }
+            bitmap.Pixels = decoded;
             return bitmap;
         }
 

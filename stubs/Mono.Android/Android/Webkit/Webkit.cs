@@ -1,9 +1,15 @@
-// Platform stand-in: android.webkit — WebView keeps what it is told to load (its clients hear the page start and
-// finish), its settings, clients and JavaScript interfaces; CookieManager keeps cookies per host.
+// Platform stand-in: android.webkit — WebView loads pages (http(s) from the network, assets and intercepted requests
+// through its client, whose callbacks it calls), keeps its settings, clients and JavaScript interfaces; CookieManager keeps cookies per host.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Android.App;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -81,6 +87,8 @@ namespace Android.Webkit
 
         public string Url { get; private set; }
 
+        public string Title { get; private set; }
+
         public int Progress { get; private set; } = 100;
 
         internal string Data { get; private set; }
@@ -111,18 +119,14 @@ namespace Android.Webkit
                 return;
             }
             AdditionalHttpHeaders = additionalHttpHeaders;
-            Data = null;
-            MimeType = null;
-            Navigate(url);
+            Navigate(url, null, null);
         }
 
         public void LoadData(string data, string mimeType, string encoding) => LoadDataWithBaseURL(null, data, mimeType, encoding, null);
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
-            Data = data;
-            MimeType = mimeType ?? "text/html";
-            Navigate(baseUrl ?? "about:blank");
+            Navigate(baseUrl ?? "about:blank", data, mimeType ?? "text/html");
         }
 
         public bool CanGoBack() => history.Count > 1;
@@ -132,27 +136,154 @@ namespace Android.Webkit
             if (CanGoBack())
             {
                 history.RemoveAt(history.Count - 1);
-                Navigate(history[history.Count - 1], false);
+                Navigate(history[history.Count - 1], null, null, false);
             }
         }
 
-        void Navigate(string url, bool record = true)
+        void Navigate(string url, string data, string mimeType, bool record = true)
         {
             if (record)
             {
                 history.Add(url);
             }
             Url = url;
+            Title = null;
+            Data = data;
+            MimeType = mimeType;
             Progress = 0;
             var client = WebViewClient;
-            var chrome = WebChromeClient;
+            var headers = AdditionalHttpHeaders;
             Device.Post(() =>
             {
                 client.OnPageStarted(this, url, null);
-                Progress = 100;
-                chrome?.OnProgressChanged(this, 100);
-                client.OnPageFinished(this, url);
+                if (data != null)
+                {
+                    Loaded(client, url, new Page { Text = data });
+                    return;
+                }
+                Task.Run(() => Fetch(client, url, headers)).ContinueWith(t => Device.Post(() => Loaded(client, url, t.Result)));
             });
+        }
+
+        sealed class Page
+        {
+            public string Text;
+            public string Type = "text/html";
+            public string Redirect;
+            public ClientError Error;
+            public string Description;
+        }
+
+        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false }) { Timeout = TimeSpan.FromSeconds(20) };
+
+        Page Fetch(WebViewClient client, string url, IDictionary<string, string> headers)
+        {
+            try
+            {
+                var response = client.ShouldInterceptRequest(this, url);
+                if (response == null && url.StartsWith(AssetRoot))
+                {
+                    response = new WebResourceResponse(null, null, Application.Context.Assets.Open(Uri.UnescapeDataString(url.Substring(AssetRoot.Length).Split('#', '?')[0])));
+                }
+                if (response != null)
+                {
+                    using (var reader = new StreamReader(response.Data))
+                    {
+                        return new Page { Text = reader.ReadToEnd(), Type = response.MimeType ?? "text/html" };
+                    }
+                }
+                if (!url.StartsWith("http://") && !url.StartsWith("https://"))
+                {
+                    return new Page { Error = ClientError.UnsupportedScheme, Description = "net::ERR_UNKNOWN_URL_SCHEME" };
+                }
+                if (!Device.Online)
+                {
+                    return new Page { Error = ClientError.HostLookup, Description = "net::ERR_INTERNET_DISCONNECTED" };
+                }
+                var request = new HttpRequestMessage(HttpMethod.Get, url);
+                foreach (var header in headers ?? new Dictionary<string, string>())
+                {
+                    request.Headers.TryAddWithoutValidation(header.Key, header.Value);
+                }
+                var cookie = CookieManager.Instance.GetCookie(url);
+                if (cookie != null)
+                {
+                    request.Headers.Add("Cookie", cookie);
+                }
+                using (var answer = http.Send(request))
+                {
+                    foreach (var set in answer.Headers.TryGetValues("Set-Cookie", out var values) ? values : Enumerable.Empty<string>())
+                    {
+                        CookieManager.Instance.SetCookie(url, set);
+                    }
+                    if ((int)answer.StatusCode / 100 == 3 && answer.Headers.Location != null)
+                    {
+                        return new Page { Redirect = new Uri(new Uri(url), answer.Headers.Location).ToString() };
+                    }
+                    return new Page { Text = answer.Content.ReadAsStringAsync().Result, Type = answer.Content.Headers.ContentType?.MediaType ?? "text/html" };
+                }
+            }
+            catch (Exception e) when (e is IOException || e is HttpRequestException || e is TaskCanceledException || e is Java.IO.FileNotFoundException)
+            {
+                return new Page { Error = e is Java.IO.FileNotFoundException ? ClientError.FileNotFound : e is TaskCanceledException ? ClientError.Timeout : ClientError.Connect, Description = e.Message };
+            }
+        }
+
+        const string AssetRoot = "file:///android_asset/";
+
+        void Loaded(WebViewClient client, string url, Page page)
+        {
+            if (Url != url || client != WebViewClient)
+            {
+                return;
+            }
+            if (page.Redirect != null)
+            {
+                if (!client.ShouldOverrideUrlLoading(this, page.Redirect))
+                {
+                    history[history.Count - 1] = page.Redirect;
+                    Navigate(page.Redirect, null, null, false);
+                }
+                return;
+            }
+            if (page.Description != null)
+            {
+                client.OnReceivedError(this, page.Error, page.Description, url);
+            }
+            else
+            {
+                Data = page.Text;
+                MimeType = page.Type;
+                var title = Regex.Match(page.Text, "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                Title = title.Success ? WebUtility.HtmlDecode(title.Groups[1].Value.Trim()) : null;
+            }
+            Progress = 100;
+            WebChromeClient?.OnProgressChanged(this, 100);
+            client.OnPageFinished(this, url);
+        }
+
+        internal IEnumerable<(string text, string href)> Links => Data == null ? Enumerable.Empty<(string, string)>()
+            : Regex.Matches(Data, "<a\\s[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline)
+                .Select(m => (WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]*>", "").Trim()), WebUtility.HtmlDecode(m.Groups[1].Value)));
+
+        internal void FollowLink(string href)
+        {
+            var target = Uri.TryCreate(Url, UriKind.Absolute, out var current) && Uri.TryCreate(current, href, out var resolved) ? resolved.ToString() : href;
+            if (!WebViewClient.ShouldOverrideUrlLoading(this, target))
+            {
+                AdditionalHttpHeaders = null;
+                Navigate(target, null, null);
+            }
+        }
+
+        internal void CallJavascriptInterface(string name, string method, string argument)
+        {
+            var target = Settings.JavaScriptEnabled && javascriptInterfaces.TryGetValue(name, out var found) ? found : throw new InvalidOperationException(name + " is not defined");
+            var call = target.GetType().GetMethods().FirstOrDefault(m => m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null
+                && (m.GetCustomAttribute<Java.Interop.ExportAttribute>()?.Name ?? m.Name) == method)
+                ?? throw new InvalidOperationException(name + "." + method + " is not a function");
+            var arguments = call.GetParameters().Length == 0 ? new object[0] : new object[] { argument };
+            Task.Run(() => call.Invoke(target, arguments)).GetAwaiter().GetResult();
         }
     }
 
@@ -162,6 +293,8 @@ namespace Android.Webkit
         HostLookup = -2,
         Connect = -6,
         Timeout = -8,
+        UnsupportedScheme = -10,
+        FileNotFound = -14,
     }
 
     [Register("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
@@ -288,6 +421,52 @@ namespace Android.Webkit
             lock (cookies)
             {
                 return cookies.TryGetValue(HostOf(url), out var jar) && jar.Count > 0 ? string.Join("; ", jar.Select(c => c.Key + "=" + c.Value)) : null;
+            }
+        }
+    }
+}
+
+namespace Android.Runtime
+{
+    public static partial class Device
+    {
+        public static void Javascript(string name, string method, string argument)
+        {
+            var web = Visible(Dialogs.LastOrDefault()?.View ?? CurrentActivity?.ContentView).OfType<Android.Webkit.WebView>().FirstOrDefault(w => w.JavascriptInterfaces.ContainsKey(name))
+                ?? throw new InvalidOperationException("no page with " + name);
+            web.CallJavascriptInterface(name, method, argument);
+        }
+
+        public static void Link(string text)
+        {
+            var page = Visible(Dialogs.LastOrDefault()?.View ?? CurrentActivity?.ContentView).OfType<Android.Webkit.WebView>()
+                .SelectMany(w => w.Links.Where(l => string.Equals(l.text, text, StringComparison.OrdinalIgnoreCase)).Select(l => (w, l.href))).FirstOrDefault();
+            if (page.w == null)
+            {
+                throw new InvalidOperationException("no link " + text);
+            }
+            page.w.FollowLink(page.href);
+        }
+
+        public static string Page(Android.Webkit.WebView web)
+        {
+            return web.Url == null ? "" : " <" + web.Url + ">" + (string.IsNullOrEmpty(web.Title) ? "" : " \"" + web.Title + "\"") + string.Concat(web.Links.Select(l => " [" + l.text + "]"));
+        }
+
+        static IEnumerable<View> Visible(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+            {
+                yield break;
+            }
+            yield return view;
+            var group = view as ViewGroup;
+            for (var i = 0; i < (group?.ChildCount ?? 0); i++)
+            {
+                foreach (var child in Visible(group.GetChildAt(i)))
+                {
+                    yield return child;
+                }
             }
         }
     }
