@@ -10,7 +10,7 @@ namespace Tests
     [Collection("device")]
     public class EdiblesTests
     {
-        static string C(double value) => value.ToString("c");
+        static string C(double value) => value.ToString("c", new System.Globalization.CultureInfo("en-US"));
 
         [Fact]
         public void QuantitiesMoveTheTotalsAndTheSettingsChangePricesCountryAndStay()

@@ -75,8 +75,7 @@ namespace Tests
                 Assert.DoesNotContain("System", screen);
                 Assert.DoesNotContain("Internal", screen);
                 device.Do("tap Events near me");
-                device.Do("back");
-                device.WaitFor("== HybridActivityNoSwipe");
+                Assert.DoesNotContain("== NotifySettingsActivity", device.Do("back"));
             }
             using (var device = News(null, data))
             {

@@ -60,6 +60,11 @@ namespace com.elvatec.android
             Buffering(sender, e);
         }
 
+        public void SeekingExecuteBase(object sender, EventArgs e)
+        {
+            Seeking(sender, e);
+        }
+
         /// <summary>
         /// AutoCreate starts MediaPlayerService if it is not running; the binder arrives later
         /// through the connection callback.

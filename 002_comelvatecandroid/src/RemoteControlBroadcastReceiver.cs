@@ -17,11 +17,11 @@ namespace com.elvatec.android
 		{
 			System.Console.WriteLine("^^^^^^^^^^^^^^^^^^^^recieve remote control broadcast");
 
-			// The noisy-audio action pauses playback, but only reaches here if a filter delivers
-			// it.
+			// The noisy-audio action pauses playback; MediaPlayerService registers for it at
+			// runtime.
 			if (intent.Action == "android.media.AUDIO_BECOMING_NOISY")
 			{
-				Intent pauseIntent = new Intent("com.xamarin.action.PAUSE");
+				Intent pauseIntent = new Intent(context, typeof(Services.MediaPlayerService)).SetAction("com.xamarin.action.PAUSE");
 				context.StartService(pauseIntent);
 				return;
 			}
@@ -69,7 +69,7 @@ namespace com.elvatec.android
 					return;
 			}
 
-			Intent remoteIntent = new Intent(action);
+			Intent remoteIntent = new Intent(context, typeof(Services.MediaPlayerService)).SetAction(action);
 			context.StartService(remoteIntent);
 		}
 	}

@@ -555,6 +555,51 @@ namespace com.elvatec.android
             // aapt resource value: 0x7f0a00b6
             public const int save = 2131361974;
             
+            // aapt resource value: 0x7f0a00b7
+            public const int theme_custome_content = 2131361975;
+            
+            // aapt resource value: 0x7f0a00b8
+            public const int velribex_chat_log = 2131361976;
+            
+            // aapt resource value: 0x7f0a00b9
+            public const int velribex_departments = 2131361977;
+            
+            // aapt resource value: 0x7f0a00ba
+            public const int velribex_email = 2131361978;
+            
+            // aapt resource value: 0x7f0a00bb
+            public const int velribex_end_chat = 2131361979;
+            
+            // aapt resource value: 0x7f0a00bc
+            public const int velribex_fragment_container = 2131361980;
+            
+            // aapt resource value: 0x7f0a00bd
+            public const int velribex_input = 2131361981;
+            
+            // aapt resource value: 0x7f0a00be
+            public const int velribex_message = 2131361982;
+            
+            // aapt resource value: 0x7f0a00bf
+            public const int velribex_name = 2131361983;
+            
+            // aapt resource value: 0x7f0a00c0
+            public const int velribex_phone = 2131361984;
+            
+            // aapt resource value: 0x7f0a00c1
+            public const int velribex_send = 2131361985;
+            
+            // aapt resource value: 0x7f0a00c2
+            public const int velribex_start = 2131361986;
+            
+            // aapt resource value: 0x7f0a00c3
+            public const int velribex_status = 2131361987;
+            
+            // aapt resource value: 0x7f0a00c4
+            public const int velribex_transcript_email = 2131361988;
+            
+            // aapt resource value: 0x7f0a00c5
+            public const int velribex_typing = 2131361989;
+            
             static Id()
             {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

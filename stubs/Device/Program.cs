@@ -34,6 +34,7 @@ namespace StandIn.Device
                 {
                     var server = args[++i].TrimEnd('/');
                     Android.Runtime.Device.AssetFilter = text => text.Replace("http://127.0.0.1:5080", server);
+                    Android.Runtime.Device.Server = new Uri(server);
                 }
                 else if (args[i] == "--players" && i + 1 < args.Length)
                 {
@@ -181,6 +182,48 @@ namespace StandIn.Device
                     var beside = label?.Parent is ViewGroup row ? Visible(row).FirstOrDefault(v => v.Id == Android.Runtime.Device.ResourceId("id", near[0])) : null;
                     (beside ?? throw new InvalidOperationException("nothing to tap: " + rest)).PerformClick();
                     return true;
+                case "drag":
+                    Func<string, View> shown = text => Roots().SelectMany(Visible).FirstOrDefault(v => v is TextView t && string.Equals(t.Text, text, StringComparison.OrdinalIgnoreCase));
+                    var cut = Enumerable.Range(1, Math.Max(0, rest.Length - 2)).FirstOrDefault(i => rest[i] == ' ' && shown(rest[..i]) != null && shown(rest[(i + 1)..]) != null);
+                    var (dragged, onto) = cut > 0 ? (shown(rest[..cut]), shown(rest[(cut + 1)..])) : throw new InvalidOperationException("nothing to drag: " + rest);
+                    var screenRoot = dragged.RootView;
+                    var started = false;
+                    Java.Lang.Object local = null;
+                    EventHandler<View.DragEventArgs> watch = (s, e) => (started, local, e.Handled) = (true, e.Event.LocalState, false);
+                    screenRoot.Drag += watch;
+                    for (var v = dragged; v != null && !v.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0)); v = v.Parent as View)
+                    {
+                    }
+                    screenRoot.Drag -= watch;
+                    if (!started)
+                    {
+                        throw new InvalidOperationException(rest[..cut] + " does not drag");
+                    }
+                    Action<View, DragAction> over = (v, action) =>
+                    {
+                        while (v != null && !v.DispatchDragEvent(DragEvent.Obtain(action, 0, 0, local, null, action == DragAction.Drop)))
+                        {
+                            v = v.Parent as View;
+                        }
+                    };
+                    if (onto != dragged)
+                    {
+                        over(dragged, DragAction.Entered);
+                        over(dragged, DragAction.Exited);
+                    }
+                    over(onto, DragAction.Entered);
+                    over(onto, DragAction.Drop);
+                    screenRoot.DispatchDragEvent(DragEvent.Obtain(DragAction.Ended, 0, 0, local, null, true));
+                    return true;
+                case "look":
+                    var seen = Roots().SelectMany(Visible).OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, rest, StringComparison.OrdinalIgnoreCase)) ?? throw new InvalidOperationException("nothing to look at: " + rest);
+                    View behind = seen;
+                    while (behind != null && behind.Background is not Android.Graphics.Drawables.ColorDrawable)
+                    {
+                        behind = behind.Parent as View;
+                    }
+                    screenOut.WriteLine("look: \"" + rest + "\" text #" + seen.CurrentTextColor.ToString("X8") + " on #" + ((behind?.Background as Android.Graphics.Drawables.ColorDrawable)?.Color.ToArgb() ?? 0).ToString("X8"));
+                    return true;
             }
             return false;
         }
@@ -313,6 +356,10 @@ namespace StandIn.Device
             if (view is Android.Webkit.WebView web)
             {
                 line.Append(Android.Runtime.Device.Page(web));
+            }
+            if (view is VideoView video)
+            {
+                line.Append(Android.Runtime.Device.Playback(video));
             }
             if (!view.Enabled)
             {

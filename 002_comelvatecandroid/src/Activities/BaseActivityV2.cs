@@ -15,9 +15,15 @@ using PubSub;
 
 namespace com.elvatec.android.Activities
 {
-    public partial class BaseActivityV2 : AppCompatActivity
+    public partial class BaseActivityV2 : SwipeBaseActivity
     {
-        protected Hub hub = Utils.hub;
+        protected override void OnSwipeRight()
+        {
+        }
+
+        protected override void OnSwipeLeft()
+        {
+        }
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -82,7 +88,7 @@ namespace com.elvatec.android.Activities
         protected void _ActionBarSetup(string title, bool showBack)
         {
             Title = title;
-            SupportActionBar?.SetDisplayHomeAsUpEnabled(showBack);
+            ActionBar?.SetDisplayHomeAsUpEnabled(showBack);
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)
@@ -108,6 +114,11 @@ namespace com.elvatec.android.Activities
                     return;
                 }
                 hub.Publish(new Messages.ErrorMessage() { Details = "", Message = "You are offline. This section of QUALENIA requires a data connection." });
+                return;
+            }
+            if (HybridActivityNoSwipe.NativeSections.TryGetValue(viewingTypeOf, out var native) && native == GetType())
+            {
+                Finish();
                 return;
             }
             StartActivity(new Intent(this, typeof(HybridActivityNoSwipe)));

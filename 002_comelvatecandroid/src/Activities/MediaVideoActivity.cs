@@ -113,6 +113,7 @@ namespace com.elvatec.android.Activities
 
                 }
 
+                ReleaseWifiLock();
                 Finish();
             });
 
@@ -284,9 +285,9 @@ namespace com.elvatec.android.Activities
 
             DateTime expiryDate = DateTime.Now;
             expiryDate = expiryDate.AddHours(24);
-            var fDate = expiryDate.ToString("yyyyMMddhhmmss");
+            var fDate = expiryDate.ToString("yyyyMMddHHmmss");
 
-            token = CalculateMD5Hash(videoID + ":YOUR_VIDEO_SIGNING_SECRET:" + fDate);
+            token = CalculateMD5Hash(videoID + ":" + MasterClass._settingsHandler.HostSettings.VzaarKey + ":" + fDate);
             token = ("2." + fDate + "." + token);
 
             return token;

@@ -128,6 +128,12 @@ namespace com.elvatec.android.Activities
             Utils.Log("OnCreate " + this.ToString());
         }
 
+        public override bool DispatchTouchEvent(MotionEvent ev)
+        {
+            gestureDetector?.OnTouchEvent(ev);
+            return base.DispatchTouchEvent(ev);
+        }
+
         /// <summary>
         /// Unlike the other members, this getter has no try/catch, so a missing binder or service
         /// throws to the caller.
@@ -159,7 +165,7 @@ namespace com.elvatec.android.Activities
                 {
                     // Any failure reaching the service lands in the catch below, which reports not
                     // playing.
-                    if (QUALENIAApplication.binder == null && QUALENIAApplication.binder.GetMediaPlayerService() == null)
+                    if (QUALENIAApplication.binder == null || QUALENIAApplication.binder.GetMediaPlayerService() == null)
                     {
                         return false;
                     }

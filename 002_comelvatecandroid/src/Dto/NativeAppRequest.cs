@@ -6,6 +6,9 @@ namespace com.elvatec.android.Dto
     {
         [JsonProperty("type")]
         public string Type { get; set; }
+
+        [JsonProperty("item")]
+        public NativeAppRequestItemInfo Item { get; set; }
     }
 
     public class NativeResponseTypes

@@ -51,6 +51,10 @@ namespace com.elvatec.android.ServiceConnections
                 {
                     instance.BufferingExecuteBase(sender, e);
                 };
+                serviceBinder.GetMediaPlayerService().Seeking += delegate (object sender, EventArgs e)
+                {
+                    instance.SeekingExecuteBase(sender, e);
+                };
             }
 
         }

@@ -3,8 +3,12 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Media;
+using Android.Net;
 using Android.OS;
+using AndroidX.Core.App;
 using com.elvatec.android.Dto;
+using com.elvatec.android.Models;
+using com.elvatec.android.Receivers;
 
 namespace com.elvatec.android.Services
 {
@@ -22,11 +26,15 @@ namespace com.elvatec.android.Services
         bool prepared;
         Handler handler;
         Action tick;
+        BroadcastReceiver noisyReceiver;
+        BroadcastReceiver connectivityReceiver;
+        const int NotificationId = 35;
 
         public event StatusChangedEventHandler StatusChanged;
         public event CoverReloadedEventHandler CoverReloaded;
         public event PlayingEventHandler Playing;
         public event BufferingEventHandler Buffering;
+        public event SeekEventHandler Seeking;
 
         public int Position => prepared ? mediaPlayer.CurrentPosition : 0;
 
@@ -37,6 +45,13 @@ namespace com.elvatec.android.Services
             base.OnCreate();
             handler = new Handler(Looper.MainLooper);
             tick = Tick;
+            RegisterReceiver(noisyReceiver = new RemoteControlBroadcastReceiver(), new IntentFilter(AudioManager.ActionAudioBecomingNoisy));
+            RegisterReceiver(connectivityReceiver = new ConnectivityReceiver(), new IntentFilter(ConnectivityManager.ConnectivityAction));
+            Utils.hub.Subscribe<playRequest>(this, r =>
+            {
+                QUALENIAApplication.Media_mItem = r.mItem;
+                Play();
+            });
         }
 
         public override IBinder OnBind(Intent intent)
@@ -92,12 +107,16 @@ namespace com.elvatec.android.Services
                     prepared = true;
                     if (loadedItem.Media_StartSeekTo > 0)
                     {
-                        mediaPlayer.SeekTo(loadedItem.Media_StartSeekTo);
+                        Seeking?.Invoke(this, EventArgs.Empty);
                     }
                     mediaPlayer.Start();
                     OnStatusChanged();
                 };
-                mediaPlayer.Completion += (s, e) => OnStatusChanged();
+                mediaPlayer.Completion += (s, e) =>
+                {
+                    SavePosition(0);
+                    OnStatusChanged();
+                };
             }
             mediaPlayer.Reset();
             prepared = false;
@@ -114,6 +133,7 @@ namespace com.elvatec.android.Services
             if (prepared && mediaPlayer.IsPlaying)
             {
                 mediaPlayer.Pause();
+                SavePosition(mediaPlayer.CurrentPosition);
                 if (notify)
                 {
                     OnStatusChanged();
@@ -128,6 +148,7 @@ namespace com.elvatec.android.Services
                 if (prepared)
                 {
                     mediaPlayer.Stop();
+                    SavePosition(mediaPlayer.CurrentPosition);
                 }
                 mediaPlayer.Reset();
                 prepared = false;
@@ -148,6 +169,9 @@ namespace com.elvatec.android.Services
 
         public override void OnDestroy()
         {
+            Utils.hub.Unsubscribe<playRequest>(this);
+            UnregisterReceiver(noisyReceiver);
+            UnregisterReceiver(connectivityReceiver);
             mediaPlayer?.Release();
             mediaPlayer = null;
             prepared = false;
@@ -163,9 +187,30 @@ namespace com.elvatec.android.Services
             return string.IsNullOrEmpty(item.AzurePath) ? "http://view.vzaar.com/" + item.VzaarId + "/download" : item.AzurePath;
         }
 
+        void SavePosition(int position)
+        {
+            MasterClass._sqlLite.DB_UpdateMediaFile_CurrentPosition(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, loadedItem.StockId.GetValueOrDefault(), position);
+        }
+
         void OnStatusChanged()
         {
             StatusChanged?.Invoke(this, EventArgs.Empty);
+            var manager = NotificationManagerCompat.From(this);
+            if (loadedItem == null)
+            {
+                manager.Cancel(NotificationId);
+            }
+            else
+            {
+                var toggle = PendingIntent.GetService(this, 0, new Intent(this, typeof(MediaPlayerService)).SetAction(ActionTogglePlayback), PendingIntentFlags.Immutable);
+                manager.Notify(NotificationId, new NotificationCompat.Builder(this, MasterClass._settingsHandler.mediaplayer_CHANNEL)
+                    .SetContentTitle(loadedItem.Title)
+                    .SetContentText((mediaPlayer.IsPlaying ? "Playing " : "Paused ") + TimeSpan.FromMilliseconds(Position).ToString(@"m\:ss") + " / " + TimeSpan.FromMilliseconds(Duration).ToString(@"m\:ss"))
+                    .SetSmallIcon(Resource.Drawable.img_icon)
+                    .SetOngoing(mediaPlayer.IsPlaying)
+                    .SetContentIntent(toggle)
+                    .Build());
+            }
             handler.RemoveCallbacks(tick);
             if (prepared && mediaPlayer.IsPlaying)
             {

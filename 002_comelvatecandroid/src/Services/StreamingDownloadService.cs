@@ -13,6 +13,7 @@ using Android.Util;
 using Java.Util;
 using PubSub;
 using com.elvatec.android.Data.SQL_Lite;
+using com.elvatec.android.Dto;
 using com.elvatec.android.Messages;
 using com.elvatec.android.Models;
 
@@ -36,6 +37,23 @@ namespace com.elvatec.android.Services
         static readonly Handler _handler = new Handler();
         static Android.App.DownloadManager _downloadManager;
         static Android.App.DownloadManager.Query query = new Android.App.DownloadManager.Query();
+
+        public static void Que(Context context, NativeAppRequest request)
+        {
+            if (request.Type != "download")
+            {
+                return;
+            }
+            var item = request.Item;
+            var row = MasterClass._sqlLite.DB_Download_GetSingle(item.StockId.GetValueOrDefault());
+            if (row == null || row.Download_Status == (int)DownloadStatus.Failed)
+            {
+                row = new dbSchema_DownloadV2 { StockId = item.StockId.GetValueOrDefault(), Title = item.Title, Creator = item.Creator, SKU = item.SKU, VzaarID = item.VzaarId, AzurePath = item.AzurePath, ToolType = item.ToolType, ImageThumb = item.ImageThumb };
+                MasterClass._sqlLite.DB_Download_Que(row);
+                context.StartService(new Intent(context, typeof(StreamingDownloadService)).SetAction(ActionQueKickStart));
+            }
+            Utils.hub.Publish(new NativeBsmDownload { StockId = row.StockId, Status = row.Download_Status == 8 ? "downloaded" : row.Download_Status == 1 ? "downloading" : "queued" });
+        }
 
         public override void OnCreate()
         {
@@ -78,6 +96,29 @@ namespace com.elvatec.android.Services
                 Console.WriteLine("DOWNLOAD ITEM :" + MasterClass.Item_NowDownloading.Title);
 
                 Que_AddItem(MasterClass.Item_NowDownloading);
+            }
+            else if (intentAction == ActionStartNextItem)
+            {
+                MasterClass.Item_NowDownloading = null;
+                startYourself(ActionQueKickStart);
+            }
+            else if (intentAction == ActionQueFullStop || intentAction == ActionQueItemDeleteAll)
+            {
+                var current = MasterClass.Item_NowDownloading;
+                MasterClass.Item_NowDownloading = null;
+                if (current != null)
+                {
+                    _downloadManager.Remove(current.Download_ReferenceID);
+                    MasterClass._sqlLite.DB_Download_ProgressUpdateV2(current.StockId, "", 0, 0);
+                }
+                if (intentAction == ActionQueItemDeleteAll)
+                {
+                    foreach (var queued in MasterClass._sqlLite.DB_Download_Get(true))
+                    {
+                        MasterClass._sqlLite.DB_Download_Delete(queued.StockId, hardDelete: true, isDD: false);
+                    }
+                }
+                AllDone();
             }
         }
         private void Que_AddItem(dbSchema_DownloadV2 drDownload)
@@ -165,6 +206,7 @@ namespace com.elvatec.android.Services
                         //store to sql status 8 and localURI
                         MasterClass._sqlLite.DB_Download_ProgressUpdateV2(stockId, this_uri, (int)statusValue, MasterClass.Item_NowDownloading.Download_ReferenceID);
                         hub.Publish(new DigitalItemDownloadFinished() { StatusId = (int)statusValue, StockId = stockId });
+                        hub.Publish(new NativeBsmDownload { StockId = stockId, Status = "downloaded" });
                         hub.Publish(new ErrorMessage() { Details = "Download finished", Message = MasterClass.Item_NowDownloading.Title + " has finished downloading." });
                         MasterClass.Item_NowDownloading = null;
                         Console.WriteLine("START NEXT ITEM NOW.....a");
@@ -173,8 +215,9 @@ namespace com.elvatec.android.Services
                     else if (statusValue == (int)DownloadStatus.Failed)
                     {
                         Console.WriteLine("download error REASON:" + reasonText);
-                       
+                        MasterClass._sqlLite.DB_Download_ProgressUpdateV2(stockId, "", statusValue, MasterClass.Item_NowDownloading.Download_ReferenceID);
                         hub.Publish(new DigitalItemDownloadFinished() { StatusId = (int)statusValue, StockId = stockId });
+                        hub.Publish(new NativeBsmDownload { StockId = stockId, Status = "failed" });
                         hub.Publish(new ErrorMessage() { Details = "Unable to download ", Message = "Unable to download " + MasterClass.Item_NowDownloading.Title + " Reason:" + reasonText });
                         MasterClass.Item_NowDownloading = null;
                         startYourself(ActionQueKickStart); //continue next in que
@@ -240,7 +283,7 @@ namespace com.elvatec.android.Services
             {
                 try
                 {
-                    var stat = new Android.OS.StatFs(Android.OS.Environment.DirectoryDownloads);
+                    var stat = new Android.OS.StatFs(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath);
                     long ret = (long)stat.AvailableBlocksLong * (long)stat.BlockSizeLong;
                     System.Console.WriteLine(ex0.ToString());
                     return ret / 1024 / 1024;
@@ -278,11 +321,11 @@ namespace com.elvatec.android.Services
         }
         string EncodeSignedKey(string videoID)
         {
-            var _authsecret = "YOUR_VZAAR_AUTH_SECRET";
+            var _authsecret = MasterClass._settingsHandler.HostSettings.VzaarKey;
 
             DateTime _time_t = DateTime.Now;
             _time_t = _time_t.AddHours(24);
-            var timestamp = _time_t.ToString("yyyyMMddhhmmss"); //use fixed local timezone
+            var timestamp = _time_t.ToString("yyyyMMddHHmmss"); //use fixed local timezone
 
             var _hashed = CalculateMD5Hash(videoID + ":" + _authsecret + ":" + timestamp);
             var encoded = "2" + "." + timestamp + "." + _hashed;

@@ -30,12 +30,9 @@ namespace com.elvatec.android.Views
             Initialize(_themeInfo);
 		}
 
-		/// <summary>
-		/// This constructor does not store themeInfo in the field, so SetImage and UpdateSelected
-		/// read it as null.
-		/// </summary>
 		public ThemeView(_ThemeInfo themeInfo,IAttributeSet attrs, int defStyle) : base(QUALENIAApplication._context, attrs, defStyle)
 		{
+            _themeInfo = themeInfo;
             Initialize(themeInfo);
 		}
 

@@ -1,5 +1,5 @@
 // Platform stand-in: Android.Media — a media player whose position moves with the clock while it plays (no decoding),
-// the audio manager, and EXIF orientation read from JPEG files.
+// the audio manager, EXIF orientation read from JPEG files, and what the device shows of a video view.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -71,6 +71,7 @@ namespace Android.Media
         readonly Stopwatch clock = new Stopwatch();
         int offset;
         string source;
+        System.Threading.Timer end;
 
         public MediaPlayer()
         {
@@ -144,12 +145,25 @@ namespace Android.Media
             });
         }
 
-        public void Start() => clock.Start();
+        public void Start()
+        {
+            clock.Start();
+            ScheduleEnd();
+        }
+
+        void ScheduleEnd()
+        {
+            end?.Dispose();
+            end = clock.IsRunning && Duration > 0
+                ? new System.Threading.Timer(_ => Device.Post(() => _ = clock.IsRunning && Finished()), null, Duration - CurrentPosition + 1, System.Threading.Timeout.Infinite)
+                : null;
+        }
 
         public void Pause()
         {
             offset = CurrentPosition;
             clock.Reset();
+            ScheduleEnd();
         }
 
         public void Stop() => Pause();
@@ -161,6 +175,7 @@ namespace Android.Media
             {
                 clock.Restart();
             }
+            ScheduleEnd();
             SeekComplete?.Invoke(this, EventArgs.Empty);
         }
 
@@ -170,6 +185,7 @@ namespace Android.Media
             offset = 0;
             Duration = 0;
             source = null;
+            ScheduleEnd();
         }
 
         public void Release() => Reset();
@@ -259,5 +275,16 @@ namespace Android.Media.Session
         public MediaSession(Context context, string tag) { }
 
         public bool Active { get; set; }
+    }
+}
+
+namespace Android.Runtime
+{
+    public static partial class Device
+    {
+        static string Clock(int milliseconds) => TimeSpan.FromMilliseconds(Math.Max(0, milliseconds)).ToString(@"m\:ss");
+
+        public static string Playback(Android.Widget.VideoView video) => video.VideoUri == null ? ""
+            : " <" + video.VideoUri + "> " + Clock(video.CurrentPosition) + " / " + Clock(video.Duration) + (video.IsPlaying ? " playing" : "");
     }
 }

@@ -75,8 +75,46 @@ namespace Android.Runtime
 
         static void Dispatch(Action<Application.IActivityLifecycleCallbacks> call) => Application.Instance?.Dispatch(call);
 
+        static void Pause(Activity activity)
+        {
+            if (activity.Resumed)
+            {
+                activity.PerformPause();
+                Dispatch(c => c.OnActivityPaused(activity));
+            }
+        }
+
+        static void Stop(Activity activity)
+        {
+            if (!activity.Stopped)
+            {
+                activity.PerformStop();
+                Dispatch(c => c.OnActivityStopped(activity));
+            }
+        }
+
+        static void Show(Activity activity)
+        {
+            if (activity.Stopped)
+            {
+                activity.PerformRestart();
+                activity.PerformStart();
+                Dispatch(c => c.OnActivityStarted(activity));
+            }
+            if (!activity.Resumed)
+            {
+                activity.PerformResume();
+                Dispatch(c => c.OnActivityResumed(activity));
+                BuildMenu(activity);
+            }
+        }
+
         public static void StartActivity(Context from, Intent intent, int requestCode)
         {
+            if (intent == null)
+            {
+                throw new Java.Lang.NullPointerException("Attempt to invoke virtual method on a null Intent");
+            }
             var type = Resolve(intent);
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
@@ -87,7 +125,7 @@ namespace Android.Runtime
             {
                 var caller = from as Activity;
                 var previous = CurrentActivity;
-                var existing = Activities.LastOrDefault(a => a.GetType() == type);
+                var existing = Activities.LastOrDefault(a => a.GetType() == type && !a.IsFinishing);
                 if (existing != null && (intent.Flags.HasFlag(ActivityFlags.SingleTop) && existing == previous || intent.Flags.HasFlag(ActivityFlags.ClearTop) && intent.Flags.HasFlag(ActivityFlags.SingleTop)))
                 {
                     foreach (var above in Activities.Skip(Activities.IndexOf(existing) + 1).Reverse().ToList())
@@ -95,23 +133,18 @@ namespace Android.Runtime
                         Destroy(above);
                     }
                     existing.Intent = intent;
+                    Pause(existing);
                     existing.PerformNewIntent(intent);
-                    if (existing != previous)
-                    {
-                        existing.PerformRestart();
-                        existing.PerformStart();
-                        existing.PerformResume();
-                    }
+                    Show(existing);
                     return;
                 }
                 var activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
                 activity.RequestCode = requestCode;
                 activity.Caller = caller;
-                if (previous != null && !previous.IsFinishing)
+                if (previous != null)
                 {
-                    previous.PerformPause();
-                    Dispatch(c => c.OnActivityPaused(previous));
+                    Pause(previous);
                 }
                 var clear = intent.Flags.HasFlag(ActivityFlags.ClearTask) && intent.Flags.HasFlag(ActivityFlags.NewTask)
                     ? Activities.ToList()
@@ -124,10 +157,9 @@ namespace Android.Runtime
                 activity.PerformResume();
                 Dispatch(c => c.OnActivityResumed(activity));
                 BuildMenu(activity);
-                if (previous != null && !previous.IsFinishing && !clear.Contains(previous))
+                if (previous != null && !clear.Contains(previous))
                 {
-                    previous.PerformStop();
-                    Dispatch(c => c.OnActivityStopped(previous));
+                    Stop(previous);
                 }
                 foreach (var old in clear.AsEnumerable().Reverse())
                 {
@@ -138,18 +170,9 @@ namespace Android.Runtime
 
         static void Destroy(Activity activity)
         {
-            var wasResumed = activity == CurrentActivity && !activity.IsFinishing;
             activity.IsFinishing = true;
-            if (wasResumed)
-            {
-                activity.PerformPause();
-                Dispatch(c => c.OnActivityPaused(activity));
-            }
-            if (!activity.Stopped)
-            {
-                activity.PerformStop();
-                Dispatch(c => c.OnActivityStopped(activity));
-            }
+            Pause(activity);
+            Stop(activity);
             activity.PerformDestroy();
             activity.IsDestroyed = true;
             Dispatch(c => c.OnActivityDestroyed(activity));
@@ -169,12 +192,12 @@ namespace Android.Runtime
             activity.IsFinishing = true;
             Post(() =>
             {
-                var top = activity == CurrentActivity;
-                if (top)
+                if (activity.IsDestroyed)
                 {
-                    activity.PerformPause();
-                    Dispatch(c => c.OnActivityPaused(activity));
+                    return;
                 }
+                var top = activity == CurrentActivity;
+                Pause(activity);
                 Activities.Remove(activity);
                 var next = CurrentActivity;
                 if (top && next != null)
@@ -183,18 +206,9 @@ namespace Android.Runtime
                     {
                         next.DeliverResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
                     }
-                    next.PerformRestart();
-                    next.PerformStart();
-                    Dispatch(c => c.OnActivityStarted(next));
-                    next.PerformResume();
-                    Dispatch(c => c.OnActivityResumed(next));
-                    BuildMenu(next);
+                    Show(next);
                 }
-                activity.PerformStop();
-                Dispatch(c => c.OnActivityStopped(activity));
-                activity.PerformDestroy();
-                activity.IsDestroyed = true;
-                Dispatch(c => c.OnActivityDestroyed(activity));
+                Destroy(activity);
             });
         }
 

@@ -305,7 +305,7 @@ namespace Java.Lang
     }
 
     [Register("java/lang/Integer", DoNotGenerateAcw = true)]
-    public sealed partial class Integer : Object
+    public sealed partial class Integer : Object, IComparable
     {
         public Integer(int value) { Value = value; }
 
@@ -322,10 +322,12 @@ namespace Java.Lang
         public override int GetHashCode() => Value;
 
         public static explicit operator int(Integer value) => value.Value;
+
+        public int CompareTo(object obj) => Value.CompareTo(((Integer)obj).Value);
     }
 
     [Register("java/lang/Long", DoNotGenerateAcw = true)]
-    public sealed partial class Long : Object
+    public sealed partial class Long : Object, IComparable
     {
         public Long(long value) { Value = value; }
 
@@ -342,6 +344,8 @@ namespace Java.Lang
         public override int GetHashCode() => Value.GetHashCode();
 
         public static explicit operator long(Long value) => value.Value;
+
+        public int CompareTo(object obj) => Value.CompareTo(((Long)obj).Value);
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]

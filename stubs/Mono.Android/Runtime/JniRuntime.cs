@@ -108,7 +108,6 @@ namespace Java.Interop
         static JavaVM()
         {
             Define("java/lang/Enum", "name.()Ljava/lang/String;", (self, args) => ((JavaEnum)self).Name);
-            Define("java/lang/Enum", "toString.()Ljava/lang/String;", (self, args) => ((JavaEnum)self).Name);
             Define("java/lang/Enum", "ordinal.()I", (self, args) => ((JavaEnum)self).Ordinal);
             foreach (var library in Directory.GetFiles(AppContext.BaseDirectory, "Java.*.dll"))
             {

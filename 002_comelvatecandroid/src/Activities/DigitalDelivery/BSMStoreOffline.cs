@@ -9,6 +9,7 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using Newtonsoft.Json;
 using PubSub;
 
 namespace com.elvatec.android.Activities.DigitalDelivery
@@ -29,6 +30,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
         /// </summary>
         protected override void OnPause() {
             hub.Unsubscribe<DDDelete>();
+            hub.Unsubscribe<_otherPlayer>(this);
             base.OnPause();
         }
 
@@ -61,6 +63,19 @@ namespace com.elvatec.android.Activities.DigitalDelivery
                         }).Show();
                 }
             });
+            hub.Subscribe<_otherPlayer>(this, a => RunOnUiThread(() =>
+            {
+                if (a.GoToVideo)
+                {
+                    StartActivity(new Intent(this, typeof(MediaVideoActivity)).PutExtra("item", JsonConvert.SerializeObject(a.item)));
+                    return;
+                }
+                var file = new Java.IO.File(new System.Uri(a.item.DownloadInfo.Download_SavedLocation).LocalPath);
+                StartActivity(new Intent(Intent.ActionView)
+                    .SetDataAndType(AndroidX.Core.Content.FileProvider.GetUriForFile(this, com.elvatec.ELVATECFileProvider.ProviderString, file), file.Name.EndsWith(".mp4") ? "video/*" : "audio/*")
+                    .SetPackage(MasterClass.HomePageSetUp.PlayerPackageName)
+                    .AddFlags(ActivityFlags.GrantReadUriPermission));
+            }));
         }
 
 
@@ -125,6 +140,7 @@ namespace com.elvatec.android.Activities.DigitalDelivery
             // and goes to the adapter.
             if (downloads != null && downloads.Count == 0)
             {
+                FindViewById<ListView>(Resource.Id.lvItems).Adapter = null;
                 showMessage("No stock items were found.");
                 return;
             }

@@ -27,6 +27,7 @@ namespace com.elvatec.android.Activities
             { ViewingTypeOf.PocketCalendar, typeof(PocketCalendarActivity) },
             { ViewingTypeOf.Edibles, typeof(EdiblesActivity) },
             { ViewingTypeOf.HomeFeed, typeof(NewHome.NotifyActivity) },
+            { ViewingTypeOf.Settings, typeof(Settings.HomePageDisplayActivity) },
         };
 
         static readonly ViewingTypeOf[] TabSections = { ViewingTypeOf.Prospects, ViewingTypeOf.WebTraining, ViewingTypeOf.Function, ViewingTypeOf.PocketCalendar, ViewingTypeOf.DigitalDeliveryV2, ViewingTypeOf.MyBusiness };
@@ -65,7 +66,7 @@ namespace com.elvatec.android.Activities
             }
             if (Intent.GetBooleanExtra("hideToolbar", false))
             {
-                SupportActionBar?.Hide();
+                ActionBar?.Hide();
                 tabbar.Visibility = ViewStates.Gone;
             }
 
@@ -95,11 +96,15 @@ namespace com.elvatec.android.Activities
                 ((MyWebViewClient)webview.WebViewClient).TabIndex = a.TabIndex;
                 webview.LoadUrl(PageUrl(a.TabIndex));
             }));
+            hub.Subscribe<NativeAppRequest>(this, a => Services.StreamingDownloadService.Que(this, a));
+            hub.Subscribe<NativeBsmDownload>(this, a => RunOnUiThread(() => webview.EvaluateJavascript("bsmDownload(" + JsonConvert.SerializeObject(a) + ")", null)));
         }
 
         protected override void OnPause()
         {
             hub.Unsubscribe<TabChange1>(this);
+            hub.Unsubscribe<NativeAppRequest>(this);
+            hub.Unsubscribe<NativeBsmDownload>(this);
             base.OnPause();
         }
 

@@ -89,7 +89,7 @@ namespace com.elvatec.android.Activities.New_Home
         {
             MasterClass.Current_IsViewingV2.ViewingTypeOf = ViewingTypeOf.Home;
             MasterClass.Current_IsViewingV2.TabIndex = 0;
-            var intent = new Intent(this, typeof(HybridActivityNoSwipe));
+            var intent = new Intent(this, typeof(Hybrid.WebviewActivity));
             intent.PutExtra("redirectTo", url);
             StartActivity(intent);
         }

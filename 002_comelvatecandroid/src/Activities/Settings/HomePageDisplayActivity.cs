@@ -33,7 +33,7 @@ namespace com.elvatec.android.Activities.Settings
 
         protected override void OnDestroy()
         {
-            hub.Unsubscribe();
+            hub.Unsubscribe(this);
             base.OnDestroy();
         }
 
@@ -49,6 +49,16 @@ namespace com.elvatec.android.Activities.Settings
 
             this.MenuInflater.Inflate(Resource.Menu.main_menu, menu);
             return base.OnCreateOptionsMenu(menu);
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId == Resource.Id.notify_settings)
+            {
+                StartActivity(new Intent(this, typeof(NotifySettingsActivity)));
+                return true;
+            }
+            return base.OnOptionsItemSelected(item);
         }
 
         protected override void OnCreate(Bundle bundle)
@@ -152,9 +162,9 @@ namespace com.elvatec.android.Activities.Settings
                             // Tags must parse as int. If one doesn't, the catch below stops saving
                             // the rest.
                             int lngAppID = Convert.ToInt32(((TableRow)(base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).GetChildAt(RLayout_DetailsCount)).Tag.ToString());
-                            AppName_Get(lngAppID);
+                            string strAppName = AppName_Get(lngAppID);
 
-                            MasterClass._sqlLite.DB_InsertOrUpdate_HomeLayoutPreference(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, lngAppID, null, lngCount_Pref);
+                            MasterClass._sqlLite.DB_InsertOrUpdate_HomeLayoutPreference(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, lngAppID, strAppName, lngCount_Pref);
                             lngCount_Pref++;
                         }
 
@@ -193,6 +203,7 @@ namespace com.elvatec.android.Activities.Settings
         }
         public void DisplayThemes()
         {
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.theme_custome_content, new Fragments.Settings.ThemeSelectionFragment(), "ThemeSelectionFragment").Commit();
         }
         /// <summary>
         /// Commit throws after state is saved, so it falls back to CommitAllowingStateLoss. If that

@@ -61,7 +61,7 @@ namespace com.elvatec.android.Data.SQL_Lite
             {
                 var row = db.Table<dbSchema_PageDisplay>().FirstOrDefault(a => a.UserId == userId && a.AppID == appId)
                     ?? new dbSchema_PageDisplay() { UserId = userId, AppID = appId };
-                row.AppName = appName ?? row.AppName;
+                row.AppName = string.IsNullOrEmpty(appName) ? row.AppName : appName;
                 row.PositionID = positionId;
                 if (row.Id == 0)
                 {
@@ -163,12 +163,20 @@ namespace com.elvatec.android.Data.SQL_Lite
             }
         }
 
-        public List<dbSchema_DownloadV2> DB_Download_Get(bool queuedOnly = false)
+        public List<dbSchema_DownloadV2> DB_Download_Get(bool queued = false)
+        {
+            var status = queued ? 0 : DownloadSuccessful;
+            lock (gate)
+            {
+                return db.Table<dbSchema_DownloadV2>().Where(a => a.Download_Status == status).ToList();
+            }
+        }
+
+        public void DB_Download_Que(dbSchema_DownloadV2 row)
         {
             lock (gate)
             {
-                var rows = db.Table<dbSchema_DownloadV2>();
-                return (queuedOnly ? rows.Where(a => a.Download_Status == 0) : rows).ToList();
+                db.InsertOrReplace(row);
             }
         }
 

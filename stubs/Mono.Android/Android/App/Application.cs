@@ -72,6 +72,19 @@ namespace Android.App
         public override void SetTheme(int resid) => ThemeResId = resid;
     }
 
+    public partial class ActionBar : Java.Lang.Object
+    {
+        public bool IsShowing { get; private set; } = true;
+
+        public bool HomeAsUp { get; private set; }
+
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
+
+        public void Hide() => IsShowing = false;
+
+        public void Show() => IsShowing = true;
+    }
+
     public enum Result
     {
         Canceled = 0,
@@ -101,6 +114,8 @@ namespace Android.App
         public string TitleFormatted => Title;
 
         public ScreenOrientation RequestedOrientation { get; set; }
+
+        public ActionBar ActionBar { get; } = new ActionBar();
 
         public virtual Window Window => window ??= new Window(this);
 
@@ -214,8 +229,9 @@ namespace Android.App
         internal void PerformCreate(Bundle state) => OnCreate(state);
         internal void PerformStart() { Stopped = false; OnStart(); }
         internal void PerformRestart() => OnRestart();
-        internal void PerformResume() => OnResume();
-        internal void PerformPause() => OnPause();
+        internal bool Resumed { get; private set; }
+        internal void PerformResume() { Resumed = true; OnResume(); }
+        internal void PerformPause() { Resumed = false; OnPause(); }
         internal void PerformStop() { Stopped = true; OnStop(); }
         internal void PerformDestroy() => OnDestroy();
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);

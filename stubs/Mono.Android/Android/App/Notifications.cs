@@ -1,9 +1,12 @@
-// Platform stand-in: Android.App notifications, pending intents and the download manager.
+// Platform stand-in: Android.App notifications, pending intents and the download manager (connections to named hosts
+// go to the server stand-in, Device.Server).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Database;
@@ -169,7 +172,16 @@ namespace Android.App
 
     public partial class DownloadManager : Java.Lang.Object
     {
-        static readonly HttpClient http = new HttpClient();
+        static readonly HttpClient http = new HttpClient(new SocketsHttpHandler
+        {
+            ConnectCallback = async (context, token) =>
+            {
+                var socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
+                var named = !IPAddress.TryParse(context.DnsEndPoint.Host, out _) && Device.Server != null;
+                await socket.ConnectAsync(named ? new DnsEndPoint(Device.Server.Host, Device.Server.Port) : context.DnsEndPoint, token);
+                return new NetworkStream(socket, true);
+            },
+        });
         readonly Dictionary<long, Download> downloads = new Dictionary<long, Download>();
         long lastId;
 
@@ -196,6 +208,9 @@ namespace Android.App
             {
                 try
                 {
+                    for (download.Status = DownloadStatus.Paused; !Device.Online; await Task.Delay(500))
+                    {
+                    }
                     download.Status = DownloadStatus.Running;
                     using var response = await http.GetAsync(request.Uri.ToString(), HttpCompletionOption.ResponseHeadersRead);
                     if (!response.IsSuccessStatusCode)
@@ -345,5 +360,13 @@ namespace Android.Database
         public string GetString(int columnIndex) => Value(columnIndex)?.ToString();
 
         public void Close() { }
+    }
+}
+
+namespace Android.Runtime
+{
+    public static partial class Device
+    {
+        public static Uri Server { get; set; } = new Uri("http://127.0.0.1:5080");
     }
 }

@@ -263,9 +263,11 @@ namespace Android.Content
     {
         public static ContentResolver Instance { get; } = new ContentResolver();
 
-        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(uri.Path);
+        static string PathOf(Android.Net.Uri uri, string mode) => uri.Scheme == "content" ? new AndroidX.Core.Content.FileProvider().OpenFile(uri, mode).Path : uri.Path;
 
-        public Stream OpenOutputStream(Android.Net.Uri uri) => File.OpenWrite(uri.Path);
+        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(PathOf(uri, "r"));
+
+        public Stream OpenOutputStream(Android.Net.Uri uri) => File.OpenWrite(PathOf(uri, "w"));
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

@@ -75,6 +75,7 @@ namespace Android.Views
             children.RemoveAt(index);
             child.Parent = null;
             OnViewRemoved(child);
+            child.DispatchDetachedFromWindow();
         }
 
         public virtual void RemoveViews(int start, int count)

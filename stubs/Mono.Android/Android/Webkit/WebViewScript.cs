@@ -20,7 +20,7 @@ namespace Android.Webkit
 function line(){for(;;){const i=buf.indexOf('\n');if(i>=0){const l=buf.slice(0,i);buf=buf.slice(i+1);return l;}
 const b=Buffer.alloc(65536);const n=fs.readSync(0,b,0,b.length,null);if(!n)process.exit(0);buf+=b.toString('utf8',0,n);}}
 function send(o){fs.writeSync(1,JSON.stringify(o)+'\n');}
-function run(s){try{return vm.runInContext(s,ctx);}catch(e){return String(e);}}
+function run(s){try{return vm.runInContext(s,ctx);}catch(e){}}
 for(;;){const m=JSON.parse(line());if(m.page){ctx=vm.createContext({console:{log(){}}});
 for(const n in m.interfaces){const o={};for(const k of m.interfaces[n])o[k]=(...a)=>{send({call:[n,k,a]});return JSON.parse(line()).value;};ctx[n]=o;}
 m.page.forEach(run);}else{const r=run(m.run);send({result:r===undefined?null:r});}}";
@@ -29,7 +29,6 @@ m.page.forEach(run);}else{const r=run(m.run);send({result:r===undefined?null:r})
         Process node;
         string nodePage;
 
-        /// <summary>Runs script in the shown page (JavaScript enabled), then hands its JSON result to the callback on the UI thread.</summary>
         internal void Evaluate(string code, IValueCallback resultCallback)
         {
             if (!Settings.JavaScriptEnabled)

@@ -107,7 +107,11 @@ namespace Android.Webkit
 
         public void AddJavascriptInterface(Java.Lang.Object @object, string name) => javascriptInterfaces[name] = @object;
 
-        public void EvaluateJavascript(string script, IValueCallback resultCallback) => scripts.Add(script);
+        public void EvaluateJavascript(string script, IValueCallback resultCallback)
+        {
+            scripts.Add(script);
+            Evaluate(script, resultCallback);
+        }
 
         public void LoadUrl(string url) => LoadUrl(url, null);
 
@@ -115,7 +119,7 @@ namespace Android.Webkit
         {
             if (url.StartsWith("javascript:", StringComparison.OrdinalIgnoreCase))
             {
-                scripts.Add(url.Substring(11));
+                EvaluateJavascript(url.Substring(11), null);
                 return;
             }
             AdditionalHttpHeaders = additionalHttpHeaders;

@@ -332,6 +332,46 @@ namespace Com.Velribex.Android.Sdk.Widget
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='startService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='onCreate' and count(parameter)=0]"
+		[Register ("onCreate", "()V", "GetOnCreateHandler")]
+		public override unsafe void OnCreate ()
+		{
+			const string __id = "onCreate.()V";
+			try {
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='onDestroy' and count(parameter)=0]"
+		[Register ("onDestroy", "()V", "GetOnDestroyHandler")]
+		public override unsafe void OnDestroy ()
+		{
+			const string __id = "onDestroy.()V";
+			try {
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='onStartCommand' and count(parameter)=3 and parameter[1][@type='android.content.Intent'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
+		[Register ("onStartCommand", "(Landroid/content/Intent;II)I", "GetOnStartCommand_Landroid_content_Intent_IIHandler")]
+		[return:global::Android.Runtime.GeneratedEnum]
+		public override unsafe global::Android.App.StartCommandResult OnStartCommand (global::Android.Content.Intent intent, [global::Android.Runtime.GeneratedEnum] global::Android.App.StartCommandFlags flags, int startId)
+		{
+			const string __id = "onStartCommand.(Landroid/content/Intent;II)I";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+				__args [1] = new JniArgumentValue ((int) flags);
+				__args [2] = new JniArgumentValue (startId);
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
+				return (global::Android.App.StartCommandResult) __rm;
+			} finally {
+				GC.KeepAlive (intent);
+			}
+		}
+
 		[Register ("startService", "(Landroid/content/Context;)V", "")]
 		public static unsafe void StartService (global::Android.Content.Context context)
 		{

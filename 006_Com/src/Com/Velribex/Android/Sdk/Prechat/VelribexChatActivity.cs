@@ -104,6 +104,20 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.prechat']/class[@name='VelribexChatActivity']/method[@name='onCreate' and count(parameter)=1 and parameter[1][@type='android.os.Bundle']]"
+		[global::Android.Runtime.Register ("onCreate", "(Landroid/os/Bundle;)V", "GetOnCreate_Landroid_os_Bundle_Handler")]
+		protected override unsafe void OnCreate (global::Android.OS.Bundle savedInstanceState)
+		{
+			const string __id = "onCreate.(Landroid/os/Bundle;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : ((global::Java.Lang.Object) savedInstanceState).Handle);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (savedInstanceState);
+			}
+		}
+
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/velribex/android/sdk/prechat/VelribexChatActivity", typeof (VelribexChatActivity));
 	}
 }

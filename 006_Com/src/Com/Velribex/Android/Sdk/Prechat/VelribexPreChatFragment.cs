@@ -145,5 +145,35 @@ namespace Com.Velribex.Android.Sdk.Prechat
             } finally {
             }
         }
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.prechat']/class[@name='VelribexPreChatFragment']/method[@name='onCreateView' and count(parameter)=3 and parameter[1][@type='android.view.LayoutInflater'] and parameter[2][@type='android.view.ViewGroup'] and parameter[3][@type='android.os.Bundle']]"
+        [Register ("onCreateView", "(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;", "GetOnCreateView_Landroid_view_LayoutInflater_Landroid_view_ViewGroup_Landroid_os_Bundle_Handler")]
+        public override unsafe global::Android.Views.View OnCreateView (global::Android.Views.LayoutInflater inflater, global::Android.Views.ViewGroup container, global::Android.OS.Bundle savedInstanceState)
+        {
+            const string __id = "onCreateView.(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;";
+            try {
+                JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+                __args [0] = new JniArgumentValue ((inflater == null) ? IntPtr.Zero : ((global::Java.Lang.Object) inflater).Handle);
+                __args [1] = new JniArgumentValue ((container == null) ? IntPtr.Zero : ((global::Java.Lang.Object) container).Handle);
+                __args [2] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : ((global::Java.Lang.Object) savedInstanceState).Handle);
+                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+                return global::Java.Lang.Object.GetObject<global::Android.Views.View> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            } finally {
+                global::System.GC.KeepAlive (inflater);
+                global::System.GC.KeepAlive (container);
+                global::System.GC.KeepAlive (savedInstanceState);
+            }
+        }
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.prechat']/class[@name='VelribexPreChatFragment']/method[@name='onDestroyView' and count(parameter)=0]"
+        [Register ("onDestroyView", "()V", "GetOnDestroyViewHandler")]
+        public override unsafe void OnDestroyView ()
+        {
+            const string __id = "onDestroyView.()V";
+            try {
+                _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+            } finally {
+            }
+        }
     }
 }
