@@ -124,7 +124,7 @@ namespace Tests
         {
             var text = example.Value;
             Assert.Contains("departments: support, orders; [velribex_chat] Chat: Chat with us is running", text);
-            Assert.Contains("stopped: True\n   stopped after disable and start: False", text);
+            Assert.Contains("stopped: True\n   started in the foreground again: 2 chat notifications\n   running after its stop intent: False\n   running after disable and start: False", text);
             Assert.Contains("widget anchor: BOTTOM_RIGHT (3); position 0 is TOP_LEFT, 9 is UNKNOWN", text);
             Assert.Contains("pre-chat form: name REQUIRED, email OPTIONAL_EDITABLE, phone NOT_REQUIRED", text);
             Assert.Contains("transcript: DISABLED, PROMPT; SDK 1.4.8 (built 1.4.8)", text);

@@ -157,10 +157,16 @@ namespace ChatExample
             Console.WriteLine("9. Widget service and view");
             Console.WriteLine("   stopped: " + ChatWidgetService.StopService(activity));
             Device.Pump();
+            ServiceUtils.StartAsForegroundServiceIfNeeded(activity, new Intent(activity, typeof(ChatWidgetService)));
+            Device.Pump();
+            Console.WriteLine("   started in the foreground again: " + Device.Notifications.Count(n => n.StartsWith("[velribex_chat]")) + " chat notifications");
+            activity.StartService(new Intent(activity, typeof(ChatWidgetService)).SetAction(ChatActions.ActionStopWidgetService));
+            Device.Pump();
+            Console.WriteLine("   running after its stop intent: " + ChatWidgetService.StopService(activity));
             ChatWidgetService.Disable();
             ChatWidgetService.StartService(activity);
             Device.Pump();
-            Console.WriteLine("   stopped after disable and start: " + ChatWidgetService.StopService(activity));
+            Console.WriteLine("   running after disable and start: " + ChatWidgetService.StopService(activity));
             var anchor = new WidgetView(activity).GetAnchor();
             Console.WriteLine("   widget anchor: " + anchor.Name() + " (" + anchor.Value + "); position 0 is " + WidgetView.Anchor.GetType(0).Name() + ", 9 is " + WidgetView.Anchor.GetType(9).Name());
 

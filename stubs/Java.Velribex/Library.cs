@@ -169,10 +169,10 @@ namespace Java.Velribex
             Do(Observers + "AgentsTypingObserver", "update.(Ljava/util/Map;)V", (s, a) => { });
             JavaVM.DefineClass(Data + "WebWidgetListener", "android/webkit/WebViewClient");
             Do(Data + "WebWidgetListener", "msg.(Ljava/lang/String;)V", (s, a) => Log.Debug("WebWidget", (string)a[0]));
-            foreach (var store in new[] { "store/BaseStorage", "store/MachineIdStorage", "store/VisitorInfoStorage", "util/CircularQueue" })
-            {
-                JavaVM.DefineClass(Sdk + store, null, store.StartsWith("store/") && store != "store/BaseStorage" ? Sdk + "store/BaseStorage" : null);
-            }
+            JavaVM.DefineClass(Sdk + "store/BaseStorage", null);
+            JavaVM.DefineClass(Sdk + "store/MachineIdStorage", null, Sdk + "store/BaseStorage");
+            JavaVM.DefineClass(Sdk + "store/VisitorInfoStorage", null, Sdk + "store/BaseStorage");
+            JavaVM.DefineClass(Sdk + "util/CircularQueue", null);
 
             JavaVM.DefineClass(Api + "ChatSession", "java/lang/Object");
             Def(Api + "ChatSession", "get:DEFAULT_CHAT_INITIALIZATION_TIMEOUT.J", (s, a) => 30000L);
@@ -278,7 +278,7 @@ namespace Java.Velribex
             Do(service, "onDestroy.()V", (s, a) => ((Service)s).StopForeground(true));
             Def(service, "onBind.(Landroid/content/Intent;)Landroid/os/IBinder;", (s, a) => null);
             Do(service, "startService.(Landroid/content/Context;)V", (s, a) => Screens.StartWidget((Context)a[0]));
-            Def(service, "stopService.(Landroid/content/Context;)Z", (s, a) => ((Context)a[0]).StopService(new Intent((Context)a[0], Screens.Type(service, typeof(Service)))));
+            Def(service, "stopService.(Landroid/content/Context;)Z", (s, a) => ((Context)a[0]).StopService(new Intent((Context)a[0], Screens.Bound(service, typeof(Service)))));
             Do(service, "disable.()V", (s, a) => Screens.DisableWidget());
             var widget = Widget + "view/WidgetView";
             var anchor = widget + "$Anchor";

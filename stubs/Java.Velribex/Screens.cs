@@ -44,7 +44,7 @@ namespace Java.Velribex
 
         static bool IsEmail(string text) => text != null && Regex.IsMatch(text, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 
-        public static Type Type(string jniClass, Type kind) => JavaPeers.ManagedType(jniClass, kind);
+        public static Type Bound(string jniClass, Type kind) => JavaPeers.ManagedType(jniClass, kind);
 
         static void Subscribe(object owner, Action changed, Action ended = null)
         {
@@ -298,14 +298,14 @@ namespace Java.Velribex
         {
             if (!widgetDisabled)
             {
-                context.StartService(new Intent(context, Type(Library.Widget + "ChatWidgetService", typeof(Service))));
+                context.StartService(new Intent(context, Bound(Library.Widget + "ChatWidgetService", typeof(Service))));
             }
         }
 
         public static void DisableWidget()
         {
             widgetDisabled = true;
-            App.StopService(new Intent(App, Type(Library.Widget + "ChatWidgetService", typeof(Service))));
+            App.StopService(new Intent(App, Bound(Library.Widget + "ChatWidgetService", typeof(Service))));
         }
 
         public static void ServiceCreated(Service service)
@@ -323,7 +323,7 @@ namespace Java.Velribex
                     Session.Request(intent.GetStringExtra("com.velribex.EXTRA_NAME"), intent.GetStringExtra("com.velribex.EXTRA_EMAIL"), intent.GetStringExtra("com.velribex.EXTRA_MESSAGE"));
                     break;
                 case "velribex.action.RESUME_CHAT":
-                    service.StartActivity(new Intent(service, Type(Library.Prechat + "VelribexChatActivity", typeof(Activity))).AddFlags(ActivityFlags.NewTask));
+                    service.StartActivity(new Intent(service, Bound(Library.Prechat + "VelribexChatActivity", typeof(Activity))).AddFlags(ActivityFlags.NewTask));
                     break;
                 case "STOP_WIDGET_SERVICE":
                     service.StopSelf();
