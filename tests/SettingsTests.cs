@@ -77,5 +77,17 @@ namespace Tests
             Assert.Equal(1, TickedTile(again.Screen));
             Assert.Contains("look: \"QUALENIA\" text #FFFFFFFF on #FF738DA0", again.Do("look QUALENIA"));
         }
+
+        [Fact]
+        public void ChoosingIconsShowsTheIconGridWhoseIconsOpenTheirSections()
+        {
+            using var device = OpenSettings();
+            device.Do("tap chkIcons");
+            device.Do("back");
+            device.WaitFor("TextView #text_img6_hpi \"Prospects\"");
+            Assert.DoesNotContain("#app_name", device.Screen);
+            device.Do("tapnear icon_img6_hpi Prospects");
+            device.WaitFor("/hybrid/prospects?tab=0");
+        }
     }
 }

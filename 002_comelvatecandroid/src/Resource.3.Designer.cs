@@ -600,6 +600,15 @@ namespace com.elvatec.android
             // aapt resource value: 0x7f0a00c5
             public const int velribex_typing = 2131361989;
             
+            // aapt resource value: 0x7f0a00c6
+            public const int chkShelves = 2131361990;
+            
+            // aapt resource value: 0x7f0a00c7
+            public const int chkIcons = 2131361991;
+            
+            // aapt resource value: 0x7f0a00c8
+            public const int iconContainer = 2131361992;
+            
             static Id()
             {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

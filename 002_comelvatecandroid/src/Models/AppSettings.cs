@@ -64,6 +64,7 @@ namespace com.elvatec.android.Models
         public List<_AppInfo> AppList { get; set; } = new List<_AppInfo>();
         public int PageNumberLastOn { get; set; }
         public string PlayerPackageName { get; set; } = "";
+        public PageDisplayType PageDisplayType { get; set; }
     }
 
     public class DigitalDeliverySettings

@@ -112,7 +112,23 @@ namespace com.elvatec.android.Activities.New_Home
             {
                 hub.Publish(new LoadBannerMessage());
                 hub.Publish(new LoadAccountIssuesMessage());
+                ShowHomeDisplay();
             });
+        }
+
+        void ShowHomeDisplay()
+        {
+            var icons = MasterClass.HomePageSetUp.PageDisplayType == PageDisplayType.Icons;
+            FindViewById(Resource.Id.shelfContainer).Visibility = icons ? ViewStates.Gone : ViewStates.Visible;
+            var shown = FragmentManager.FindFragmentById(Resource.Id.iconContainer);
+            if (icons)
+            {
+                FragmentManager.BeginTransaction().Replace(Resource.Id.iconContainer, new Fragments.Home.HomePageIcons()).Commit();
+            }
+            else if (shown != null)
+            {
+                FragmentManager.BeginTransaction().Remove(shown).Commit();
+            }
         }
 
         /// <summary>

@@ -87,6 +87,12 @@ namespace com.elvatec.android.Activities.Settings
                 DisplayOtherPlayers();
             });
             loadPage();
+            chkShelves = FindViewById<RadioButton>(Resource.Id.chkShelves);
+            chkIcons = FindViewById<RadioButton>(Resource.Id.chkIcons);
+            chkIcons.Checked = MasterClass.HomePageSetUp.PageDisplayType == PageDisplayType.Icons;
+            chkShelves.Checked = !chkIcons.Checked;
+            chkShelves.Click += homeStyleShelves_Click;
+            chkIcons.Click += homeStylePref_Click;
 
         }
         /// <summary>
@@ -268,9 +274,11 @@ namespace com.elvatec.android.Activities.Settings
         }
         private void homeStylePref_Click(object sender, System.EventArgs e)
         {
+            MasterClass._sqlLite.DB_InsertOrUpdate_UserOption_PageDisplayType(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, PageDisplayType.Icons);
         }
         private void homeStyleShelves_Click(object sender, System.EventArgs e)
         {
+            MasterClass._sqlLite.DB_InsertOrUpdate_UserOption_PageDisplayType(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, PageDisplayType.Shelf);
         }
 
 

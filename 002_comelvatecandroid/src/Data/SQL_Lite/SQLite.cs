@@ -49,7 +49,8 @@ namespace com.elvatec.android.Data.SQL_Lite
                     AppList = db.Table<dbSchema_PageDisplay>().Where(a => a.UserId == userId).OrderBy(a => a.PositionID).ToList()
                         .Select(a => new _AppInfo() { AppID = a.AppID, AppName = a.AppName, PositionID = a.PositionID }).ToList(),
                     PageNumberLastOn = MasterClass.HomePageSetUp?.PageNumberLastOn ?? 0,
-                    PlayerPackageName = db.Find<dbSchema_UserOptions>(userId)?.PlayerPackageName ?? Utils.PlayerPackageName
+                    PlayerPackageName = db.Find<dbSchema_UserOptions>(userId)?.PlayerPackageName ?? Utils.PlayerPackageName,
+                    PageDisplayType = (PageDisplayType)(db.Find<dbSchema_UserOptions>(userId)?.PageDisplayType ?? 0)
                 };
                 return MasterClass.HomePageSetUp;
             }
@@ -78,10 +79,24 @@ namespace com.elvatec.android.Data.SQL_Lite
         {
             lock (gate)
             {
-                db.InsertOrReplace(new dbSchema_UserOptions() { UserId = userId, PlayerPackageName = packageName });
+                db.InsertOrReplace(new dbSchema_UserOptions() { UserId = userId, PlayerPackageName = packageName, PageDisplayType = db.Find<dbSchema_UserOptions>(userId)?.PageDisplayType ?? 0 });
                 if (MasterClass.HomePageSetUp != null)
                 {
                     MasterClass.HomePageSetUp.PlayerPackageName = packageName;
+                }
+            }
+        }
+
+        public void DB_InsertOrUpdate_UserOption_PageDisplayType(int userId, PageDisplayType displayType)
+        {
+            lock (gate)
+            {
+                var row = db.Find<dbSchema_UserOptions>(userId) ?? new dbSchema_UserOptions() { UserId = userId };
+                row.PageDisplayType = (int)displayType;
+                db.InsertOrReplace(row);
+                if (MasterClass.HomePageSetUp != null)
+                {
+                    MasterClass.HomePageSetUp.PageDisplayType = displayType;
                 }
             }
         }

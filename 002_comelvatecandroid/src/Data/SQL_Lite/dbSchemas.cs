@@ -8,6 +8,7 @@ namespace com.elvatec.android.Data.SQL_Lite
         [PrimaryKey]
         public int UserId { get; set; }
         public string PlayerPackageName { get; set; }
+        public int PageDisplayType { get; set; }
     }
 
     [Table(nameof(QUALENIATables.PageDisplay))]

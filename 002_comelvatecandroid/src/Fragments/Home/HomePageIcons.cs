@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -19,6 +20,11 @@ namespace com.elvatec.android.Fragments.Home
     public class HomePageIcons : Android.App.Fragment
     {
         protected Hub hub = Utils.hub;
+        static readonly Dictionary<int, AppType> shelfApps = new Dictionary<int, AppType>
+        {
+            { 102, AppType.Function_Calendar }, { 103, AppType.Digital_Delivery }, { 104, AppType.Eat_Drink_Duplicate }, { 105, AppType.Pocket_Calendar },
+            { 106, AppType.Prospecting }, { 107, AppType.MyBusiness }, { 108, AppType.Functions }, { 109, AppType.Web_Training },
+        };
         /// <summary>
         /// Every new instance resets the saved page index to the first page.
         /// </summary>
@@ -40,7 +46,7 @@ namespace com.elvatec.android.Fragments.Home
 
             // The loop count is set by the app list, not by the layout; a tenth app falls back to
             // slot 1's image and text but keeps slot 9's background.
-            foreach (var app in MasterClass.HomePageSetUp.AppList.OrderBy(p => p.PositionID))
+            foreach (var app in MasterClass.HomePageSetUp.AppList.OrderBy(p => p.PositionID).Select(p => new _AppInfo() { AppID = shelfApps.TryGetValue(p.AppID, out var type) ? (int)type : p.AppID, PositionID = p.PositionID }))
             {
                 ImageView icon_img = view.FindViewById<ImageView>(Resource.Id.icon_img1_hpi);
                 TextView icon_txt = view.FindViewById<TextView>(Resource.Id.text_img1_hpi);
