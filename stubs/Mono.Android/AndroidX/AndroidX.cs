@@ -544,21 +544,6 @@ namespace AndroidX.AppCompat.App
         public AppCompatActivity() { }
 
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public ActionBar SupportActionBar { get; } = new ActionBar();
-
-        public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { }
-    }
-
-    public partial class ActionBar : Java.Lang.Object
-    {
-        public string Title { get; set; }
-
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
-
-        public void Hide() { }
-
-        public void Show() { }
     }
 
     public partial class AppCompatDialog : Dialog
@@ -594,43 +579,8 @@ namespace AndroidX.AppCompat.App
 
 namespace AndroidX.AppCompat.Widget
 {
-    public partial class Toolbar : Android.Views.ViewGroup
-    {
-        public Toolbar(Context context) : base(context) { }
-
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        public string Title { get; set; }
-    }
-
     public partial class PopupMenu : Java.Lang.Object
     {
-        public PopupMenu(Context context, View anchor)
-        {
-            Menu = new Android.Views.Menu(context);
-        }
-
-        public IMenu Menu { get; }
-
-        public MenuInflater MenuInflater => new MenuInflater(Android.App.Application.Context);
-
-        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
-
-        public void Show() { }
-
-        public void Dismiss() { }
-
-        public partial class MenuItemClickEventArgs : EventArgs
-        {
-            public MenuItemClickEventArgs(bool handled, IMenuItem item)
-            {
-                Handled = handled;
-                Item = item;
-            }
-
-            public bool Handled { get; set; }
-            public IMenuItem Item { get; }
-        }
     }
 }
 
