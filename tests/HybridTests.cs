@@ -11,7 +11,8 @@ namespace Tests
             using var device = LoginTests.LogIn("member");
             device.WaitFor("\"Prospects\"");
             device.Do("tapnear app_image Prospects");
-            device.WaitFor("<" + ServerFixture.Url + "/hybrid/prospects?tab=1> \"Prospects - Manage BSMs\"");
+            device.WaitFor("<" + ServerFixture.Url + "/hybrid/prospects?tab=0> \"Prospects - Prospects\"");
+            Assert.StartsWith("== HybridActivityNoSwipe \"People\"", device.Screen);
             Assert.Contains("TextView #hybridviewtab_text_archived \"Archived\"", device.Screen);
             Assert.DoesNotContain("\"Share One\"", device.Screen);
             device.Do("tap Archived");
@@ -20,6 +21,7 @@ namespace Tests
             device.Do("back");
             device.WaitFor("== HomeActivityV5");
             device.Do("tapnear app_image Information");
+            device.WaitFor("== HybridActivityNoSwipe \"Local Functions\"");
             device.WaitFor("\"Local Functions - Information\"");
             Assert.Contains("TextView #webview_tab_text \"Check-In\"", device.Screen);
             device.Do("tap Check-In");

@@ -50,7 +50,9 @@ namespace com.elvatec.android.Activities
                 return;
             }
             SetContentView(Resource.Layout.Hyrbrid_PageNoSwipe);
-            _ActionBarSetup(redirectTo == null ? Utils.GetLocalizedText(this, viewing.ViewingTypeOf.ToString()) : "", true);
+            var section = HomeActivityV5.sections.FirstOrDefault(a => a.Value == viewing.ViewingTypeOf).Key;
+            var sectionName = MenuBodyFragment.ShelfData.FindAppShelfWithAppId(section)?.items.First(a => a.Id == section).Name;
+            _ActionBarSetup(redirectTo == null ? Utils.GetLocalizedText(this, sectionName ?? viewing.ViewingTypeOf.ToString()) : "", true);
 
             var tabbar = FindViewById<FrameLayout>(Resource.Id.hybrid_tabbar);
             var appShelf = Enum.TryParse<AppItemType>(viewing.ViewingTypeOf.ToString(), out var app) ? MenuBodyFragment.ShelfData.FindAppShelfWithAppId(app) : null;

@@ -29,7 +29,7 @@ namespace com.elvatec.android.Activities.New_Home
 	[Activity(Label = "@string/app_name",ScreenOrientation = ScreenOrientation.FullSensor)]
 	public class HomeActivityV5 : BaseActivityV2, AppShelfItemFragment.OnFragmentInteractionListener, MenuBodyFragment.OnFragmentInteractionListener
     {
-        static readonly Dictionary<AppItemType, ViewingTypeOf> sections = new Dictionary<AppItemType, ViewingTypeOf>
+        internal static readonly Dictionary<AppItemType, ViewingTypeOf> sections = new Dictionary<AppItemType, ViewingTypeOf>
         {
             { AppItemType.Calendar, ViewingTypeOf.Calendar },
             { AppItemType.DigitalDelivery, ViewingTypeOf.DigitalDeliveryV2 },
@@ -45,15 +45,15 @@ namespace com.elvatec.android.Activities.New_Home
         View mainContentContainer;
 		
 		/// <summary>
-		/// An item of an app group with a section opens that section on the item's tab (x001 to
-		/// x003 are tabs 1 to 3); any other item opens its web page.
+		/// An item of an app group with a section opens that section on the item's Tab, or else on
+		/// tab x (item x00x); any other item opens its web page.
 		/// </summary>
 		public void OnAppItemClick (AppShelfItem item)
 		{
 			Android.Util.Log.Debug ("HomeAcitivityV5.OnAppItemClick", item.CustomHeaderName ?? item.CustomName ?? item.Name);
 			if (sections.TryGetValue((AppItemType)((int)item.Id / 1000 * 1000), out var section))
 			{
-				hybridGoTo((int)item.Id % 1000, section);
+				hybridGoTo(int.TryParse(item.Tab, out var tab) ? tab : (int)item.Id % 1000, section);
 			}
 			else
 			{
