@@ -15,6 +15,9 @@ namespace Tests
             device.WaitFor("Button #home_btn_ec \"EC\"");
             Assert.Contains("Button #home_btn_management \"MT\"", device.Screen);
             Assert.Contains("TextView #newsFeedCountLabel \"2\"", device.Screen);
+            device.Do("push id=7 message=Fresh_news type=type:news-feed typeId=5");
+            device.WaitFor("TextView #newsFeedCountLabel \"3\"");
+            Assert.StartsWith("== HomeActivityV5", device.Screen);
             Assert.True(device.Screen.IndexOf("\"The Pulse\"") < device.Screen.IndexOf("\"Retail Info Beta\""));
             device.Do("tap home_view_ads");
             device.WaitFor("/banner/301");

@@ -27,7 +27,9 @@ namespace Tests
             using var device = News("member");
             var screen = device.WaitFor("Spring rally");
             Assert.True(screen.IndexOf("Planned downtime") < screen.IndexOf("New training video") && screen.IndexOf("New training video") < screen.IndexOf("Spring rally"));
+            Assert.Contains("look: \"Spring rally\" text #FF000000", device.Do("look Spring rally"));
             device.Do("tap Spring rally");
+            Assert.Contains("look: \"Spring rally\" text #FF808080", device.Do("look Spring rally"));
             screen = device.WaitFor("#view_genericFullMessage_body \"Spring rally\\n\\nDoors open at 6 pm. Bring a guest.\\n\\n\\nApril 28, 2025");
             Assert.Single(Regex.Matches(screen, "GenericFullMessageView"));
             device.Do("back");

@@ -123,6 +123,7 @@ namespace com.elvatec.android.Views
 
         void UpdateIsRead()
         {
+            title.SetTextColor(Message.IsRead ? Color.Gray : Color.Black);
         }
     }
 }

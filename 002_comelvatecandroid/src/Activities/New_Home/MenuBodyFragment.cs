@@ -122,9 +122,9 @@ namespace com.elvatec.android.Activities.New_Home
             {
                 GetAccountExtraData();
             });
-            hub.Subscribe<NewsFeedMessage>(this, a =>
+            hub.Subscribe<Services.ELVATECFirebaseMessagingService.Message>(this, a =>
             {
-                UpdateNewsFeedCount();
+                LoadBanner(true);
             });
             hub.Subscribe<ReloadAppShelvesData>(this, message =>
             {
@@ -155,7 +155,7 @@ namespace com.elvatec.android.Activities.New_Home
             hub.Unsubscribe<LoadAccountIssuesMessage>(this);
             hub.Unsubscribe<GetAccountExtraDataMessage>(this);
             hub.Unsubscribe<BannerSetImage>(this);
-            hub.Unsubscribe<NewsFeedMessage>(this);
+            hub.Unsubscribe<Services.ELVATECFirebaseMessagingService.Message>(this);
             hub.Unsubscribe<ReloadAppShelvesData>(this);
         }
 
