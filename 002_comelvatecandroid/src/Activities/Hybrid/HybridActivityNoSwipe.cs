@@ -51,7 +51,7 @@ namespace com.elvatec.android.Activities
             }
             SetContentView(Resource.Layout.Hyrbrid_PageNoSwipe);
             var section = HomeActivityV5.sections.FirstOrDefault(a => a.Value == viewing.ViewingTypeOf).Key;
-            var sectionName = MenuBodyFragment.ShelfData.FindAppShelfWithAppId(section)?.items.First(a => a.Id == section).Name;
+            var sectionName = MenuBodyFragment.LoadAppShelvesData()?.FindAppShelfWithAppId(section)?.items.First(a => a.Id == section).Name;
             _ActionBarSetup(redirectTo == null ? Utils.GetLocalizedText(this, sectionName ?? viewing.ViewingTypeOf.ToString()) : "", true);
 
             var tabbar = FindViewById<FrameLayout>(Resource.Id.hybrid_tabbar);

@@ -901,7 +901,7 @@ namespace com.elvatec.android.Activities.New_Home
         /// <summary>
         /// Returns null if the asset cannot be read or parsed. Callers then fail in LoadAppShelves.
         /// </summary>
-        private static AppShelvesViewModel LoadAppShelvesData()
+        internal static AppShelvesViewModel LoadAppShelvesData()
         {
             AppShelvesViewModel viewModel = null;
 
