@@ -52,6 +52,36 @@ namespace Tests
         }
 
         [Fact]
+        public void AnItemThatCannotStartIsMarkedFailedAndTheItemsBehindItStillDownload()
+        {
+            var data = DeviceSession.NewDataDir();
+            using (var device = Downloaded(data))
+            {
+                device.Do("js qualenia postMessage {\"type\":\"download\",\"item\":" + Audio.Replace(",\"type\":\"Audio\"", "") + "}");
+                device.Do("js qualenia postMessage {\"type\":\"download\",\"item\":" + Video + "}");
+                device.WaitFor("toast: Leading by Example has finished downloading.");
+            }
+            using var db = new SQLite.SQLiteConnection(Path.Combine(data, "files", "qualenia.db3"));
+            Assert.Equal(16, db.ExecuteScalar<int>("SELECT Download_Status FROM DownloadedMedia WHERE StockId = ?", 101));
+        }
+
+        [Fact]
+        public void AudioStoppedByTheVideoResumesAtItsSavedSecondFromTheMediaKey()
+        {
+            using var device = Downloaded(DeviceSession.NewDataDir(), Audio, Video);
+            device.Do("back");
+            OpenDownloads(device);
+            device.Do("tapnear play Building Your Team");
+            device.WaitFor("Building Your Team: Playing 0:00 / 0:30");
+            device.Do("wait 3000");
+            device.Do("tapnear play Leading by Example");
+            device.WaitFor("V102.mp4> 0:00 / 0:20 playing");
+            device.Do("back");
+            device.Do("key MediaPlayPause");
+            Assert.True(Seconds(device.WaitFor("Building Your Team: Playing"), "Playing") >= 3);
+        }
+
+        [Fact]
         public void DownloadsPlayAudioThatTheMediaKeyPausesThroughNetworkChangesAndDeleteAfterYes()
         {
             using var device = Downloaded(DeviceSession.NewDataDir(), Audio);

@@ -105,6 +105,7 @@ namespace com.elvatec.android.Services
                 mediaPlayer.Prepared += (s, e) =>
                 {
                     prepared = true;
+                    loadedItem.Media_StartSeekTo = MasterClass._sqlLite.DB_Get_MediaFileCurrentPosition(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, loadedItem.StockId.GetValueOrDefault());
                     if (loadedItem.Media_StartSeekTo > 0)
                     {
                         Seeking?.Invoke(this, EventArgs.Empty);
@@ -180,11 +181,7 @@ namespace com.elvatec.android.Services
 
         static string SourceOf(NativeAppRequestItemInfo item)
         {
-            if (item.DownloadInfo?.Download_Status == 8 && !string.IsNullOrEmpty(item.DownloadInfo.Download_SavedLocation))
-            {
-                return item.DownloadInfo.Download_SavedLocation;
-            }
-            return string.IsNullOrEmpty(item.AzurePath) ? "http://view.vzaar.com/" + item.VzaarId + "/download" : item.AzurePath;
+            return item.DownloadInfo.Download_SavedLocation;
         }
 
         void SavePosition(int position)

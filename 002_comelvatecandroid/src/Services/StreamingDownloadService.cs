@@ -160,6 +160,7 @@ namespace com.elvatec.android.Services
             {
                 var errMsg = "Unable to download item. " + (ex.ToString().ToLower().IndexOf("permission") >= 0 ? "Please check your permissions." : "");
                 Console.WriteLine("download error:" + ex.ToString());
+                MasterClass._sqlLite.DB_Download_ProgressUpdateV2(drDownload.StockId, "", (int)DownloadStatus.Failed, 0);
                 MasterClass.Item_NowDownloading = null;
                 hub.Publish(new ErrorMessage() { Details = errMsg, Message = errMsg });
                 try
@@ -170,6 +171,7 @@ namespace com.elvatec.android.Services
                 catch (Exception)
                 {
                 }
+                startYourself(ActionQueKickStart);
             }
         }
         public void prepareProgressToSend()
