@@ -91,6 +91,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AnOfflineDepartmentTakesAMessageWhileAnotherIsOnline()
+        {
+            using var device = OpenSupport();
+            device.Do("type velribex_name Pat");
+            device.Do("type velribex_email pat@example.com");
+            device.Do("type velribex_message Where is order 1001?");
+            device.Do("tap Orders (offline)");
+            device.Do("tap velribex_start");
+            device.WaitFor("\"Thanks for your message. We'll reply by email.\"");
+            Assert.Contains("\"email\":\"pat@example.com\",\"phone\":null,\"department\":\"orders\",\"message\":\"Where is order 1001?\"", http.GetStringAsync(ServerFixture.Url + "/chat/offline").Result);
+        }
+
+        [Fact]
         public void DataSourceObserversHearEachChangeOfTheirPaths()
         {
             var text = example.Value;

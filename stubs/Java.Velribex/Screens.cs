@@ -191,7 +191,7 @@ namespace Java.Velribex
                 Say(view.Context, "Please choose a department.");
                 return;
             }
-            if (Session.AccountOnline == false)
+            if (Session.AccountOnline == false || Session.Departments.Any(d => (string)d["id"] == department && (string)d["status"] != "online"))
             {
                 Find<Button>(view, "velribex_start").Enabled = false;
                 Session.SendOffline(values["name"], values["email"], values["phoneNumber"], department, values["message"]);

@@ -133,7 +133,7 @@ namespace StandIn.Server
                     if (v["agent"] == null)
                     {
                         var department = (string)v["profile"]["department"];
-                        var agent = ChatAgents.Where(IsOnline).OrderBy(a => a["departments"].AsArray().Any(d => (string)d == department) ? 0 : 1).FirstOrDefault();
+                        var agent = ChatAgents.Where(IsOnline).FirstOrDefault(a => department == null || a["departments"].AsArray().Any(d => (string)d == department));
                         if (agent == null)
                         {
                             return Results.Json(new JsonObject { ["error"] = "No agent is online." }, statusCode: 409);
