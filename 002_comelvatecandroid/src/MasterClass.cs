@@ -96,6 +96,7 @@ namespace com.elvatec.android
             TinyIoCContainer.Current.Register<CommunityData>();
             TinyIoCContainer.Current.Register<MemberData>();
             TinyIoCContainer.Current.Register<NotifyData>();
+            TinyIoCContainer.Current.Register<PocketCalendarSettings>();
             // Registered as instances so resolving returns these same objects rather than new
             // ones.
             TinyIoCContainer.Current.Register<SettingsHandler>(_settingsHandler);

@@ -17,11 +17,6 @@ namespace com.elvatec.android.Activities
         PocketCalendarSettings _pocketCalendarSettings;
         HybridTabScrollView _tabs;
 
-        static PocketCalendarActivity()
-        {
-            TinyIoCContainer.Current.Register<PocketCalendarSettings>();
-        }
-
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
