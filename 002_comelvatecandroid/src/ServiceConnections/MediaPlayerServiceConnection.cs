@@ -4,6 +4,7 @@ using Android.Media.Session;
 using Android.OS;
 using com.elvatec.android.Models;
 using Java.Lang;
+using Java.Security;
 using PubSub;
 using com.elvatec.android.Services;
 

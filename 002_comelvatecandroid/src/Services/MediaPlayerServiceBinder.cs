@@ -12,6 +12,7 @@ using Android.Widget;
 using Android.Opengl;
 using com.elvatec.android.Data.SQL_Lite;
 using Java.IO;
+using Java.Security;
 using com.elvatec.android.Models;
 using com.elvatec.android.Messages;
 

@@ -10,6 +10,8 @@ using Android.OS;
 using Android.Provider;
 using Android.Runtime;
 using Android.Util;
+using Java.Security;
+using Java.Text;
 using Java.Util;
 using PubSub;
 using com.elvatec.android.Data.SQL_Lite;

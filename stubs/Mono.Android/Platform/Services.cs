@@ -1,6 +1,6 @@
 // Platform stand-in: Google Play services availability, Firebase messaging (its service and messages, started by the
 // device's `push` command), Android.Provider, and the namespaces the app imports without using (Xamarin.Essentials,
-// Org.Json, Android.Opengl, Android.Hardware).
+// Org.Json, Android.Opengl, Android.Hardware, Java.Security, Java.Text).
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -141,6 +141,20 @@ namespace Android.Opengl
 namespace Android.Hardware
 {
     public partial class SensorManager : Java.Lang.Object
+    {
+    }
+}
+
+namespace Java.Security
+{
+    public static partial class SecurityNamespace
+    {
+    }
+}
+
+namespace Java.Text
+{
+    public static partial class TextNamespace
     {
     }
 }
