@@ -30,8 +30,6 @@ namespace AndroidX.Fragment.App
 
         public bool IsVisible => IsAdded && View != null;
 
-        public bool IsDetached => Activity == null;
-
         public bool IsRemoving { get; internal set; }
 
         public string Tag { get; internal set; }
@@ -40,31 +38,15 @@ namespace AndroidX.Fragment.App
 
         public Bundle Arguments { get; set; }
 
-        public bool RetainInstance { get; set; }
-
-        public bool HasOptionsMenu { get; private set; }
-
         public FragmentManager ChildFragmentManager => childFragmentManager ??= new FragmentManager(this);
 
         FragmentManager childFragmentManager;
 
         public FragmentManager FragmentManager { get; internal set; }
 
-        public FragmentManager ParentFragmentManager => FragmentManager;
-
         public Android.Content.Res.Resources Resources => Activity?.Resources ?? Android.Content.Res.Resources.System;
 
-        public LayoutInflater LayoutInflater => LayoutInflater.From(Activity);
-
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to an activity.");
-
-        public Context RequireContext() => RequireActivity();
-
-        public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " did not return a View.");
-
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
-
-        public string GetString(int resId) => Resources.GetString(resId);
 
         public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
 
@@ -97,14 +79,6 @@ namespace AndroidX.Fragment.App
         public virtual void OnDetach() { }
 
         public virtual void OnSaveInstanceState(Bundle outState) { }
-
-        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
-
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
-
-        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-
-        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
 
         internal void MoveTo(bool resumed)
         {
@@ -154,10 +128,6 @@ namespace AndroidX.Fragment.App
             Dialog.DismissEvent += (s, e) => FragmentManager?.Remove(this);
             Dialog.Show();
         }
-
-        public virtual void Dismiss() => Dialog?.Dismiss();
-
-        public void DismissAllowingStateLoss() => Dismiss();
     }
 
     public partial class FragmentActivity : AndroidX.Activity.ComponentActivity
@@ -209,32 +179,7 @@ namespace AndroidX.Fragment.App
 
         public IList<Fragment> Fragments { get; } = new List<Fragment>();
 
-        public int BackStackEntryCount => backStack.Count;
-
-        readonly Stack<List<Fragment>> backStack = new Stack<List<Fragment>>();
-
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-
-        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id);
-
-        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.Tag == tag);
-
-        public bool ExecutePendingTransactions()
-        {
-            Device.Pump(0);
-            return true;
-        }
-
-        public void PopBackStack()
-        {
-            if (backStack.Count > 0)
-            {
-                foreach (var fragment in backStack.Pop())
-                {
-                    Remove(fragment);
-                }
-            }
-        }
 
         ViewGroup Container(int id)
         {
@@ -300,12 +245,6 @@ namespace AndroidX.Fragment.App
             Fragments.Remove(fragment);
         }
 
-        internal void Detach(Fragment fragment)
-        {
-            fragment.OnDestroyView();
-            (fragment.View?.Parent as ViewGroup)?.RemoveView(fragment.View);
-        }
-
         internal void MoveAll(bool resume)
         {
             resumed = resume;
@@ -322,16 +261,12 @@ namespace AndroidX.Fragment.App
                 Remove(fragment);
             }
         }
-
-        internal void Push(List<Fragment> added) => backStack.Push(added);
     }
 
     public partial class FragmentTransaction : Java.Lang.Object
     {
         readonly FragmentManager manager;
         readonly List<Action> steps = new List<Action>();
-        readonly List<Fragment> added = new List<Fragment>();
-        bool addToBackStack;
 
         internal FragmentTransaction(FragmentManager manager)
         {
@@ -348,47 +283,21 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
         {
-            added.Add(fragment);
             return Step(() => manager.Add(containerViewId, fragment, tag, false));
         }
-
-        public FragmentTransaction Add(Fragment fragment, string tag) => Add(0, fragment, tag);
 
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
 
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
         {
-            added.Add(fragment);
             return Step(() => manager.Add(containerViewId, fragment, tag, true));
         }
 
         public FragmentTransaction Remove(Fragment fragment) => Step(() => manager.Remove(fragment));
 
-        public FragmentTransaction Detach(Fragment fragment) => Step(() => manager.Detach(fragment));
-
-        public FragmentTransaction Hide(Fragment fragment) => Step(() => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Gone; });
-
-        public FragmentTransaction Show(Fragment fragment) => Step(() => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Visible; });
-
-        public FragmentTransaction AddToBackStack(string name)
-        {
-            addToBackStack = true;
-            return this;
-        }
-
-        public FragmentTransaction SetTransition(int transit) => this;
-
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
-
         void Run()
         {
             steps.ForEach(s => s());
-            if (addToBackStack)
-            {
-                manager.Push(added);
-            }
         }
 
         public int Commit()
@@ -398,10 +307,6 @@ namespace AndroidX.Fragment.App
         }
 
         public int CommitAllowingStateLoss() => Commit();
-
-        public void CommitNow() => Run();
-
-        public void CommitNowAllowingStateLoss() => Run();
     }
 }
 
@@ -440,10 +345,6 @@ namespace AndroidX.Core.App
 
     public partial class NotificationCompat : Java.Lang.Object
     {
-        public const int PriorityDefault = 0;
-        public const int PriorityHigh = 1;
-        public const int PriorityLow = -1;
-
         public partial class Builder : Java.Lang.Object
         {
             readonly Notification notification = new Notification();
@@ -461,10 +362,6 @@ namespace AndroidX.Core.App
             public Builder SetAutoCancel(bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
             public Builder SetOngoing(bool ongoing) { notification.Ongoing = ongoing; return this; }
             public Builder SetContentIntent(PendingIntent intent) { notification.ContentIntent = intent; return this; }
-            public Builder SetPriority(int priority) => this;
-            public Builder SetVisibility(int visibility) => this;
-            public Builder SetStyle(Java.Lang.Object style) => this;
-            public Builder SetLargeIcon(Android.Graphics.Bitmap icon) => this;
 
             public Notification Build() => new Notification
             {
@@ -490,8 +387,6 @@ namespace AndroidX.Core.App
         public void Cancel(int id) => manager.Cancel(id);
 
         public void CancelAll() => manager.CancelAll();
-
-        public bool AreNotificationsEnabled() => true;
     }
 
     public static partial class ActivityCompat
@@ -506,11 +401,7 @@ namespace AndroidX.Core.Content
     {
         public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
 
-        public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-
         public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => Android.Content.PM.Permission.Granted;
-
-        public static void StartForegroundService(Context context, Intent intent) => context.StartForegroundService(intent);
     }
 
     public partial class FileProvider : Android.Content.ContentProvider
@@ -530,10 +421,6 @@ namespace Android.Content
         protected ContentProvider() { }
 
         protected ContentProvider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public Context Context => Android.App.Application.Context;
-
-        public virtual bool OnCreate() => true;
     }
 }
 
@@ -549,8 +436,6 @@ namespace AndroidX.AppCompat.App
     public partial class AppCompatDialog : Dialog
     {
         public AppCompatDialog(Context context) : base(context) { }
-
-        public AppCompatDialog(Context context, int theme) : base(context) { }
     }
 
     public partial class AlertDialog : AppCompatDialog
@@ -593,10 +478,6 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int CurrentItem { get; set; }
-
-        public int OffscreenPageLimit { get; set; }
 
         public override bool OnInterceptTouchEvent(MotionEvent ev) => false;
 

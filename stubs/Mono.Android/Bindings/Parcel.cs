@@ -52,15 +52,7 @@ namespace Android.OS
 
         public static Parcel Obtain() => new Parcel();
 
-        public int DataPosition() => position;
-
         public void SetDataPosition(int pos) => position = pos;
-
-        public void Recycle() => values.Clear();
-
-        public void WriteInt(int val) => Write(val);
-
-        public int ReadInt() => Read() is int value ? value : 0;
 
         public void WriteString(string val) => Write(val);
 

@@ -67,8 +67,6 @@ namespace Android.OS
 
         internal string Path { get; }
 
-        public long StatSize => new FileInfo(Path).Length;
-
         public static ParcelFileMode ParseMode(string mode) => mode switch
         {
             "r" => ParcelFileMode.ReadOnly,

@@ -8,17 +8,7 @@ namespace Android.Widget
     [Register("android/widget/RemoteViews", DoNotGenerateAcw = true)]
     public partial class RemoteViews : Java.Lang.Object
     {
-        public RemoteViews(string packageName, int layoutId)
-        {
-            Package = packageName;
-            LayoutId = layoutId;
-        }
-
         protected RemoteViews(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public string Package { get; }
-
-        public int LayoutId { get; }
 
         public Dictionary<int, Android.Graphics.Bitmap> Bitmaps { get; } = new Dictionary<int, Android.Graphics.Bitmap>();
 

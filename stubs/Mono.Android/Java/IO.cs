@@ -1,6 +1,5 @@
 // Platform stand-in: java.io — files as paths on the device's disk, the Serializable marker, I/O exceptions.
 using System;
-using System.Linq;
 using Android.Runtime;
 
 namespace Java.IO
@@ -20,8 +19,6 @@ namespace Java.IO
 
         public File(File parent, string child) : this(parent == null ? child : System.IO.Path.Combine(parent.Path, child)) { }
 
-        public File(string parent, string child) : this(parent == null ? child : System.IO.Path.Combine(parent, child)) { }
-
         protected File(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public string Path { get; }
@@ -30,17 +27,11 @@ namespace Java.IO
 
         public string Name => System.IO.Path.GetFileName(Path.TrimEnd('/'));
 
-        public string Parent => System.IO.Path.GetDirectoryName(Path.TrimEnd('/'));
-
-        public File ParentFile => Parent == null ? null : new File(Parent);
-
         public bool IsDirectory => System.IO.Directory.Exists(Path);
 
         public bool IsFile => System.IO.File.Exists(Path);
 
         public bool Exists() => IsFile || IsDirectory;
-
-        public long Length() => IsFile ? new System.IO.FileInfo(Path).Length : 0;
 
         public bool Mkdirs()
         {
@@ -51,23 +42,6 @@ namespace Java.IO
             System.IO.Directory.CreateDirectory(Path);
             return true;
         }
-
-        public bool Delete()
-        {
-            if (IsFile)
-            {
-                System.IO.File.Delete(Path);
-                return true;
-            }
-            if (IsDirectory && !System.IO.Directory.EnumerateFileSystemEntries(Path).Any())
-            {
-                System.IO.Directory.Delete(Path);
-                return true;
-            }
-            return false;
-        }
-
-        public File[] ListFiles() => IsDirectory ? System.IO.Directory.GetFileSystemEntries(Path).Select(p => new File(p)).ToArray() : null;
 
         public override string ToString() => Path;
 

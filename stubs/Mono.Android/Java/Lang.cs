@@ -42,10 +42,6 @@ namespace Java.Lang
             action = runHandler;
         }
 
-        public Thread(IRunnable runnable) : this(runnable.Run) { }
-
-        public bool IsAlive => thread?.IsAlive ?? false;
-
         public virtual void Run() => action?.Invoke();
 
         public void Start()
@@ -53,10 +49,6 @@ namespace Java.Lang
             thread = new System.Threading.Thread(Run) { IsBackground = true };
             thread.Start();
         }
-
-        public void Join() => thread?.Join();
-
-        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
     }
 
     [Register("java/lang/RuntimeException", DoNotGenerateAcw = true)]

@@ -22,12 +22,6 @@ namespace Java.Net
 
         public URL(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public string Protocol => uri.Scheme;
-
-        public string Host => uri.Host;
-
-        public string Path => uri.AbsolutePath;
-
         public System.IO.Stream OpenStream()
         {
             if (uri.IsFile)

@@ -15,77 +15,11 @@ namespace Java.Util
     [Register("java/util/Observable", DoNotGenerateAcw = true)]
     public partial class Observable : Java.Lang.Object
     {
-        readonly List<IObserver> observers = new List<IObserver>();
-        bool changed;
-
         public Observable() { }
 
         protected Observable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public virtual void AddObserver(IObserver o)
-        {
-            if (o == null)
-            {
-                throw new Java.Lang.NullPointerException();
-            }
-            lock (observers)
-            {
-                if (!observers.Contains(o))
-                {
-                    observers.Add(o);
-                }
-            }
-        }
-
-        public virtual void DeleteObserver(IObserver o)
-        {
-            lock (observers)
-            {
-                observers.Remove(o);
-            }
-        }
-
-        public virtual void DeleteObservers()
-        {
-            lock (observers)
-            {
-                observers.Clear();
-            }
-        }
-
-        public virtual int CountObservers()
-        {
-            lock (observers)
-            {
-                return observers.Count;
-            }
-        }
-
-        public virtual bool HasChanged() => changed;
-
-        protected virtual void SetChanged() => changed = true;
-
-        protected virtual void ClearChanged() => changed = false;
-
-        public virtual void NotifyObservers() => NotifyObservers(null);
-
-        public virtual void NotifyObservers(Java.Lang.Object arg)
-        {
-            IObserver[] snapshot;
-            lock (observers)
-            {
-                if (!changed)
-                {
-                    return;
-                }
-                ClearChanged();
-                snapshot = observers.ToArray();
-            }
-            for (var i = snapshot.Length - 1; i >= 0; i--)
-            {
-                snapshot[i].Update(this, arg);
-            }
-        }
+        public virtual void NotifyObservers(Java.Lang.Object arg) { }
     }
 
     [Register("java/util/AbstractMap", DoNotGenerateAcw = true)]

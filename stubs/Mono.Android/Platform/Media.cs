@@ -21,48 +21,9 @@ namespace Android.Media
         Rotate270 = 8,
     }
 
-    public enum Stream
-    {
-        VoiceCall = 0,
-        System = 1,
-        Ring = 2,
-        Music = 3,
-        Alarm = 4,
-        Notification = 5,
-    }
-
-    public partial class AudioAttributes : Java.Lang.Object
-    {
-        public partial class Builder : Java.Lang.Object
-        {
-            public Builder SetUsage(AudioUsageKind usage) => this;
-
-            public Builder SetContentType(AudioContentType contentType) => this;
-
-            public AudioAttributes Build() => new AudioAttributes();
-        }
-    }
-
-    public enum AudioUsageKind
-    {
-        Media = 1,
-        Notification = 5,
-    }
-
-    public enum AudioContentType
-    {
-        Music = 2,
-        Movie = 3,
-        Speech = 1,
-    }
-
     public partial class AudioManager : Java.Lang.Object
     {
         public const string ActionAudioBecomingNoisy = "android.media.AUDIO_BECOMING_NOISY";
-
-        public int GetStreamVolume(Stream streamType) => 7;
-
-        public int GetStreamMaxVolume(Stream streamType) => 15;
     }
 
     public partial class MediaPlayer : Java.Lang.Object
@@ -80,8 +41,6 @@ namespace Android.Media
 
         public int AudioSessionId { get; }
 
-        public bool Looping { get; set; }
-
         public bool IsPlaying => clock.IsRunning && !Finished();
 
         public int Duration { get; private set; }
@@ -90,7 +49,6 @@ namespace Android.Media
 
         public event EventHandler Prepared;
         public event EventHandler Completion;
-        public event EventHandler<ErrorEventArgs> Error;
         public event EventHandler<BufferingUpdateEventArgs> BufferingUpdate;
         public event EventHandler SeekComplete;
 
@@ -101,27 +59,12 @@ namespace Android.Media
                 clock.Reset();
                 offset = Duration;
                 Completion?.Invoke(this, EventArgs.Empty);
-                completionListener?.OnCompletion(this);
                 return true;
             }
             return false;
         }
 
-        IOnCompletionListener completionListener;
-
-        public void SetOnCompletionListener(IOnCompletionListener listener) => completionListener = listener;
-
-        public void SetDataSource(string path) => source = path;
-
         public void SetDataSource(Context context, Android.Net.Uri uri) => source = uri.ToString();
-
-        public void SetAudioStreamType(Stream streamtype) { }
-
-        public void SetAudioAttributes(AudioAttributes attributes) { }
-
-        public void SetWakeMode(Context context, int mode) { }
-
-        public void SetVolume(float leftVolume, float rightVolume) { }
 
         public void Prepare()
         {
@@ -195,18 +138,6 @@ namespace Android.Media
             void OnCompletion(MediaPlayer mp);
         }
 
-        public partial interface IOnPreparedListener : IJavaObject
-        {
-            void OnPrepared(MediaPlayer mp);
-        }
-
-        public partial class ErrorEventArgs : EventArgs
-        {
-            public bool Handled { get; set; }
-            public MediaError What { get; set; }
-            public int Extra { get; set; }
-        }
-
         public partial class BufferingUpdateEventArgs : EventArgs
         {
             public BufferingUpdateEventArgs(int percent)
@@ -216,12 +147,6 @@ namespace Android.Media
 
             public int Percent { get; }
         }
-    }
-
-    public enum MediaError
-    {
-        Unknown = 1,
-        ServerDied = 100,
     }
 
     public partial class ExifInterface : Java.Lang.Object
@@ -265,16 +190,6 @@ namespace Android.Media
             }
             return 0;
         }
-    }
-}
-
-namespace Android.Media.Session
-{
-    public partial class MediaSession : Java.Lang.Object
-    {
-        public MediaSession(Context context, string tag) { }
-
-        public bool Active { get; set; }
     }
 }
 

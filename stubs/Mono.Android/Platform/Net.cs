@@ -26,19 +26,6 @@ namespace Android.Net
 
         public override int GetHashCode() => ToString().GetHashCode();
 
-        public string GetQueryParameter(string key)
-        {
-            foreach (var pair in (Query ?? "").Split('&'))
-            {
-                var parts = pair.Split('=', 2);
-                if (System.Uri.UnescapeDataString(parts[0]) == key)
-                {
-                    return parts.Length > 1 ? System.Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : "";
-                }
-            }
-            return null;
-        }
-
         sealed partial class StringUri : Uri
         {
             readonly string text;
@@ -72,8 +59,6 @@ namespace Android.Net
 
         public bool IsConnectedOrConnecting => Device.Online;
 
-        public bool IsAvailable => Device.Online;
-
         public ConnectivityType Type => ConnectivityType.Wifi;
     }
 
@@ -83,8 +68,6 @@ namespace Android.Net
         public const string ExtraNoConnectivity = "noConnectivity";
 
         public NetworkInfo ActiveNetworkInfo => Device.Online ? new NetworkInfo() : null;
-
-        public NetworkInfo GetNetworkInfo(ConnectivityType networkType) => ActiveNetworkInfo;
     }
 }
 
@@ -103,11 +86,7 @@ namespace Android.Net.Wifi
 
     public partial class WifiManager : Java.Lang.Object
     {
-        public bool IsWifiEnabled => Device.Online;
-
         public WifiLock CreateWifiLock(WifiMode lockType, string tag) => new WifiLock(tag);
-
-        public WifiLock CreateWifiLock(string tag) => new WifiLock(tag);
 
         public partial class WifiLock : Java.Lang.Object
         {
@@ -125,8 +104,6 @@ namespace Android.Net.Wifi
             public void Acquire() => held++;
 
             public void Release() => held = Math.Max(0, held - 1);
-
-            public void SetReferenceCounted(bool refCounted) { }
         }
     }
 }

@@ -6,7 +6,6 @@ namespace Android
         public partial class Id
         {
             public const int Home = 16908332;
-            public const int Content = 16908290;
         }
 
         public partial class String
@@ -24,7 +23,6 @@ namespace Android
         {
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
             public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
-            public const string Internet = "android.permission.INTERNET";
         }
     }
 }

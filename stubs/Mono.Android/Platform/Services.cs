@@ -1,6 +1,7 @@
 // Platform stand-in: Google Play services availability, Firebase messaging (its service and messages, started by the
 // device's `push` command), Android.Provider, and the namespaces the app imports without using (Xamarin.Essentials,
-// Org.Json, Android.Opengl, Android.Hardware, Java.Security, Java.Text).
+// Org.Json, Android.Opengl, Android.Hardware, Android.Views.InputMethods, Android.Views.Accessibility,
+// Android.Media.Session, Android.Text.Format, Java.Security, Java.Text).
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -43,8 +44,6 @@ namespace Firebase.Messaging
         public virtual void OnNewToken(string token) { }
 
         public virtual void OnMessageReceived(RemoteMessage message) { }
-
-        public virtual void OnDeletedMessages() { }
     }
 
     public partial class RemoteMessage : Java.Lang.Object
@@ -57,27 +56,6 @@ namespace Firebase.Messaging
         public IDictionary<string, string> Data { get; }
 
         public string From { get; set; }
-
-        public string MessageId { get; set; } = Guid.NewGuid().ToString("N");
-
-        public Notification GetNotification() => null;
-
-        public partial class Notification : Java.Lang.Object
-        {
-            public string Title { get; set; }
-            public string Body { get; set; }
-        }
-    }
-
-    public partial class FirebaseMessaging : Java.Lang.Object
-    {
-        public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
-
-        public HashSet<string> Topics { get; } = new HashSet<string>();
-
-        public void SubscribeToTopic(string topic) => Topics.Add(topic);
-
-        public void UnsubscribeFromTopic(string topic) => Topics.Remove(topic);
     }
 }
 
@@ -92,12 +70,6 @@ namespace Android.Provider
 {
     public static partial class Settings
     {
-        public static partial class Secure
-        {
-            public const string AndroidId = "android_id";
-
-            public static string GetString(ContentResolver resolver, string name) => name == AndroidId ? Device.DeviceId : null;
-        }
     }
 
     public static partial class MediaStore
@@ -111,7 +83,6 @@ namespace Xamarin.Essentials
 {
     public static partial class Platform
     {
-        public static void Init(Application application) { }
     }
 }
 
@@ -119,15 +90,6 @@ namespace Org.Json
 {
     public partial class JSONObject : Java.Lang.Object
     {
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public JSONObject Put(string name, Java.Lang.Object value)
-        {
-            values[name] = value;
-            return this;
-        }
-
-        public string GetString(string name) => values.TryGetValue(name, out var value) ? value?.ToString() : throw new Exception("No value for " + name);
     }
 }
 
@@ -141,6 +103,34 @@ namespace Android.Opengl
 namespace Android.Hardware
 {
     public partial class SensorManager : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    public static partial class InputMethodsNamespace
+    {
+    }
+}
+
+namespace Android.Views.Accessibility
+{
+    public static partial class AccessibilityNamespace
+    {
+    }
+}
+
+namespace Android.Media.Session
+{
+    public static partial class SessionNamespace
+    {
+    }
+}
+
+namespace Android.Text.Format
+{
+    public static partial class FormatNamespace
     {
     }
 }

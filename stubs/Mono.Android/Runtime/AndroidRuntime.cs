@@ -41,14 +41,12 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All)]
     public sealed class PreserveAttribute : Attribute
     {
         public bool AllMembers;
-        public bool Conditional;
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -102,18 +100,14 @@ namespace Android.Runtime
     {
         [FieldOffset(0)] public readonly bool z;
         [FieldOffset(0)] public readonly int i;
-        [FieldOffset(0)] public readonly long j;
         [FieldOffset(0)] public readonly float f;
-        [FieldOffset(0)] public readonly double d;
         [FieldOffset(0)] public readonly IntPtr l;
 
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this(value == null ? IntPtr.Zero : value.Handle) { }
         public JValue(bool value) : this() { z = value; }
         public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
         public JValue(float value) : this() { f = value; }
-        public JValue(double value) : this() { d = value; }
     }
 
     public static class Extensions

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Xml.Linq;
 using Android.App;
 using Android.Content;
-using Android.OS;
 
 namespace Android.Runtime
 {
@@ -29,8 +28,6 @@ namespace Android.Runtime
         public static List<string> External { get; } = new List<string>();
 
         public static Activity CurrentActivity => Activities.LastOrDefault();
-
-        public static string DeviceId { get; set; } = "0123456789abcdef";
 
         static XElement Manifest
         {
@@ -212,14 +209,6 @@ namespace Android.Runtime
             });
         }
 
-        public static void FinishAll()
-        {
-            foreach (var activity in Activities.ToList())
-            {
-                Finish(activity);
-            }
-        }
-
         /// <summary>The device's Back key: closes the top dialog if one is open, else goes to the activity.</summary>
         public static void Back()
         {
@@ -309,11 +298,6 @@ namespace Android.Runtime
             return true;
         }
 
-        public static void UnbindService(IServiceConnection connection)
-        {
-            connections.RemoveAll(c => c.connection == connection);
-        }
-
         public static Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
         {
             lock (receivers)
@@ -353,11 +337,6 @@ namespace Android.Runtime
         }
 
         /// <summary>Starts a service of the app by its type and hands it a call, as the system does for messaging services.</summary>
-        public static T Service<T>() where T : Service
-        {
-            return (T)ServiceFor(Application.Context, new Intent(Application.Context, typeof(T)), true);
-        }
-
         public static T Service<T>(Type type) where T : Service
         {
             return (T)ServiceFor(Application.Context, new Intent(Application.Context, type), true);

@@ -72,14 +72,6 @@ namespace Java.Interop
             }
         }
 
-        public static void Remove(IntPtr handle)
-        {
-            lock (peers)
-            {
-                peers.Remove(handle);
-            }
-        }
-
         static readonly Dictionary<string, List<Type>> bound = new Dictionary<string, List<Type>>();
         static readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
 
@@ -145,8 +137,6 @@ namespace Java.Lang
     public partial class Object : IJavaObject, IJavaPeerable
     {
         IntPtr handle;
-
-        internal static IntPtr class_ref => IntPtr.Zero;
 
         public Object()
         {
@@ -219,8 +209,6 @@ namespace Java.Lang
         {
         }
 
-        public virtual bool Equals(Object obj) => base.Equals(obj);
-
         public override bool Equals(object obj) => obj is Object other && handle != IntPtr.Zero ? other.handle == handle : base.Equals(obj);
 
         public override int GetHashCode() => handle == IntPtr.Zero ? base.GetHashCode() : handle.GetHashCode();
@@ -251,8 +239,6 @@ namespace Java.Lang
 
         public string Name => Type.FullName;
 
-        public string SimpleName => Type.Name;
-
         public static Class FromType(Type type) => new Class(type);
     }
 
@@ -270,8 +256,6 @@ namespace Java.Lang
         {
             value = "";
         }
-
-        public int Length() => value.Length;
 
         public override string ToString() => value;
 
@@ -313,8 +297,6 @@ namespace Java.Lang
 
         public int Value { get; }
 
-        public int IntValue() => Value;
-
         public override string ToString() => Value.ToString();
 
         public override bool Equals(object obj) => obj is Integer other && other.Value == Value;
@@ -334,8 +316,6 @@ namespace Java.Lang
         public Long(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public long Value { get; }
-
-        public long LongValue() => Value;
 
         public override string ToString() => Value.ToString();
 

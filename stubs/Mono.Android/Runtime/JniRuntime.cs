@@ -22,8 +22,6 @@ namespace Java.Interop
         }
 
         public IntPtr Handle { get; }
-
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     [StructLayout(LayoutKind.Explicit)]
@@ -653,7 +651,6 @@ namespace Java.Interop
 
             public JniObjectReference GetObjectValue(string encodedMember) => members.CallObject(IntPtr.Zero, "get:" + encodedMember, null);
             public long GetInt64Value(string encodedMember) => Convert.ToInt64(members.Call(IntPtr.Zero, "get:" + encodedMember, null));
-            public int GetInt32Value(string encodedMember) => Convert.ToInt32(members.Call(IntPtr.Zero, "get:" + encodedMember, null));
         }
     }
 
@@ -679,7 +676,6 @@ namespace Java.Interop
         }
 
         public string Name { get; }
-        public string[] Throws { get; set; }
     }
 
     public static class TypeManager
@@ -711,8 +707,6 @@ namespace Android.Runtime
     public class XAPeerMembers : JniPeerMembers
     {
         public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
-
-        public XAPeerMembers(string jniPeerTypeName, Type managedPeerType, bool isInterface) : base(jniPeerTypeName, managedPeerType) { }
     }
 
     public static unsafe partial class JNIEnv
@@ -720,8 +714,6 @@ namespace Android.Runtime
         public static IntPtr Handle => IntPtr.Zero;
 
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : JavaPeers.Keep(value.Handle, value);
-
-        public static IntPtr ToJniHandle(IJavaObject value) => ToLocalJniHandle(value);
 
         public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : ToLocalJniHandle(new Java.Lang.String(text));
 
@@ -740,8 +732,6 @@ namespace Android.Runtime
         public static IntPtr NewGlobalRef(IntPtr handle) => handle;
 
         public static void DeleteGlobalRef(IntPtr handle) { }
-
-        public static IntPtr FindClass(string className) => JavaVM.ClassHandle(className.Replace('.', '/'));
 
         public static IntPtr GetObjectClass(IntPtr handle)
         {
@@ -778,8 +768,6 @@ namespace Android.Runtime
 
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => JavaVM.MethodId(JavaVM.ClassName(kls), name + "." + signature);
 
-        public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature) => GetMethodID(kls, name, signature);
-
         static object Call(IntPtr self, IntPtr methodId, JValue* args)
         {
             var (jniClass, member) = JavaVM.Method(methodId);
@@ -792,8 +780,6 @@ namespace Android.Runtime
         public static void CallVoidMethod(IntPtr self, IntPtr method, JValue* args) => Call(self, method, args);
         public static bool CallBooleanMethod(IntPtr self, IntPtr method) => Convert.ToBoolean(Call(self, method, null));
         public static bool CallBooleanMethod(IntPtr self, IntPtr method, JValue* args) => Convert.ToBoolean(Call(self, method, args));
-        public static int CallIntMethod(IntPtr self, IntPtr method) => Convert.ToInt32(Call(self, method, null));
-        public static int CallIntMethod(IntPtr self, IntPtr method, JValue* args) => Convert.ToInt32(Call(self, method, args));
 
         public static Array GetArray(IntPtr handle, JniHandleOwnership transfer, Type elementType)
         {
@@ -813,8 +799,6 @@ namespace Android.Runtime
             }
             return copy;
         }
-
-        public static T[] GetArray<T>(IntPtr handle) => (T[])GetArray(handle, JniHandleOwnership.DoNotTransfer, typeof(T));
 
         public static IntPtr NewArray<T>(T[] array)
         {

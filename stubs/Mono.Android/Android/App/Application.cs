@@ -33,13 +33,7 @@ namespace Android.App
 
         public virtual void OnCreate() { }
 
-        public virtual void OnTerminate() { }
-
-        public virtual void OnLowMemory() { }
-
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Add(callback);
-
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Remove(callback);
 
         internal void Dispatch(Action<IActivityLifecycleCallbacks> call)
         {
@@ -81,8 +75,6 @@ namespace Android.App
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
 
         public void Hide() => IsShowing = false;
-
-        public void Show() => IsShowing = true;
     }
 
     public enum Result
@@ -103,17 +95,11 @@ namespace Android.App
 
         public virtual Intent Intent { get => intent; set => intent = value; }
 
-        public Application Application => Application.Instance;
-
         public bool IsFinishing { get; internal set; }
 
         public bool IsDestroyed { get; internal set; }
 
         public string Title { get; set; }
-
-        public string TitleFormatted => Title;
-
-        public ScreenOrientation RequestedOrientation { get; set; }
 
         public ActionBar ActionBar { get; } = new ActionBar();
 
@@ -151,8 +137,6 @@ namespace Android.App
 
         protected virtual void OnResume() { }
 
-        protected virtual void OnPostResume() { }
-
         protected virtual void OnPause() { }
 
         protected virtual void OnStop() { }
@@ -179,13 +163,9 @@ namespace Android.App
 
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
-        public virtual void InvalidateOptionsMenu() => Device.Post(() => Device.BuildMenu(this));
-
         public virtual bool OnTouchEvent(MotionEvent e) => false;
 
         public virtual bool DispatchTouchEvent(MotionEvent ev) => OnTouchEvent(ev);
-
-        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
 
         public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
 
@@ -194,37 +174,19 @@ namespace Android.App
             contentView = view;
         }
 
-        public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) => SetContentView(view);
-
         public View FindViewById(int id) => contentView?.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => contentView?.FindViewById<T>(id);
 
         public void RunOnUiThread(Action action) => Device.RunOnUi(action);
 
-        public void RunOnUiThread(Java.Lang.IRunnable action) => Device.RunOnUi(action.Run);
-
         public virtual void Finish() => Device.Finish(this);
-
-        public void FinishAffinity() => Device.FinishAll();
-
-        public void SetResult(Result resultCode) => SetResult(resultCode, null);
-
-        public void SetResult(Result resultCode, Intent data)
-        {
-            ResultCode = resultCode;
-            ResultData = data;
-        }
 
         public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.StartActivity(this, intent, requestCode);
 
         internal void DeliverResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
         public void RequestPermissions(string[] permissions, int requestCode) => Device.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()));
-
-        public Permission CheckSelfPermission(string permission) => Permission.Granted;
-
-        public virtual void OverridePendingTransition(int enterAnim, int exitAnim) { }
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
         internal void PerformStart() { Stopped = false; OnStart(); }
@@ -235,8 +197,6 @@ namespace Android.App
         internal void PerformStop() { Stopped = true; OnStop(); }
         internal void PerformDestroy() => OnDestroy();
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
-        internal void PerformSaveInstanceState(Bundle state) => OnSaveInstanceState(state);
-        internal void PerformRestoreInstanceState(Bundle state) => OnRestoreInstanceState(state);
     }
 
     public enum StartCommandResult
@@ -254,19 +214,11 @@ namespace Android.App
         Retry = 2,
     }
 
-    public enum StopForegroundFlags
-    {
-        Remove = 1,
-        Detach = 2,
-    }
-
     public abstract partial class Service : ContextWrapper
     {
         protected Service() : base(null) { }
 
         protected Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public Application Application => Application.Instance;
 
         public virtual void OnCreate() { }
 
@@ -274,38 +226,13 @@ namespace Android.App
 
         public abstract IBinder OnBind(Intent intent);
 
-        public virtual bool OnUnbind(Intent intent) => false;
-
         public virtual void OnDestroy() { }
 
-        public virtual void OnTaskRemoved(Intent rootIntent) { }
-
         public void StopSelf() => Device.StopService(this);
-
-        public void StopSelf(int startId) => StopSelf();
 
         public void StartForeground(int id, Notification notification) => Device.Record(Device.Notifications, notification.ToString());
 
         public void StopForeground(bool removeNotification) { }
-
-        public void StopForeground(StopForegroundFlags flags) { }
-    }
-
-    public abstract partial class IntentService : Service
-    {
-        protected IntentService() { }
-
-        protected IntentService(string name) { }
-
-        protected abstract void OnHandleIntent(Intent intent);
-
-        public override IBinder OnBind(Intent intent) => null;
-
-        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
-        {
-            System.Threading.Tasks.Task.Run(() => OnHandleIntent(intent));
-            return StartCommandResult.NotSticky;
-        }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -315,10 +242,6 @@ namespace Android.App
         public string Icon { get; set; }
         public string Label { get; set; }
         public string Theme { get; set; }
-        public bool AllowBackup { get; set; }
-        public bool LargeHeap { get; set; }
-        public bool UsesCleartextTraffic { get; set; }
-        public string Name { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -326,17 +249,7 @@ namespace Android.App
     {
         public bool MainLauncher { get; set; }
         public string Label { get; set; }
-        public string Icon { get; set; }
         public string Theme { get; set; }
-        public string Name { get; set; }
-        public bool NoHistory { get; set; }
-        public bool Exported { get; set; }
-        public bool AlwaysRetainTaskState { get; set; }
-        public bool ClearTaskOnLaunch { get; set; }
-        public bool ExcludeFromRecents { get; set; }
-        public bool HardwareAccelerated { get; set; }
-        public string ParentActivity { get; set; }
-        public string TaskAffinity { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
         public LaunchMode LaunchMode { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
@@ -347,13 +260,6 @@ namespace Android.App
     public sealed partial class ServiceAttribute : Attribute
     {
         public bool Exported { get; set; }
-        public bool Enabled { get; set; }
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public string Permission { get; set; }
-        public string Process { get; set; }
-        public bool IsolatedProcess { get; set; }
-        public Android.Content.PM.ForegroundService ForegroundServiceType { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -380,28 +286,5 @@ namespace Android.App
 
         public string Name { get; }
         public string Resource { get; set; }
-        public string Value { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-    public sealed partial class UsesPermissionAttribute : Attribute
-    {
-        public UsesPermissionAttribute(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
-    }
-}
-
-namespace Android.Content.PM
-{
-    [Flags]
-    public enum ForegroundService
-    {
-        TypeNone = 0,
-        TypeDataSync = 1,
-        TypeMediaPlayback = 2,
     }
 }

@@ -15,8 +15,6 @@ namespace Android.App
             Context = context;
         }
 
-        public Dialog(Context context, int themeResId) : this(context) { }
-
         public Context Context { get; }
 
         public string Title { get; set; }
@@ -43,19 +41,9 @@ namespace Android.App
 
         public void SetCancelable(bool flag) => Cancelable = flag;
 
-        public void SetCanceledOnTouchOutside(bool cancel) { }
-
         public virtual void SetContentView(View view) => View = view;
 
-        public void SetContentView(int layoutResID) => View = LayoutInflater.From(Context).Inflate(layoutResID, null);
-
-        public T FindViewById<T>(int id) where T : View => View?.FindViewById<T>(id);
-
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => Buttons[whichButton] = (text, handler);
-
-        public Window Window => window ??= new Window(Context);
-
-        Window window;
 
         public virtual void Show()
         {
@@ -94,8 +82,6 @@ namespace Android.App
             Dismiss();
         }
 
-        public void Hide() => Dismiss();
-
         /// <summary>A tap on one of the dialog's buttons: its handler runs, then the dialog closes.</summary>
         public void Click(int which)
         {
@@ -125,21 +111,12 @@ namespace Android.App
         }
 
         public TBuilder SetTitle(string title) => Step(d => d.SetTitle(title));
-        public TBuilder SetTitle(int titleId) => Step(d => d.SetTitle(Context.GetString(titleId)));
         public TBuilder SetMessage(string message) => Step(d => d.SetMessage(message));
-        public TBuilder SetMessage(int messageId) => Step(d => d.SetMessage(Context.GetString(messageId)));
         public TBuilder SetCancelable(bool cancelable) => Step(d => d.SetCancelable(cancelable));
         public TBuilder SetView(View view) => Step(d => d.SetContentView(view));
-        public TBuilder SetView(int layoutResId) => Step(d => d.SetContentView(layoutResId));
-        public TBuilder SetIcon(int iconId) => (TBuilder)this;
         public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.SetButton((int)DialogButtonType.Positive, text, handler));
         public TBuilder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.SetButton((int)DialogButtonType.Negative, text, handler));
-        public TBuilder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.SetButton((int)DialogButtonType.Neutral, text, handler));
         public TBuilder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
-        public TBuilder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
-        public TBuilder SetPositiveButton(string text, IDialogInterfaceOnClickListener listener) => SetPositiveButton(text, (s, e) => listener?.OnClick((IDialogInterface)s, e.Which));
-        public TBuilder SetNegativeButton(string text, IDialogInterfaceOnClickListener listener) => SetNegativeButton(text, (s, e) => listener?.OnClick((IDialogInterface)s, e.Which));
-        public TBuilder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => Step(d => d.DismissEvent += (s, e) => listener.OnDismiss(d));
 
         public TDialog Create()
         {
@@ -173,28 +150,6 @@ namespace Android.App
         }
     }
 
-    public partial class ProgressDialog : AlertDialog
-    {
-        public ProgressDialog(Context context) : base(context) { }
-
-        public bool Indeterminate { get; set; }
-
-        public void SetProgressStyle(ProgressDialogStyle style) { }
-
-        public static ProgressDialog Show(Context context, string title, string message)
-        {
-            var dialog = new ProgressDialog(context) { Title = title, Message = message };
-            dialog.Show();
-            return dialog;
-        }
-    }
-
-    public enum ProgressDialogStyle
-    {
-        Spinner = 0,
-        Horizontal = 1,
-    }
-
     public partial class DatePickerDialog : AlertDialog
     {
         public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
@@ -207,7 +162,6 @@ namespace Android.App
 
         public partial interface IOnDateSetListener : IJavaObject
         {
-            void OnDateSet(Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
         }
     }
 
@@ -219,17 +173,7 @@ namespace Android.App
 
         public Activity Activity { get; internal set; }
 
-        public Context Context => Activity;
-
         public View View { get; internal set; }
-
-        public bool IsAdded => Activity != null;
-
-        public Android.OS.Bundle Arguments { get; set; }
-
-        public FragmentManager FragmentManager => Activity?.FragmentManager;
-
-        public Android.Content.Res.Resources Resources => Activity?.Resources ?? Android.Content.Res.Resources.System;
 
         public virtual void OnAttach(Context context) { }
 
@@ -254,10 +198,6 @@ namespace Android.App
         public virtual void OnDestroy() { }
 
         public virtual void OnDetach() { }
-
-        public void StartActivity(Intent intent) => Activity.StartActivity(intent);
-
-        public string GetString(int resId) => Resources.GetString(resId);
     }
 
     public partial class FragmentManager : Java.Lang.Object
@@ -274,8 +214,6 @@ namespace Android.App
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => (f.View?.Parent as View)?.Id == id);
-
-        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.View?.Tag?.ToString() == tag);
 
         internal void Add(int containerId, Fragment fragment, bool replace)
         {
@@ -325,26 +263,14 @@ namespace Android.App
             this.manager = manager;
         }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) { steps.Add(() => manager.Add(containerViewId, fragment, false)); return this; }
-
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Add(containerViewId, fragment);
-
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) { steps.Add(() => manager.Add(containerViewId, fragment, true)); return this; }
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => Replace(containerViewId, fragment);
-
         public FragmentTransaction Remove(Fragment fragment) { steps.Add(() => manager.Remove(fragment)); return this; }
-
-        public FragmentTransaction AddToBackStack(string name) => this;
 
         public int Commit()
         {
             Device.Post(() => steps.ForEach(s => s()));
             return 0;
         }
-
-        public int CommitAllowingStateLoss() => Commit();
-
-        public void CommitNow() => steps.ForEach(s => s());
     }
 }

@@ -32,15 +32,6 @@ namespace Android.App
         Public = 1,
     }
 
-    public enum NotificationPriority
-    {
-        Min = -2,
-        Low = -1,
-        Default = 0,
-        High = 1,
-        Max = 2,
-    }
-
     public partial class Notification : Java.Lang.Object
     {
         public string ChannelId { get; set; }
@@ -69,15 +60,8 @@ namespace Android.App
         public NotificationImportance Importance { get; set; }
         public string Description { get; set; }
         public NotificationVisibility LockscreenVisibility { get; set; }
-        public bool CanShowBadge { get; set; }
-
-        public void EnableLights(bool lights) { }
 
         public void EnableVibration(bool vibration) { }
-
-        public void SetShowBadge(bool showBadge) => CanShowBadge = showBadge;
-
-        public void SetSound(Android.Net.Uri sound, Android.Media.AudioAttributes audioAttributes) { }
     }
 
     public partial class NotificationManager : Java.Lang.Object
@@ -86,13 +70,9 @@ namespace Android.App
 
         public Dictionary<int, Notification> Active { get; } = new Dictionary<int, Notification>();
 
-        public IList<NotificationChannel> NotificationChannels => channels.Values.ToList();
-
         public NotificationChannel GetNotificationChannel(string channelId) => channels.TryGetValue(channelId, out var channel) ? channel : null;
 
         public void CreateNotificationChannel(NotificationChannel channel) => channels[channel.Id] = channel;
-
-        public void DeleteNotificationChannel(string channelId) => channels.Remove(channelId);
 
         public void Notify(int id, Notification notification)
         {
@@ -132,20 +112,6 @@ namespace Android.App
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent, true);
 
         public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent, false);
-
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent, false);
-
-        public void Send()
-        {
-            if (IsActivity)
-            {
-                Context.StartActivity(new Intent(Intent).AddFlags(ActivityFlags.NewTask));
-            }
-            else
-            {
-                Context.SendBroadcast(Intent);
-            }
-        }
     }
 
     public enum DownloadStatus
@@ -287,14 +253,6 @@ namespace Android.App
                 Destination = Path.Combine(Device.DataDir, "external", dirType, subPath);
                 return this;
             }
-
-            public Request SetDestinationInExternalFilesDir(Context context, string dirType, string subPath) => SetDestinationInExternalPublicDir(dirType, subPath);
-
-            public Request SetNotificationVisibility(DownloadVisibility visibility) => this;
-
-            public Request SetAllowedOverRoaming(bool allowed) => this;
-
-            public Request AddRequestHeader(string header, string value) => this;
         }
 
         public partial class Query : Java.Lang.Object
@@ -307,13 +265,6 @@ namespace Android.App
                 return this;
             }
         }
-    }
-
-    public enum DownloadVisibility
-    {
-        Visible = 0,
-        VisibleNotifyCompleted = 1,
-        Hidden = 2,
     }
 }
 

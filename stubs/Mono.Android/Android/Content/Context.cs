@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -32,11 +31,6 @@ namespace Android.Content
         public const string WifiService = "wifi";
         public const string DownloadService = "download";
         public const string AudioService = "audio";
-        public const string InputMethodService = "input_method";
-        public const string WindowService = "window";
-        public const string PowerService = "power";
-        public const string VibratorService = "vibrator";
-        public const string ActivityService = "activity";
 
         static readonly Dictionary<string, object> services = new Dictionary<string, object>();
 
@@ -58,17 +52,11 @@ namespace Android.Content
 
         public virtual ContentResolver ContentResolver => ContentResolver.Instance;
 
-        public virtual Resources.Theme Theme => Resources.NewTheme();
-
-        public virtual Looper MainLooper => Looper.MainLooper;
-
         public virtual Java.IO.File FilesDir => Dir(Path.Combine(Device.DataDir, "files"));
 
         public virtual Java.IO.File CacheDir => Dir(Path.Combine(Device.DataDir, "cache"));
 
         public virtual Java.IO.File GetExternalFilesDir(string type) => Dir(Path.Combine(Device.DataDir, "external", type ?? ""));
-
-        public virtual Java.IO.File GetDir(string name, FileCreationMode mode) => Dir(Path.Combine(Device.DataDir, "app_" + name));
 
         static Java.IO.File Dir(string path)
         {
@@ -79,10 +67,6 @@ namespace Android.Content
         public virtual void SetTheme(int resid) { }
 
         public string GetString(int resId) => Resources.GetString(resId);
-
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Resources.GetDrawable(id);
 
         public virtual object GetSystemService(string name)
         {
@@ -121,19 +105,11 @@ namespace Android.Content
 
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Device.BindService(this, service, conn, flags);
 
-        public virtual void UnbindService(IServiceConnection conn) => Device.UnbindService(conn);
-
-        public virtual void SendBroadcast(Intent intent) => Device.SendBroadcast(this, intent);
-
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Device.RegisterReceiver(receiver, filter);
 
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => Device.UnregisterReceiver(receiver);
 
         public virtual Context CreateConfigurationContext(Configuration overrideConfiguration) => new ContextWrapper(this);
-
-        public Android.Content.Res.TypedArray ObtainStyledAttributes(int[] attrs) => new Android.Content.Res.TypedArray();
-
-        public Android.Content.Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs) => new Android.Content.Res.TypedArray();
     }
 
     public partial class ContextWrapper : Context
@@ -148,11 +124,6 @@ namespace Android.Content
         protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public override Context BaseContext => baseContext ?? this;
-
-        protected virtual void AttachBaseContext(Context @base)
-        {
-            baseContext = @base;
-        }
     }
 
     public partial class ComponentName : Java.Lang.Object
@@ -168,15 +139,11 @@ namespace Android.Content
             Type = cls;
         }
 
-        public ComponentName(Context pkg, Java.Lang.Class cls) : this(pkg, cls.Type) { }
-
         public string PackageName { get; }
 
         public string ClassName { get; }
 
         public Type Type { get; }
-
-        public string ShortClassName => ClassName;
     }
 
     public partial interface IServiceConnection : IJavaObject
@@ -193,16 +160,6 @@ namespace Android.Content
         void Dismiss();
     }
 
-    public partial interface IDialogInterfaceOnClickListener : IJavaObject
-    {
-        void OnClick(IDialogInterface dialog, int which);
-    }
-
-    public partial interface IDialogInterfaceOnDismissListener : IJavaObject
-    {
-        void OnDismiss(IDialogInterface dialog);
-    }
-
     public enum DialogButtonType
     {
         Positive = -1,
@@ -213,11 +170,7 @@ namespace Android.Content
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class BroadcastReceiverAttribute : Attribute
     {
-        public bool Enabled { get; set; }
         public bool Exported { get; set; }
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public string Permission { get; set; }
     }
 
     public partial class DialogClickEventArgs : EventArgs
@@ -237,8 +190,6 @@ namespace Android.Content
         protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public abstract void OnReceive(Context context, Intent intent);
-
-        public void AbortBroadcast() { }
     }
 
     public partial class IntentFilter : Java.Lang.Object
@@ -252,8 +203,6 @@ namespace Android.Content
 
         public List<string> Actions { get; } = new List<string>();
 
-        public int Priority { get; set; }
-
         public void AddAction(string action) => Actions.Add(action);
 
         public bool HasAction(string action) => Actions.Contains(action);
@@ -266,8 +215,6 @@ namespace Android.Content
         static string PathOf(Android.Net.Uri uri, string mode) => uri.Scheme == "content" ? new AndroidX.Core.Content.FileProvider().OpenFile(uri, mode).Path : uri.Path;
 
         public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(PathOf(uri, "r"));
-
-        public Stream OpenOutputStream(Android.Net.Uri uri) => File.OpenWrite(PathOf(uri, "w"));
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -279,12 +226,6 @@ namespace Android.Content
         }
 
         public string[] Actions { get; }
-        public string[] Categories { get; set; }
-        public string DataScheme { get; set; }
-        public string DataHost { get; set; }
-        public string DataMimeType { get; set; }
-        public int Priority { get; set; }
-        public string Label { get; set; }
     }
 }
 
@@ -301,10 +242,6 @@ namespace Android.Content
         }
 
         public string Label { get; }
-
-        public int ItemCount => items.Count;
-
-        public Item GetItemAt(int index) => items[index];
 
         public static ClipData NewPlainText(string label, string text) => new ClipData(label, new Item(text));
 

@@ -67,10 +67,6 @@ namespace Android.Content.Res
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => Format(GetString(id), formatArgs);
 
-        public string GetText(int id) => GetString(id);
-
-        public string GetQuantityString(int id, int quantity, params Java.Lang.Object[] formatArgs) => Format(GetString(id), formatArgs);
-
         static string Format(string format, Java.Lang.Object[] args)
         {
             var index = 0;
@@ -84,11 +80,7 @@ namespace Android.Content.Res
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Android.Graphics.Drawables.Drawable.Load(Android.App.Application.Context, id) ?? throw new NotFoundException("Drawable resource ID #0x" + id.ToString("x"));
 
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
-
         public int GetColor(int id) => ColorOf(id);
-
-        public int GetColor(int id, Theme theme) => ColorOf(id);
 
         static int ColorOf(int id)
         {
@@ -97,23 +89,7 @@ namespace Android.Content.Res
             return value == null ? throw new NotFoundException("Color resource ID #0x" + id.ToString("x")) : Android.Graphics.Color.ParseColor(value).ToArgb();
         }
 
-        public float GetDimension(int id) => 0f;
-
         public int GetDimensionPixelSize(int id) => 0;
-
-        public Theme NewTheme() => new Theme();
-
-        public void UpdateConfiguration(Configuration config, Android.Util.DisplayMetrics metrics)
-        {
-            Configuration.Locale = config.Locale;
-        }
-
-        public partial class Theme : Java.Lang.Object
-        {
-            public int StyleId { get; private set; }
-
-            public void ApplyStyle(int resId, bool force) => StyleId = resId;
-        }
 
         public partial class NotFoundException : Java.Lang.Exception
         {
@@ -124,11 +100,6 @@ namespace Android.Content.Res
     public partial class Configuration : Java.Lang.Object
     {
         public Configuration() { }
-
-        public Configuration(Configuration other)
-        {
-            Locale = other.Locale;
-        }
 
         public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
 
@@ -144,19 +115,6 @@ namespace Android.Content.Res
         Landscape = 2,
     }
 
-    public partial class TypedArray : Java.Lang.Object
-    {
-        public int GetColor(int index, int defValue) => defValue;
-
-        public int GetResourceId(int index, int defValue) => defValue;
-
-        public string GetString(int index) => null;
-
-        public bool GetBoolean(int index, bool defValue) => defValue;
-
-        public void Recycle() { }
-    }
-
     public partial class AssetManager : Java.Lang.Object
     {
         public static AssetManager Instance { get; } = new AssetManager();
@@ -169,22 +127,6 @@ namespace Android.Content.Res
                 throw new Java.IO.FileNotFoundException(fileName);
             }
             return Device.AssetFilter == null || !path.EndsWith(".json") ? File.OpenRead(path) : new MemoryStream(global::System.Text.Encoding.UTF8.GetBytes(Device.AssetFilter(File.ReadAllText(path))));
-        }
-
-        public Stream Open(string fileName, Access accessMode) => Open(fileName);
-
-        public string[] List(string path)
-        {
-            var folder = Path.Combine(Device.AssetsDir, path);
-            return Directory.Exists(folder) ? Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray() : new string[0];
-        }
-
-        public enum Access
-        {
-            Unknown = 0,
-            Random = 1,
-            Streaming = 2,
-            Buffer = 3,
         }
     }
 }
@@ -251,7 +193,6 @@ namespace Android.Content.PM
         public string PackageName { get; set; }
         public string VersionName { get; set; }
         public int VersionCode { get; set; }
-        public long LongVersionCode => VersionCode;
     }
 
     public partial class ActivityInfo : Java.Lang.Object
@@ -272,12 +213,6 @@ namespace Android.Content.PM
     public partial class ResolveInfo : Java.Lang.Object
     {
         public ActivityInfo ActivityInfo { get; set; }
-
-        public string Label => ActivityInfo?.ApplicationInfo?.Label;
-
-        public string LoadLabel(PackageManager pm) => Label;
-
-        public Android.Graphics.Drawables.Drawable LoadIcon(PackageManager pm) => new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.Gray);
     }
 
     public partial class PackageManager : Java.Lang.Object
@@ -312,8 +247,6 @@ namespace Android.Content.PM
         {
             return packageName == Device.PackageName || AudioPlayers.Any(p => p.package == packageName) ? new Intent(Intent.ActionMain).SetPackage(packageName) : null;
         }
-
-        public string GetApplicationLabel(ApplicationInfo info) => info.Label;
 
         public partial class NameNotFoundException : Java.Lang.Exception
         {

@@ -1,4 +1,4 @@
-// Platform stand-in: android.graphics.drawable(.shapes) — drawables keep what they are made of; a drawable resource
+// Platform stand-in: android.graphics.drawable — drawables keep what they are made of; a drawable resource
 // is read from the app's Resources/drawable*/ (a <shape> becomes a GradientDrawable, an image a BitmapDrawable).
 using System;
 using System.IO;
@@ -32,13 +32,9 @@ namespace Android.Graphics.Drawables
 
         public virtual int IntrinsicHeight => -1;
 
-        public virtual Drawable Mutate() => this;
-
         public virtual void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => SetColorFilter(new PorterDuffColorFilter(color, mode));
-
-        public void SetColorFilter(int color, PorterDuff.Mode mode) => SetColorFilter(new Color(color), mode);
 
         internal static string ImageFile(int id, out int density)
         {
@@ -196,10 +192,6 @@ namespace Android.Graphics.Drawables
             Bitmap = bitmap;
         }
 
-        public BitmapDrawable(Bitmap bitmap) : this(Resources.System, bitmap)
-        {
-        }
-
         public Bitmap Bitmap { get; }
 
         public override int IntrinsicWidth => Bitmap?.Width ?? -1;
@@ -212,29 +204,5 @@ namespace Android.Graphics.Drawables
         readonly System.Collections.Generic.List<(int[] stateSet, Drawable drawable)> states = new System.Collections.Generic.List<(int[], Drawable)>();
 
         public void AddState(int[] stateSet, Drawable drawable) => states.Add((stateSet, drawable));
-
-        public int StateCount => states.Count;
-
-        public Drawable Current => states.FirstOrDefault(s => s.stateSet.Length == 0).drawable ?? states.FirstOrDefault().drawable;
-    }
-}
-
-namespace Android.Graphics.Drawables.Shapes
-{
-    public abstract partial class Shape : Java.Lang.Object
-    {
-        public float Width { get; private set; }
-
-        public float Height { get; private set; }
-
-        public void Resize(float width, float height)
-        {
-            Width = width;
-            Height = height;
-        }
-    }
-
-    public partial class OvalShape : Shape
-    {
     }
 }

@@ -21,10 +21,6 @@ namespace Android.Graphics
             this.argb = (uint)argb;
         }
 
-        public Color(byte r, byte g, byte b) : this(r, g, b, (byte)255)
-        {
-        }
-
         public Color(byte r, byte g, byte b, byte a)
         {
             argb = (uint)(a << 24 | r << 16 | g << 8 | b);
@@ -37,14 +33,6 @@ namespace Android.Graphics
         public Color(int r, int g, int b, int a) : this((byte)r, (byte)g, (byte)b, (byte)a)
         {
         }
-
-        public byte A => (byte)(argb >> 24);
-
-        public byte R => (byte)(argb >> 16);
-
-        public byte G => (byte)(argb >> 8);
-
-        public byte B => (byte)argb;
 
         public int ToArgb() => (int)argb;
 
@@ -101,8 +89,6 @@ namespace Android.Graphics
 
         public static Color Red => new Color(255, 0, 0);
 
-        public static Color Green => new Color(0, 128, 0);
-
         public static Color Blue => new Color(0, 0, 255);
 
         public static Color Yellow => new Color(255, 255, 0);
@@ -145,9 +131,7 @@ namespace Android.Graphics
 
             public override string ToString() => Name;
 
-            public static Mode SrcOver { get; } = new Mode("SRC_OVER");
             public static Mode SrcIn { get; } = new Mode("SRC_IN");
-            public static Mode SrcAtop { get; } = new Mode("SRC_ATOP");
         }
     }
 
@@ -173,23 +157,6 @@ namespace Android.Graphics
         public Rect()
         {
         }
-
-        public Rect(int left, int top, int right, int bottom)
-        {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
-        }
-
-        public int Left { get; set; }
-
-        public int Top { get; set; }
-
-        public int Right { get; set; }
-
-        public int Bottom { get; set; }
-
     }
 
     public partial class Matrix : Java.Lang.Object
@@ -197,12 +164,6 @@ namespace Android.Graphics
         double a = 1, b, c, d = 1, tx, ty;
 
         public bool IsIdentity => a == 1 && b == 0 && c == 0 && d == 1 && tx == 0 && ty == 0;
-
-        public void Reset()
-        {
-            a = d = 1;
-            b = c = tx = ty = 0;
-        }
 
         void Concat(double a2, double b2, double c2, double d2, double tx2, double ty2, bool pre)
         {
@@ -230,21 +191,9 @@ namespace Android.Graphics
             return true;
         }
 
-        public bool PostRotate(float degrees)
-        {
-            Rotate(degrees, false);
-            return true;
-        }
-
         public bool PreScale(float sx, float sy)
         {
             Concat(sx, 0, 0, sy, 0, 0, true);
-            return true;
-        }
-
-        public bool PostScale(float sx, float sy)
-        {
-            Concat(sx, 0, 0, sy, 0, 0, false);
             return true;
         }
 
@@ -261,9 +210,7 @@ namespace Android.Graphics
     [Register("android/graphics/Bitmap", DoNotGenerateAcw = true)]
     public sealed partial class Bitmap : Java.Lang.Object
     {
-        Config config;
-
-        internal Bitmap(int width, int height, Config config)
+        internal Bitmap(int width, int height)
         {
             if (width <= 0 || height <= 0)
             {
@@ -271,7 +218,6 @@ namespace Android.Graphics
             }
             Width = width;
             Height = height;
-            this.config = config ?? Config.Argb8888;
         }
 
         public int Width { get; private set; }
@@ -286,11 +232,9 @@ namespace Android.Graphics
 
         internal SKBitmap Pixels { get; set; }
 
-        public Config GetConfig() => config;
-
         public static Bitmap CreateBitmap(int width, int height, Config config)
         {
-            var bitmap = new Bitmap(width, height, config) { Pixels = new SKBitmap(width, height) };
+            var bitmap = new Bitmap(width, height) { Pixels = new SKBitmap(width, height) };
             bitmap.Pixels.Erase(SKColors.Transparent);
             return bitmap;
         }
@@ -316,7 +260,7 @@ namespace Android.Graphics
                 return source;
             }
             var (mappedWidth, mappedHeight) = m?.MapSize(width, height) ?? (width, height);
-            var bitmap = new Bitmap((int)Math.Round(mappedWidth), (int)Math.Round(mappedHeight), source.config) { Density = source.Density };
+            var bitmap = new Bitmap((int)Math.Round(mappedWidth), (int)Math.Round(mappedHeight)) { Density = source.Density };
             if (source.Pixels != null)
             {
                 var transform = m?.ToSKMatrix() ?? SKMatrix.Identity;
@@ -374,8 +318,6 @@ namespace Android.Graphics
 
             public override string ToString() => Name;
 
-            public static Config Alpha8 { get; } = new Config("ALPHA_8");
-            public static Config Rgb565 { get; } = new Config("RGB_565");
             public static Config Argb8888 { get; } = new Config("ARGB_8888");
         }
 
@@ -396,7 +338,6 @@ namespace Android.Graphics
 
             public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG", SKEncodedImageFormat.Jpeg);
             public static CompressFormat Png { get; } = new CompressFormat("PNG", SKEncodedImageFormat.Png);
-            public static CompressFormat Webp { get; } = new CompressFormat("WEBP", SKEncodedImageFormat.Webp);
         }
     }
 
@@ -425,8 +366,6 @@ namespace Android.Graphics
             public string OutMimeType { get; set; }
         }
 
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
-
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
         {
             if (offset < 0 || length < 0 || offset + length > data.Length)
@@ -435,8 +374,6 @@ namespace Android.Graphics
             }
             return Decode(data.Skip(offset).Take(length).ToArray(), opts, 0);
         }
-
-        public static Bitmap DecodeFile(string pathName) => DecodeFile(pathName, null);
 
         public static Bitmap DecodeFile(string pathName, Options opts)
         {
@@ -452,8 +389,6 @@ namespace Android.Graphics
             }
             return Decode(data, opts, 0);
         }
-
-        public static Task<Bitmap> DecodeFileAsync(string pathName) => Task.Run(() => DecodeFile(pathName));
 
         public static Task<Bitmap> DecodeFileAsync(string pathName, Options opts) => Task.Run(() => DecodeFile(pathName, opts));
 
@@ -471,8 +406,6 @@ namespace Android.Graphics
         }
 
         public static Task<Bitmap> DecodeStreamAsync(Stream @is) => Task.Run(() => DecodeStream(@is));
-
-        public static Task<Bitmap> DecodeStreamAsync(Stream @is, Rect outPadding, Options opts) => Task.Run(() => DecodeStream(@is, outPadding, opts));
 
         public static Bitmap DecodeResource(Resources res, int id) => DecodeResource(res, id, null);
 
@@ -528,13 +461,12 @@ namespace Android.Graphics
             {
                 bitmapDensity = opts.InDensity;
             }
-            var config = opts?.InPreferredConfig ?? Bitmap.Config.Argb8888;
             if (opts != null)
             {
                 opts.OutWidth = scaledWidth;
                 opts.OutHeight = scaledHeight;
             }
-            var bitmap = new Bitmap(scaledWidth, scaledHeight, config) { IsMutable = opts?.InMutable == true, Density = bitmapDensity == 0 ? 160 : bitmapDensity };
+            var bitmap = new Bitmap(scaledWidth, scaledHeight) { IsMutable = opts?.InMutable == true, Density = bitmapDensity == 0 ? 160 : bitmapDensity };
             var decoded = SKBitmap.Decode(data);
             if (decoded != null && (decoded.Width != scaledWidth || decoded.Height != scaledHeight))
             {

@@ -26,14 +26,9 @@ namespace Android.OS
 
     public static partial class Build
     {
-        public static string Manufacturer => "StandIn";
-        public static string Model => "Device";
-        public static string Brand => "StandIn";
-
         public static partial class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.UpsideDownCake;
-            public static string Release => "14";
         }
     }
 
@@ -51,10 +46,6 @@ namespace Android.OS
     public sealed partial class Looper : Java.Lang.Object
     {
         public static Looper MainLooper { get; } = new Looper();
-
-        public static Looper MyLooper() => Device.IsUiThread ? MainLooper : null;
-
-        public static void Prepare() { }
     }
 
     public partial class Handler : Java.Lang.Object
@@ -68,8 +59,6 @@ namespace Android.OS
             Device.Post(action);
             return true;
         }
-
-        public bool Post(Java.Lang.IRunnable runnable) => Post(runnable.Run);
 
         readonly System.Collections.Generic.List<Action> pending = new System.Collections.Generic.List<Action>();
 
@@ -93,10 +82,6 @@ namespace Android.OS
             return true;
         }
 
-        public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
-
-        public void RemoveCallbacks(Java.Lang.IRunnable runnable) => RemoveCallbacks(runnable.Run);
-
         public void RemoveCallbacks(Action action)
         {
             lock (pending)
@@ -104,8 +89,6 @@ namespace Android.OS
                 pending.RemoveAll(p => p.Equals(action));
             }
         }
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) { }
     }
 
     public static partial class StrictMode
@@ -126,16 +109,8 @@ namespace Android.OS
     public static partial class Environment
     {
         public const string DirectoryDownloads = "Download";
-        public const string DirectoryMusic = "Music";
-        public const string DirectoryMovies = "Movies";
-        public const string DirectoryPictures = "Pictures";
-        public const string DirectoryDocuments = "Documents";
-
-        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Path.Combine(Device.DataDir, "external"));
 
         public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(Path.Combine(Device.DataDir, "external", type));
-
-        public static string ExternalStorageState => "mounted";
     }
 
     public partial class StatFs : Java.Lang.Object
@@ -154,12 +129,5 @@ namespace Android.OS
         public long BlockSizeLong => 4096;
 
         public long AvailableBlocksLong => drive.AvailableFreeSpace / BlockSizeLong;
-    }
-
-    public static partial class SystemClock
-    {
-        public static long ElapsedRealtime() => System.Environment.TickCount64;
-
-        public static long UptimeMillis() => System.Environment.TickCount64;
     }
 }

@@ -1,8 +1,7 @@
-// Platform stand-in: android.text (+ .format, .method, .util) — text change events and watchers, spanned text,
-// Html.FromHtml (to plain text with line breaks), Linkify, Formatter.
+// Platform stand-in: android.text (+ .method, .util) — text change events, spanned text,
+// Html.FromHtml (to plain text with line breaks), Linkify.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -34,8 +33,6 @@ namespace Android.Text
             text = source ?? "";
         }
 
-        public int Length() => text.Length;
-
         public override string ToString() => text;
     }
 
@@ -53,8 +50,6 @@ namespace Android.Text
             this.text = new System.Text.StringBuilder(text ?? "");
         }
 
-        public int Length() => text.Length;
-
         public IEditable Append(string value)
         {
             text.Append(value);
@@ -64,15 +59,6 @@ namespace Android.Text
         public void Clear() => text.Clear();
 
         public override string ToString() => text.ToString();
-    }
-
-    public partial interface ITextWatcher : IJavaObject
-    {
-        void AfterTextChanged(IEditable s);
-
-        void BeforeTextChanged(Java.Lang.ICharSequence s, int start, int count, int after);
-
-        void OnTextChanged(Java.Lang.ICharSequence s, int start, int before, int count);
     }
 
     public partial class TextChangedEventArgs : EventArgs
@@ -216,29 +202,5 @@ namespace Android.Text.Util
 
         static IEnumerable<string> Find(string text, MatchOptions mask) =>
             patterns.Where(p => (mask & p.kind) != 0).SelectMany(p => p.pattern.Matches(text).Select(m => m.Value));
-    }
-}
-
-namespace Android.Text.Format
-{
-    public static partial class Formatter
-    {
-        public static string FormatFileSize(Android.Content.Context context, long sizeBytes) => Format(sizeBytes, false);
-
-        public static string FormatShortFileSize(Android.Content.Context context, long sizeBytes) => Format(sizeBytes, true);
-
-        static string Format(long size, bool shortForm)
-        {
-            string[] units = { "B", "kB", "MB", "GB", "TB", "PB" };
-            double value = size;
-            var unit = 0;
-            while (Math.Abs(value) > 900 && unit < units.Length - 1)
-            {
-                value /= 1000;
-                unit++;
-            }
-            var format = unit == 0 || value >= 100 ? "0" : value >= 10 || shortForm ? "0.#" : "0.##";
-            return value.ToString(format, CultureInfo.CurrentCulture) + " " + units[unit];
-        }
     }
 }

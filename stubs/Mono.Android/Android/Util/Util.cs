@@ -35,8 +35,6 @@ namespace Android.Util
             return line.Length;
         }
 
-        public static int Verbose(string tag, string msg) => WriteLine(LogPriority.Verbose, tag, msg);
-
         public static int Debug(string tag, string msg) => WriteLine(LogPriority.Debug, tag, msg);
 
         public static int Info(string tag, string msg) => WriteLine(LogPriority.Info, tag, msg);
@@ -44,10 +42,6 @@ namespace Android.Util
         public static int Warn(string tag, string msg) => WriteLine(LogPriority.Warn, tag, msg);
 
         public static int Error(string tag, string msg) => WriteLine(LogPriority.Error, tag, msg);
-
-        public static int Debug(string tag, string format, params object[] args) => Debug(tag, string.Format(format, args));
-
-        public static int Error(string tag, string msg, Java.Lang.Throwable tr) => Error(tag, msg + Environment.NewLine + tr);
     }
 
     [Register("android/util/DisplayMetrics", DoNotGenerateAcw = true)]

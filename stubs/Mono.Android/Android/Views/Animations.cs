@@ -1,5 +1,4 @@
-// Platform stand-in: android.view.animation interpolators, android.view.inputmethod and android.view.accessibility constants.
-using System;
+// Platform stand-in: android.view.animation interpolators.
 using Android.Runtime;
 
 namespace Android.Views.Animations
@@ -30,29 +29,5 @@ namespace Android.Views.Animations
             }
             return Bounce(t - 1.0435f) + 0.95f;
         }
-    }
-}
-
-namespace Android.Views.InputMethods
-{
-    public enum ImeAction
-    {
-        None = 1,
-        Go = 2,
-        Search = 3,
-        Send = 4,
-        Next = 5,
-        Done = 6,
-    }
-}
-
-namespace Android.Views.Accessibility
-{
-    [Flags]
-    public enum EventTypes
-    {
-        ViewClicked = 1,
-        ViewFocused = 8,
-        ViewTextChanged = 16,
     }
 }

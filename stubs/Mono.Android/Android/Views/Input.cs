@@ -56,10 +56,6 @@ namespace Android.Views
         public float GetX() => x;
 
         public float GetY() => y;
-
-        public void Recycle()
-        {
-        }
     }
 
     public enum DragAction
@@ -75,20 +71,15 @@ namespace Android.Views
     [Register("android/view/DragEvent", DoNotGenerateAcw = true)]
     public partial class DragEvent : Java.Lang.Object
     {
-        readonly float x;
-        readonly float y;
-
-        DragEvent(DragAction action, float x, float y, Java.Lang.Object localState, ClipData clipData, bool result)
+        DragEvent(DragAction action, Java.Lang.Object localState, ClipData clipData, bool result)
         {
             Action = action;
             LocalState = localState;
             ClipData = clipData;
             Result = result;
-            this.x = x;
-            this.y = y;
         }
 
-        public static DragEvent Obtain(DragAction action, float x, float y, Java.Lang.Object localState, ClipData clipData, bool result) => new DragEvent(action, x, y, localState, clipData, result);
+        public static DragEvent Obtain(DragAction action, float x, float y, Java.Lang.Object localState, ClipData clipData, bool result) => new DragEvent(action, localState, clipData, result);
 
         public DragAction Action { get; }
 
@@ -97,10 +88,6 @@ namespace Android.Views
         public Java.Lang.Object LocalState { get; }
 
         public bool Result { get; }
-
-        public float GetX() => x;
-
-        public float GetY() => y;
     }
 
     public enum KeyEventActions
@@ -164,10 +151,6 @@ namespace Android.Views
         public GestureDetector(Context context, IOnGestureListener listener)
         {
             this.listener = listener;
-        }
-
-        public GestureDetector(IOnGestureListener listener) : this(null, listener)
-        {
         }
 
         public bool OnTouchEvent(MotionEvent ev)

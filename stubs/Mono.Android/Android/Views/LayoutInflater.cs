@@ -29,8 +29,6 @@ namespace Android.Views
 
         public static LayoutInflater FromContext(Context context) => From(context);
 
-        public virtual LayoutInflater CloneInContext(Context newContext) => From(newContext);
-
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
@@ -275,8 +273,6 @@ namespace Android.Views
         {
             this.cause = cause;
         }
-
-        public System.Exception Cause => cause;
 
         public override string ToString() => base.ToString() + (cause == null ? "" : Environment.NewLine + "Caused by: " + cause);
     }

@@ -291,8 +291,6 @@ namespace Android.Views
         }
 
         public WindowManagerFlags Flags { get; set; }
-
-        public SoftInput SoftInputMode { get; set; }
     }
 
     [Register("android/view/Window", DoNotGenerateAcw = true)]
@@ -312,9 +310,5 @@ namespace Android.Views
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
 
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
-
-        public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-
-        public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
     }
 }

@@ -79,21 +79,6 @@ namespace Android.Views
             set => enabled = value;
         }
 
-        public bool IsShown
-        {
-            get
-            {
-                for (View view = this; view != null; view = view.Parent as View)
-                {
-                    if (view.Visibility != ViewStates.Visible)
-                    {
-                        return false;
-                    }
-                }
-                return true;
-            }
-        }
-
         public IViewParent Parent { get; internal set; }
 
         public View RootView
@@ -131,11 +116,7 @@ namespace Android.Views
 
         public virtual bool FocusableInTouchMode { get; set; }
 
-        public virtual bool Selected { get; set; }
-
         public virtual bool Pressed { get; set; }
-
-        public bool IsFocused { get; private set; }
 
         public string ContentDescription { get; set; }
 
@@ -244,8 +225,6 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
 
-        public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Drawable.Load(context, resid);
-
         public void SetPadding(int left, int top, int right, int bottom)
         {
             PaddingLeft = left;
@@ -253,21 +232,6 @@ namespace Android.Views
             PaddingRight = right;
             PaddingBottom = bottom;
         }
-
-        public void Layout(int l, int t, int r, int b)
-        {
-            Left = l;
-            Top = t;
-            Right = r;
-            Bottom = b;
-            OnLayout(true, l, t, r, b);
-        }
-
-        protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom)
-        {
-        }
-
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
@@ -280,26 +244,6 @@ namespace Android.Views
             MeasuredHeight = measuredHeight;
         }
 
-        public void Invalidate()
-        {
-        }
-
-        public void RequestLayout()
-        {
-        }
-
-        public bool RequestFocus()
-        {
-            if (!Focusable && !FocusableInTouchMode)
-            {
-                return false;
-            }
-            IsFocused = true;
-            return true;
-        }
-
-        public void ClearFocus() => IsFocused = false;
-
         public ViewPropertyAnimator Animate() => animator ??= new ViewPropertyAnimator(this);
 
         public bool Post(Action action)
@@ -307,8 +251,6 @@ namespace Android.Views
             Android.Runtime.Device.Post(action);
             return true;
         }
-
-        public bool Post(Java.Lang.IRunnable action) => Post(action.Run);
 
         public bool PostDelayed(Action action, long delayMillis)
         {
@@ -490,8 +432,6 @@ namespace Android.Views
             changes.Add(change);
             return this;
         }
-
-        public ViewPropertyAnimator Alpha(float value) => Change(() => view.Alpha = value);
 
         public ViewPropertyAnimator ScaleX(float value) => Change(() => view.ScaleX = value);
 

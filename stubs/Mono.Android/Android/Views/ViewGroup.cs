@@ -42,8 +42,6 @@ namespace Android.Views
 
         public virtual void AddView(View child, LayoutParams @params) => AddView(child, -1, @params);
 
-        public virtual void AddView(View child, int width, int height) => AddView(child, -1, new LayoutParams(width, height));
-
         public virtual void AddView(View child, int index, LayoutParams @params)
         {
             if (child == null)
@@ -137,7 +135,6 @@ namespace Android.Views
         public partial class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

@@ -60,7 +60,6 @@ namespace Android.Webkit
     public partial class WebView : ViewGroup
     {
         readonly Dictionary<string, Java.Lang.Object> javascriptInterfaces = new Dictionary<string, Java.Lang.Object>();
-        readonly List<string> scripts = new List<string>();
         readonly List<string> history = new List<string>();
 
         public WebView(Context context) : base(context)
@@ -68,10 +67,6 @@ namespace Android.Webkit
         }
 
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public WebView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 
@@ -99,8 +94,6 @@ namespace Android.Webkit
 
         internal IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => javascriptInterfaces;
 
-        internal IReadOnlyList<string> Scripts => scripts;
-
         public void SetWebViewClient(WebViewClient client) => WebViewClient = client ?? new WebViewClient();
 
         public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
@@ -109,7 +102,6 @@ namespace Android.Webkit
 
         public void EvaluateJavascript(string script, IValueCallback resultCallback)
         {
-            scripts.Add(script);
             Evaluate(script, resultCallback);
         }
 
@@ -125,8 +117,6 @@ namespace Android.Webkit
             AdditionalHttpHeaders = additionalHttpHeaders;
             Navigate(url, null, null);
         }
-
-        public void LoadData(string data, string mimeType, string encoding) => LoadDataWithBaseURL(null, data, mimeType, encoding, null);
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
@@ -396,8 +386,6 @@ namespace Android.Webkit
         public static CookieManager Instance => instance ??= new CookieManager();
 
         public void SetAcceptCookie(bool accept) => this.accept = accept;
-
-        public bool AcceptCookie() => accept;
 
         static string HostOf(string url) => Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.Host : url;
 

@@ -44,16 +44,6 @@ namespace Android.Widget
             {
             }
 
-            public LayoutParams(int width, int height, GravityFlags gravity) : base(width, height)
-            {
-                Gravity = gravity;
-            }
-
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source)
-            {
-                Gravity = (source as LayoutParams)?.Gravity ?? GravityFlags.NoGravity;
-            }
-
             public LayoutParams(Context c, IAttributeSet attrs) : base(c, attrs)
             {
                 Gravity = XmlAttributeSet.Gravity(attrs?.GetAttributeValue(XmlAttributeSet.AndroidNs, "layout_gravity"), GravityFlags.NoGravity);
@@ -78,10 +68,6 @@ namespace Android.Widget
         {
         }
 
-        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -100,8 +86,6 @@ namespace Android.Widget
 
         public GravityFlags Gravity { get; private set; } = GravityFlags.Start | GravityFlags.Top;
 
-        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => Orientation == Orientation.Horizontal
@@ -112,11 +96,6 @@ namespace Android.Widget
         {
             public LayoutParams(int width, int height) : base(width, height)
             {
-            }
-
-            public LayoutParams(int width, int height, float weight) : base(width, height)
-            {
-                Weight = weight;
             }
 
             public LayoutParams(ViewGroup.LayoutParams p) : base(p)
@@ -144,46 +123,14 @@ namespace Android.Widget
         }
     }
 
-    public enum LayoutRules
-    {
-        LeftOf = 0,
-        RightOf = 1,
-        Above = 2,
-        Below = 3,
-        AlignBaseline = 4,
-        AlignLeft = 5,
-        AlignTop = 6,
-        AlignRight = 7,
-        AlignBottom = 8,
-        AlignParentLeft = 9,
-        AlignParentTop = 10,
-        AlignParentRight = 11,
-        AlignParentBottom = 12,
-        CenterInParent = 13,
-        CenterHorizontal = 14,
-        CenterVertical = 15,
-        StartOf = 16,
-        EndOf = 17,
-        AlignStart = 18,
-        AlignEnd = 19,
-        AlignParentStart = 20,
-        AlignParentEnd = 21,
-    }
-
     [Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
     public partial class RelativeLayout : ViewGroup
     {
-        public const int True = -1;
-
         public RelativeLayout(Context context) : base(context)
         {
         }
 
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 
@@ -195,40 +142,13 @@ namespace Android.Widget
 
         public new partial class LayoutParams : MarginLayoutParams
         {
-            readonly int[] rules
- = new int[22];
-
-            public LayoutParams(int w, int h) : base(w, h)
-            {
-            }
-
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source)
-            {
-                (source as LayoutParams)?.rules.CopyTo(rules, 0);
-            }
-
             public LayoutParams(Context c, IAttributeSet attrs) : base(c, attrs)
             {
-                foreach (LayoutRules rule in Enum.GetValues(typeof(LayoutRules)))
-                {
-                    var name = "layout_" + char.ToLowerInvariant(rule.ToString()[0]) + rule.ToString().Substring(1);
-                    var value = attrs?.GetAttributeValue(XmlAttributeSet.AndroidNs, name);
-                    if (value != null)
-                    {
-                        rules[(int)rule] = value == "true" ? True : value == "false" ? 0 : View.ResolveId(value);
-                    }
-                }
             }
 
             protected LayoutParams(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
-
-            public void AddRule(LayoutRules verb) => rules[(int)verb] = True;
-
-            public void AddRule(LayoutRules verb, int subject) => rules[(int)verb] = subject;
-
-            public int GetRule(LayoutRules verb) => rules[(int)verb];
         }
     }
 

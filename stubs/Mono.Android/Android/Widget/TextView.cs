@@ -1,6 +1,5 @@
 // Platform stand-in: android.widget text views — TextView, EditText, Button, CompoundButton, CheckBox, RadioButton.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -15,7 +14,6 @@ namespace Android.Widget
     public partial class TextView : View
     {
         Java.Lang.ICharSequence text = new Java.Lang.String("");
-        readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
 
         public TextView(Context context) : base(context)
         {
@@ -81,37 +79,15 @@ namespace Android.Widget
         {
             var before = text?.ToString() ?? "";
             var after = value.ToString();
-            foreach (var watcher in watchers.ToArray())
-            {
-                watcher.BeforeTextChanged(text, 0, before.Length, after.Length);
-            }
             BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, after.Length));
             text = value;
-            foreach (var watcher in watchers.ToArray())
-            {
-                watcher.OnTextChanged(value, 0, before.Length, after.Length);
-            }
             TextChanged?.Invoke(this, new TextChangedEventArgs(value, 0, before.Length, after.Length));
-            if (watchers.Count > 0 || AfterTextChanged != null)
+            if (AfterTextChanged != null)
             {
                 var editable = value as IEditable ?? new SpannableStringBuilder(after);
-                foreach (var watcher in watchers.ToArray())
-                {
-                    watcher.AfterTextChanged(editable);
-                }
                 AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
             }
         }
-
-        public void SetText(string text) => Text = text;
-
-        public void SetText(Java.Lang.ICharSequence text) => TextFormatted = text;
-
-        public void SetText(int resid) => Text = Resources.GetString(resid);
-
-        public void Append(string text) => Text += text;
-
-        public int Length() => Text?.Length ?? 0;
 
         public string Hint { get; set; }
 
@@ -135,10 +111,6 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
 
-        public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
-
-        public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
-
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
@@ -157,10 +129,6 @@ namespace Android.Widget
         {
         }
 
-        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -170,8 +138,6 @@ namespace Android.Widget
             get => base.TextFormatted;
             set => base.TextFormatted = value as IEditable ?? new SpannableStringBuilder(value?.ToString() ?? "");
         }
-
-        public IEditable EditableText => TextFormatted as IEditable ?? new SpannableStringBuilder(Text);
 
         internal override bool FocusableByDefault => true;
     }
@@ -184,10 +150,6 @@ namespace Android.Widget
         }
 
         public Button(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 

@@ -16,8 +16,6 @@ namespace Android.Widget
     [Register("android/widget/ImageView", DoNotGenerateAcw = true)]
     public partial class ImageView : View
     {
-        ScaleType scaleType = ScaleType.FitCenter;
-
         public ImageView(Context context) : base(context)
         {
         }
@@ -41,13 +39,7 @@ namespace Android.Widget
             if (src != null)
             {
                 SetImageDrawable(XmlAttributeSet.ResolveDrawable(Context, src));
-            }
-            var type = attrs.GetAttributeValue(XmlAttributeSet.AndroidNs, "scaleType");
-            if (type != null)
-            {
-                scaleType = ScaleType.Parse(type) ?? scaleType;
-            }
-        }
+            }        }
 
         public Drawable Drawable { get; private set; }
 
@@ -61,9 +53,7 @@ namespace Android.Widget
 
         public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
 
-        public void SetScaleType(ScaleType scaleType) => this.scaleType = scaleType ?? throw new ArgumentNullException(nameof(scaleType));
-
-        public ScaleType GetScaleType() => scaleType;
+        public void SetScaleType(ScaleType scaleType) { }
 
         public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
 
@@ -81,27 +71,8 @@ namespace Android.Widget
 
             public override string ToString() => Name;
 
-            internal static ScaleType Parse(string xml) => xml switch
-            {
-                "center" => Center,
-                "centerCrop" => CenterCrop,
-                "centerInside" => CenterInside,
-                "fitCenter" => FitCenter,
-                "fitEnd" => FitEnd,
-                "fitStart" => FitStart,
-                "fitXY" => FitXy,
-                "matrix" => Matrix,
-                _ => null,
-            };
-
-            public static ScaleType Center { get; } = new ScaleType("CENTER");
-            public static ScaleType CenterCrop { get; } = new ScaleType("CENTER_CROP");
             public static ScaleType CenterInside { get; } = new ScaleType("CENTER_INSIDE");
-            public static ScaleType FitCenter { get; } = new ScaleType("FIT_CENTER");
-            public static ScaleType FitEnd { get; } = new ScaleType("FIT_END");
-            public static ScaleType FitStart { get; } = new ScaleType("FIT_START");
             public static ScaleType FitXy { get; } = new ScaleType("FIT_XY");
-            public static ScaleType Matrix { get; } = new ScaleType("MATRIX");
         }
     }
 
@@ -113,10 +84,6 @@ namespace Android.Widget
         }
 
         public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 
@@ -139,10 +106,6 @@ namespace Android.Widget
         }
 
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 
@@ -229,8 +192,6 @@ namespace Android.Widget
         public virtual bool IsEnabled(int position) => true;
 
         public virtual void NotifyDataSetChanged() => DataSetChanged?.Invoke();
-
-        public virtual void NotifyDataSetInvalidated() => DataSetChanged?.Invoke();
     }
 
     public abstract partial class BaseAdapter<T> : BaseAdapter
@@ -251,8 +212,6 @@ namespace Android.Widget
     [Register("android/widget/AdapterView", DoNotGenerateAcw = true)]
     public abstract partial class AdapterView : ViewGroup
     {
-        public const int InvalidPosition = -1;
-
         protected AdapterView(Context context) : base(context)
         {
         }
@@ -263,57 +222,6 @@ namespace Android.Widget
 
         protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
-        }
-
-        public event EventHandler<ItemClickEventArgs> ItemClick;
-
-        public IOnItemClickListener OnItemClickListener { get; set; }
-
-        public int GetPositionForView(View view)
-        {
-            for (var child = view; child != null; child = child.Parent as View)
-            {
-                if (child.Parent == this)
-                {
-                    return IndexOfChild(child);
-                }
-            }
-            return InvalidPosition;
-        }
-
-        public virtual bool PerformItemClick(View view, int position, long id)
-        {
-            if (OnItemClickListener == null && ItemClick == null)
-            {
-                return false;
-            }
-            OnItemClickListener?.OnItemClick(this, view, position, id);
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
-            return true;
-        }
-
-        public partial interface IOnItemClickListener : IJavaObject
-        {
-            void OnItemClick(AdapterView parent, View view, int position, long id);
-        }
-
-        public partial class ItemClickEventArgs : EventArgs
-        {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
-            {
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
-            }
-
-            public AdapterView Parent { get; }
-
-            public View View { get; }
-
-            public int Position { get; }
-
-            public long Id { get; }
         }
     }
 
@@ -398,19 +306,7 @@ namespace Android.Widget
 
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context) { Text = text, Duration = duration };
 
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => MakeText(context, text?.ToString(), duration);
-
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => MakeText(context, context.Resources.GetString(resId), duration);
-
-        public void SetText(string s) => Text = s;
-
-        public void SetText(int resId) => Text = Context.Resources.GetString(resId);
-
         public void Show() => Device.Record(Device.Toasts, Text ?? "");
-
-        public void Cancel()
-        {
-        }
     }
 
     [Register("android/widget/DatePicker", DoNotGenerateAcw = true)]
@@ -477,8 +373,6 @@ namespace Android.Widget
         public event EventHandler Prepared;
 
         public event EventHandler Completion;
-
-        public void SetVideoURI(Android.Net.Uri uri) => SetVideoURI(uri, null);
 
         public void SetVideoURI(Android.Net.Uri uri, IDictionary<string, string> headers)
         {
