@@ -105,7 +105,6 @@ namespace com.elvatec.android.Services
                 mediaPlayer.Prepared += (s, e) =>
                 {
                     prepared = true;
-                    loadedItem.Media_StartSeekTo = MasterClass._sqlLite.DB_Get_MediaFileCurrentPosition(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, loadedItem.StockId.GetValueOrDefault());
                     if (loadedItem.Media_StartSeekTo > 0)
                     {
                         Seeking?.Invoke(this, EventArgs.Empty);
@@ -187,6 +186,7 @@ namespace com.elvatec.android.Services
         void SavePosition(int position)
         {
             MasterClass._sqlLite.DB_UpdateMediaFile_CurrentPosition(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, loadedItem.StockId.GetValueOrDefault(), position);
+            loadedItem.Media_StartSeekTo = position;
         }
 
         void OnStatusChanged()
