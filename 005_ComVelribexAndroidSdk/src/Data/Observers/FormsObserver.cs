@@ -95,6 +95,8 @@ using Java.Interop;
 					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : ((global::Java.Lang.Object) @object).Handle);
 					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 				} finally {
+					global::System.GC.KeepAlive (observable);
+					global::System.GC.KeepAlive (@object);
 				}
 			}
 
