@@ -32,14 +32,15 @@ namespace com.elvatec.android
 
 			if (imageHeight > maxHeight || imageWidth > maxWidth)
 			{
-				// Integer division gives the sample size, e.g. a 4000x3000 image with maxHeight
-				// 1000 takes 3000 / 1000 = 3.
-				inSampleSize = imageWidth > imageHeight ? imageHeight / maxHeight : imageWidth / maxHeight;
+				// Integer division gives the sample size for each limit and the larger one is taken,
+				// e.g. a 4000x3000 image with limits 1000x1000 takes 4000 / 1000 = 4.
+				inSampleSize = Math.Max(imageWidth / maxWidth, imageHeight / maxHeight);
 			}
 
 			options.InSampleSize = inSampleSize;
 			options.InJustDecodeBounds = false;
-			return await BitmapFactory.DecodeFileAsync(fileName, options);
+			var bitmap = await BitmapFactory.DecodeFileAsync(fileName, options);
+			return rotateToExif ? RotateToMatchExif(fileName, bitmap) : bitmap;
 		}
 		/// <summary>
 		/// Starts at 1 and doubles each pass; returns 1 when the image already fits both limits.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace com.elvatec.android.Models
 {
@@ -28,7 +29,7 @@ namespace com.elvatec.android.Models
             String name = "";
             try
             {
-                name = "(" + Java.Net.URLEncoder.Encode(address.Name, "UTF-8") + ")";
+                name = string.IsNullOrWhiteSpace(address.Name) ? "" : "(" + Java.Net.URLEncoder.Encode(address.Name, "UTF-8") + ")";
             }
             catch (Java.IO.UnsupportedEncodingException e)
             {
@@ -47,14 +48,14 @@ namespace com.elvatec.android.Models
             String name = "";
             try
             {
-                name = "(" + Java.Net.URLEncoder.Encode(address.Name, "UTF-8") + ")";
+                name = string.IsNullOrWhiteSpace(address.Name) ? "" : "(" + Java.Net.URLEncoder.Encode(address.Name, "UTF-8") + ")";
             }
             catch (Java.IO.UnsupportedEncodingException e)
             {
                 e.PrintStackTrace();
             }
             return
-                address.Latitude.ToString() + "," + address.Longitude.ToString() +
+                Convert.ToString(address.Latitude, CultureInfo.InvariantCulture) + "," + Convert.ToString(address.Longitude, CultureInfo.InvariantCulture) +
 
                 (string.IsNullOrWhiteSpace(name) ? "" : " " + name);
 
