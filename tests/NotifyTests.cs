@@ -86,6 +86,8 @@ namespace Tests
                 device.Do("tap Account notices");
                 device.Do("menu save");
             }
+            var prefs = System.IO.Path.Combine(data, "shared_prefs", "com.elvatec.android.SettingsHandler.json");
+            System.IO.File.WriteAllText(prefs, System.IO.File.ReadAllText(prefs).Replace("\\u0022account\\u0022:", "\\u0022retired\\u0022:true,\\u0022account\\u0022:"));
             using (var device = News(null, data))
             {
                 device.Do("menu notify_settings");

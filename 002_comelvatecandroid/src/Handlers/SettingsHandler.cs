@@ -121,7 +121,7 @@ namespace com.elvatec.android.Handlers
                     settings.UnviewedMessages = r.Data.Where(p => !p.IsRead).Count();
                 }
 
-                Console.WriteLine("messages loaded. notifiy homepage " + r.Data.Count.ToString());
+                Console.WriteLine("messages loaded. notifiy homepage " + r.Data?.Count.ToString());
                 hub.Publish<ELVATECFirebaseMessagingService.Message>(null);
             }
             catch (TimeoutException)
@@ -317,7 +317,11 @@ namespace com.elvatec.android.Handlers
 
                 foreach (var topic in s.Topics)
                 {
-                    allSettings.First(a => a.Tag == topic.Key).UserSelected = topic.Value;
+                    var setting = allSettings.FirstOrDefault(a => a.Tag == topic.Key);
+                    if (setting != null)
+                    {
+                        setting.UserSelected = topic.Value;
+                    }
                 }
 
                 return r.Data;
@@ -407,6 +411,7 @@ namespace com.elvatec.android.Handlers
                     var err = JsonConvert.DeserializeAnonymousType(r.Content, new { body = "" });
 
                     hub.Publish<ErrorMessage>(new ErrorMessage() { Details = "Unavailable", Message = err.body });
+                    return;
                 }
                 else if((int)r.StatusCode == 0)
                 {

@@ -245,10 +245,12 @@ namespace com.elvatec.android.Activities.NewHome
             }
             catch (System.TimeoutException)
             {
+                busy.Visibility = ViewStates.Gone;
                 (Activity as BaseActivityV2).ErrorToast("Timeout retreiving messages. Please try later", "");
             }
             catch (System.Exception e)
             {
+                busy.Visibility = ViewStates.Gone;
                 (Activity as BaseActivityV2).ErrorToast($"Error processing messages", $"{e}");
             }
         }
