@@ -65,7 +65,7 @@ namespace Tests
             device.Do("tap PDFs");
             device.WaitFor("[Starter guide]");
             device.Do("link Starter guide");
-            device.WaitFor("<https://docs.google.com/gview?embedded=true&url=" + ServerFixture.Url + "/hybrid/files/starter-guide.pdf>");
+            device.WaitFor("<https://docs.google.com/gview?embedded=true&url=" + System.Uri.EscapeDataString(ServerFixture.Url + "/hybrid/files/starter-guide.pdf") + ">");
         }
     }
 }

@@ -65,7 +65,7 @@ namespace com.elvatec.android.Activities.Hybrid
 						if (_webUrl.ToLower().Contains(".pdf"))
 						{
 
-							string url = "https://docs.google.com/gview?embedded=true&url=" + _webUrl;
+							string url = "https://docs.google.com/gview?embedded=true&url=" + Java.Net.URLEncoder.Encode(_webUrl, "UTF-8");
 							Android.Util.Log.Info("INFO=============", "Opening PDF: " + url);
 
 							webview.Settings.JavaScriptEnabled = true;
