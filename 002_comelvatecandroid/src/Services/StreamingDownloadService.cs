@@ -185,6 +185,7 @@ namespace com.elvatec.android.Services
             if (!cursor.MoveToFirst())
             {
                 System.Console.WriteLine("****************************************whoa, stop the show, can't find what we are downloading*** refID:" + MasterClass.Item_NowDownloading.Download_ReferenceID.ToString());
+                cursor.Close();
                 return;
             }
             try
@@ -269,7 +270,7 @@ namespace com.elvatec.android.Services
                 prepareProgressToSend();
                 try
                 {
-                    _handler.PostDelayed(sendUpdateToUI, 1000);
+                    setupHandler();
                 }
                 catch (Exception) { }
             }
@@ -357,7 +358,7 @@ namespace com.elvatec.android.Services
                     if (wifiLock is null)
                         return;
 
-                    if (wifiLock.IsHeld)
+                    while (wifiLock.IsHeld)
                         wifiLock.Release();
 
                     wifiLock = null;
