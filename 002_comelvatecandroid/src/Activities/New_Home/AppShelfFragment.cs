@@ -27,6 +27,7 @@ namespace com.elvatec.android.Activities.New_Home
     public class AppShelfFragment : Fragment
     {
         public com.elvatec.android.Activities.New_Home.ViewModels.AppShelf shelf;
+        int shelfViewId;
 
         public static AppShelfFragment NewInstance(com.elvatec.android.Activities.New_Home.ViewModels.AppShelf shelf) =>
             new AppShelfFragment { Arguments = new Bundle(), shelf = shelf };
@@ -39,8 +40,10 @@ namespace com.elvatec.android.Activities.New_Home
         public override void OnSaveInstanceState(Bundle outState)
         {
             base.OnSaveInstanceState(outState);
-            // The shelf is kept across recreation as JSON in the saved-state bundle.
+            // The shelf is kept across recreation as JSON in the saved-state bundle, with the id of
+            // the container its restored item fragments go back into.
             outState.PutString("shelf", JsonConvert.SerializeObject(shelf));
+            outState.PutInt("shelfViewId", shelfViewId);
         }
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -71,8 +74,13 @@ namespace com.elvatec.android.Activities.New_Home
             var shelfView  = view.FindViewById<LinearLayout>( Resource.Id.tmpLinearLayout1);
 
             // Each shelf gets a unique container id. Child transactions find their container by
-            // id, and several shelves share one layout.
-            shelfView.Id = View.GenerateViewId();
+            // id, and several shelves share one layout. A recreated shelf keeps its id, and the
+            // framework restores its item fragments there.
+            shelfView.Id = shelfViewId = savedInstanceState != null ? savedInstanceState.GetInt("shelfViewId") : View.GenerateViewId();
+            if (savedInstanceState != null)
+            {
+                return;
+            }
 
             // Hidden items are skipped and the rest are ordered by SortOrder.
             var items = shelf.items.Where(a => !a.HideOnShelf).OrderBy(a => a.SortOrder).ToList();

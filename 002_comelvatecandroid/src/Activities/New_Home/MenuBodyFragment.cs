@@ -279,7 +279,7 @@ namespace com.elvatec.android.Activities.New_Home
             // when the corresponding hub messages arrive.
             if (!(Activity is HomeActivityV5))
             {
-                CropAndSetBannerImage();
+                new Thread(() => CropAndSetBannerImage()).Start();
                 SetAccountIssueBanner();
             }
 
@@ -335,11 +335,11 @@ namespace com.elvatec.android.Activities.New_Home
             // through RunOnUiThread.
             new Thread(async () =>
             {
-                var client = new HttpClient();
+                using var client = new HttpClient();
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", System.Convert.ToBase64String(Encoding.UTF8.GetBytes(MasterClass._settingsHandler.LoginSettings.Username + ":" + MasterClass._settingsHandler.LoginSettings.Password)));
                 try
                 {
-                    var response = await client.GetAsync(requestUri);
+                    using var response = await client.GetAsync(requestUri);
                     if (response.IsSuccessStatusCode)
                     {
                         var result = JsonConvert.DeserializeObject<AccountExtraData>(await response.Content.ReadAsStringAsync());
@@ -523,11 +523,11 @@ namespace com.elvatec.android.Activities.New_Home
                     // Cleared before the request, so a failed or empty response leaves no issue
                     // banner from an earlier load.
                     issueDto = null;
-                    var client = new HttpClient();
+                    using var client = new HttpClient();
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", System.Convert.ToBase64String(Encoding.UTF8.GetBytes(MasterClass._settingsHandler.LoginSettings.Username + ":" + MasterClass._settingsHandler.LoginSettings.Password)));
                     try
                     {
-                        var response = await client.GetAsync(requestUri);
+                        using var response = await client.GetAsync(requestUri);
                         if (response.IsSuccessStatusCode)
                         {
                             var result = JsonConvert.DeserializeObject<List<IssueDto>>(await response.Content.ReadAsStringAsync());
@@ -678,10 +678,11 @@ namespace com.elvatec.android.Activities.New_Home
                 return;
             }
 
-            // Shows the local placeholder straight away while the request runs.
+            // Shows the local placeholder, or the cached banner, while the request runs. A cached
+            // banner is downloaded again, so this runs off the UI thread.
             if (bannerBitmap == null)
             {
-                CropAndSetBannerImage();
+                new Thread(() => CropAndSetBannerImage()).Start();
             }
 
             new Thread(() =>
@@ -843,10 +844,9 @@ namespace com.elvatec.android.Activities.New_Home
             // result is a double, not truncated.
             var width = (int)displayInfo.Width / displayInfo.Density;
             var rasio = 84;
-            // Integer division runs first, so a height under 84 gives 0 and the crop width
-            // collapses. Example: a 168 px tall bitmap gives 168 / 84 = 2; on a 411.4 dp wide
-            // display newWidth is 822.8.
-            var newWidth = originalBitmap.Height / rasio * width;
+            // The crop keeps the display's width to 84 ratio. Example: a 168 px tall bitmap on a
+            // 411.4 dp wide display gives newWidth 168 * 411.4 / 84 = 822.8.
+            var newWidth = originalBitmap.Height * width / rasio;
 
             // Centers the crop window horizontally. Example: a 1080 px wide bitmap with newWidth
             // 822.8 gives x = 540 - 411 = 129 and w = 822.
@@ -996,7 +996,7 @@ namespace com.elvatec.android.Activities.New_Home
             viewModel.shelves = viewModel.shelves.Where(a => a.Hidden == false).OrderBy(a => a.SortOrder).ToList();
 
             var removal = ChildFragmentManager.BeginTransaction();
-            shelfFragments.ForEach(a => removal.Remove(a));
+            ChildFragmentManager.Fragments.ToList().ForEach(a => removal.Remove(a));
             removal.Commit();
             shelfFragments.Clear();
 

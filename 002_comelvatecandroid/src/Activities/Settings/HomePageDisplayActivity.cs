@@ -227,7 +227,7 @@ namespace com.elvatec.android.Activities.Settings
             {
                 try
                 {
-                    transaction.CommitAllowingStateLoss();
+                    SupportFragmentManager.BeginTransaction().Replace(Resource.Id.player_custome_content, new frag_DigitalOtherPlayer(), "OtherPlayerFragment").CommitAllowingStateLoss();
                 }
                 catch { }
             }
