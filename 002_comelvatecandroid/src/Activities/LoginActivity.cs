@@ -120,7 +120,7 @@ namespace com.elvatec.android.Activities
 			IsPlayServicesAvailable ();
 			CreateNotificationChannel ();
 
-			Task.Run (async () =>
+			_ = Task.Run (async () =>
 			{
 				try
 				{
@@ -136,7 +136,7 @@ namespace com.elvatec.android.Activities
 				{
 					Android.Util.Log.Debug ("CompleteLogin", e.ToString ());
 				}
-			}).ConfigureAwait (false).GetAwaiter ().GetResult ();
+			});
 
 
 

@@ -116,6 +116,10 @@ namespace com.elvatec.android.Activities
             // Dropping these references lets the destroyed screen and its views be released.
             controller1 = null;
             gestureDetector = null;
+            if (_activity == this)
+            {
+                _activity = null;
+            }
             base.OnDestroy();
         }
 

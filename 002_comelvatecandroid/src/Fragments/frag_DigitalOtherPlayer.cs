@@ -60,9 +60,8 @@ namespace com.elvatec.android.Fragments
                 // must stay a string.
                 app.Tag = Activity.PackageName;
 
-                // IndexOf is a substring test, so a stored name containing this package also
-                // highlights this row.
-                if (MasterClass.HomePageSetUp.PlayerPackageName.IndexOf(Utils.PlayerPackageName) >= 0)
+                // Only the stored package itself highlights its row.
+                if (MasterClass.HomePageSetUp.PlayerPackageName == Utils.PlayerPackageName)
                 {
                     app.SetBackgroundColor(MasterClass.ThemeInfo.PrimaryColor);
                     app.FindViewById<TextView>(Resource.Id.txt_appName).SetTextColor(Color.White);
@@ -94,9 +93,7 @@ namespace com.elvatec.android.Fragments
                     {
                         app = inflater.Inflate(Resource.Layout.lesson_list_item_app, null);
                         app.Tag = activityInfo.ActivityInfo.PackageName;
-                        // Substring match as above: a stored name such as "a.b.player" also
-                        // highlights a package named "a.b".
-                        if (MasterClass.HomePageSetUp.PlayerPackageName.IndexOf(activityInfo.ActivityInfo.PackageName) >= 0)
+                        if (MasterClass.HomePageSetUp.PlayerPackageName == activityInfo.ActivityInfo.PackageName)
                         {
                             app.SetBackgroundColor(MasterClass.ThemeInfo.PrimaryColor);
                             app.FindViewById<TextView>(Resource.Id.txt_appName).SetTextColor(Color.White);
@@ -157,9 +154,8 @@ namespace com.elvatec.android.Fragments
             String dateAndTime, hashKey;
             DateTime currentDateTime = DateTime.Now;
             currentDateTime = currentDateTime.AddHours(24);
-            // "hh" is a 12-hour clock with no AM/PM marker, so 03:00 and 15:00 format the same;
-            // for example 1 March 15:04:05 gives "20xx0301030405".
-            dateAndTime = currentDateTime.ToString("yyyyMMddhhmmss");
+            // "HH" is a 24-hour clock; for example 1 March 15:04:05 gives "20xx0301150405".
+            dateAndTime = currentDateTime.ToString("yyyyMMddHHmmss");
 
             // The hash input joins the id, the key and the expiry with colons in that order.
             hashKey = CalculateMD5Hash(videoID + ":YOUR_VZAAR_SECRET_KEY:" + dateAndTime);

@@ -34,16 +34,24 @@ namespace com.elvatec.android.Fragments
         string _goalDate;
         /// <summary>
         /// The goal date is the display text passed in by the list screen, which may be a
-        /// placeholder prompt rather than a date.
+        /// placeholder prompt rather than a date. Both are kept in Arguments, which the framework
+        /// hands back to the parameterless constructor when it recreates the fragment.
         /// </summary>
         public frag_PocketCalendar_GoalDetail(GoalType _type, string strGoalDate)
         {
             _goalType = _type;
             _goalDate = strGoalDate;
+            Arguments = new Bundle();
+            Arguments.PutInt("goalType", (int)_type);
+            Arguments.PutString("goalDate", strGoalDate);
             if (_pocketCalendarSettings == null)
             {
                 _pocketCalendarSettings = TinyIoC.TinyIoCContainer.Current.Resolve<PocketCalendarSettings>();
             }
+        }
+
+        public frag_PocketCalendar_GoalDetail() : this(0, null)
+        {
         }
 
         _PocketCalendarGoal _ViewingGoal_Details;
@@ -256,6 +264,8 @@ namespace com.elvatec.android.Fragments
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            _goalType = (GoalType)Arguments.GetInt("goalType");
+            _goalDate = Arguments.GetString("goalDate");
             _inflater = inflater;
             _view = inflater.Inflate(Resource.Layout.frag_Pocketcalendar_GoalDetail, container, false);
             _view.FindViewById<TextView>(Resource.Id.lblDate).Click += frag_PocketCalendar_Goals_setDate_Click;

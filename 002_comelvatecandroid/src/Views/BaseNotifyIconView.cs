@@ -67,6 +67,12 @@ namespace com.elvatec.android.Views
 
         }
 
+        protected override void OnDetachedFromWindow()
+        {
+            base.OnDetachedFromWindow();
+            hub.Unsubscribe<UnviewedCount>(this);
+        }
+
         /// <summary>
         /// Context must be an Activity, since UI updates go through RunOnUiThread.
         /// </summary>

@@ -101,9 +101,12 @@ namespace com.elvatec.android.Views
                 {
                     // The URL stream opens on a worker thread; the view is updated on the UI
                     // thread afterwards.
-                    bitmap = await Task.Run(() =>
+                    bitmap = await Task.Run(async () =>
                     {
-                        return Android.Graphics.BitmapFactory.DecodeStreamAsync(new URL(image).OpenStream());
+                        using (var stream = new URL(image).OpenStream())
+                        {
+                            return await Android.Graphics.BitmapFactory.DecodeStreamAsync(stream);
+                        }
                     });
                     (Context as Activity).RunOnUiThread(() =>
                     {

@@ -133,11 +133,12 @@ namespace com.elvatec.android.Views
         }
 
         /// <summary>
-        /// Frees the native bitmap and view; not IDisposable.Dispose, so it runs only through
-        /// explicit calls such as SubCategoryView.Dispose.
+        /// Frees the native bitmap and view and leaves the hub; not IDisposable.Dispose, so it runs
+        /// only through explicit calls such as SubCategoryView.Dispose.
         /// </summary>
         public void Dispose()
         {
+            hub.Unsubscribe(this);
             if (image != null)
             {
                 image.SetImageBitmap(null);

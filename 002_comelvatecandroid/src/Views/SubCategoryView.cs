@@ -77,6 +77,7 @@ namespace com.elvatec.android.Views
 
         public void Dispose()
         {
+            hub.Unsubscribe(this);
             productViews.ForEach(a => a.Dispose());
         }
 

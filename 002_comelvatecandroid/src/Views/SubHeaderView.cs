@@ -49,6 +49,12 @@ namespace com.elvatec.android.Views
             AddView(view);
         }
 
+        protected override void OnDetachedFromWindow()
+        {
+            base.OnDetachedFromWindow();
+            hub.Unsubscribe(this);
+        }
+
         /// <summary>
         /// Reruns whenever EdiblesSettings is published, because a price type change changes both
         /// the total and its label.

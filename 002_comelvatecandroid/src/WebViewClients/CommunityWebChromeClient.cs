@@ -31,12 +31,13 @@ namespace com.elvatec.android.WebViewClients
             }
             catch (Exception ex)
             {
+                result.Cancel();
                 // workaround Android issues:
                 // http://stackoverflow.com/questions/9978247/android-webview-jscallback-crashing-the-application
                 // http://stackoverflow.com/questions/4316251/android-webview-how-to-launch-new-window
             }
-            // Returning true tells the WebView the dialog is handled here, even if showing it
-            // failed.
+            // Returning true tells the WebView the dialog is handled here; if showing it failed,
+            // the confirm() was cancelled above.
             return true;
         }
     }

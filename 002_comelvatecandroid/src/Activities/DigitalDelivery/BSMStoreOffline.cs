@@ -146,9 +146,8 @@ namespace com.elvatec.android.Activities.DigitalDelivery
             }
 
             var lvItems = FindViewById<ListView>(Resource.Id.lvItems);
-           // The flag passed to the adapter is true when the configured player package name
-           // contains Utils.PlayerPackageName as a substring.
-           var adapter = new DigitalItemsAdapter(downloads, MasterClass.HomePageSetUp.PlayerPackageName.IndexOf(Utils.PlayerPackageName) >= 0);
+           // The flag passed to the adapter is true when the configured player is this app.
+           var adapter = new DigitalItemsAdapter(downloads, MasterClass.HomePageSetUp.PlayerPackageName == Utils.PlayerPackageName);
 
             lvItems.Adapter = adapter;
             adapter.NotifyDataSetChanged();

@@ -133,8 +133,8 @@ namespace com.elvatec.android.Fragments.Home
                     icon_img.SetImageResource(Resource.Drawable.icon_edibles);
                     icon_img.Click += (se, ea) =>
                     {
-                        // Edibles, Community and Calendar publish straight to the hub with no
-                        // connectivity check.
+                        // Edibles and Calendar publish straight to the hub with no connectivity
+                        // check.
                         hub.Publish(new ViewingTypeOfMaster(){ TabIndex = 0, ViewingTypeOf = ViewingTypeOf.Edibles });
                     };
                     icon_txt.Text = "Edibles";
@@ -145,7 +145,7 @@ namespace com.elvatec.android.Fragments.Home
                     icon_img.SetImageResource(Resource.Drawable.icon_community);
                     icon_img.Click += (se, ea) =>
                     {
-                        hub.Publish(new ViewingTypeOfMaster() { TabIndex = 0, ViewingTypeOf = ViewingTypeOf.Community });
+                        PublishIt(0, ViewingTypeOf.Community);
                     };
                     icon_txt.Text = "Community";
                 }
