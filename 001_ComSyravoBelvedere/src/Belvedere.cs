@@ -31,7 +31,7 @@ namespace Com.Syravo.Belvedere {
 		public static unsafe global::Com.Syravo.Belvedere.BelvedereConfig.Builder? From (global::Android.Content.Context? context)
 		{
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			var __rm = global::Java.Lang.Object.GetObject<global::Com.Syravo.Belvedere.BelvedereConfig.Builder> (_members.StaticMethods.InvokeObjectMethod ("from.(Landroid/content/Context;)Lcom/syravo/belvedere/BelvedereConfig$Builder;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 			GC.KeepAlive (context);
 			return __rm;
@@ -49,7 +49,7 @@ namespace Com.Syravo.Belvedere {
 		public unsafe void ShowDialog (global::AndroidX.Fragment.App.FragmentManager? fragmentManager)
 		{
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((fragmentManager == null) ? IntPtr.Zero : ((global::Java.Lang.Object) fragmentManager).Handle);
+			__args [0] = new JniArgumentValue ((fragmentManager == null) ? IntPtr.Zero : fragmentManager.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("showDialog.(Landroidx/fragment/app/FragmentManager;)V", this, __args);
 			GC.KeepAlive (fragmentManager);
 		}

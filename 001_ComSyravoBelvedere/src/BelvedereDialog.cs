@@ -59,7 +59,7 @@ namespace Com.Syravo.Belvedere {
 			try {
 				var __args = stackalloc JniArgumentValue [2];
 				// A null manager is passed as a null Java reference and left to the Java side.
-				__args [0] = new JniArgumentValue ((fm == null) ? IntPtr.Zero : ((global::Java.Lang.Object) fm).Handle);
+				__args [0] = new JniArgumentValue ((fm == null) ? IntPtr.Zero : fm.Handle);
 				__args [1] = new JniArgumentValue (native_belvedereIntent);
 				_members.StaticMethods.InvokeVoidMethod ("showDialog.(Landroidx/fragment/app/FragmentManager;Ljava/util/List;)V", __args);
 			} finally {

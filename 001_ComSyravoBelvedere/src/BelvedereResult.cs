@@ -53,8 +53,8 @@ namespace Com.Syravo.Belvedere {
 			var __args = stackalloc JniArgumentValue [2];
 			// A null file or address is passed to the Java constructor as a null reference.
 			// Whether that is accepted is up to the Java side.
-			__args [0] = new JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
-			__args [1] = new JniArgumentValue ((uri == null) ? IntPtr.Zero : ((global::Java.Lang.Object) uri).Handle);
+			__args [0] = new JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
+			__args [1] = new JniArgumentValue ((uri == null) ? IntPtr.Zero : uri.Handle);
 			// The same argument block goes to both steps. Start selects the (File, Uri)
 			// constructor for the runtime type, and Finish runs it with these values.
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/io/File;Landroid/net/Uri;)V", GetType (), __args);
@@ -173,7 +173,7 @@ namespace Com.Syravo.Belvedere {
 		public virtual unsafe void WriteToParcel (global::Android.OS.Parcel? dest, [global::Android.Runtime.GeneratedEnum] global::Android.OS.ParcelableWriteFlags flags)
 		{
 			var __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue ((dest == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dest).Handle);
+			__args [0] = new JniArgumentValue ((dest == null) ? IntPtr.Zero : dest.Handle);
 			// The flags go back as a plain int to match the (Landroid/os/Parcel;I) signature.
 			__args [1] = new JniArgumentValue ((int) flags);
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("writeToParcel.(Landroid/os/Parcel;I)V", this, __args);

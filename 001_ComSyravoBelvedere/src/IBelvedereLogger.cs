@@ -62,7 +62,7 @@ namespace Com.Syravo.Belvedere {
 
 		public IBelvedereLoggerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -93,7 +93,7 @@ namespace Com.Syravo.Belvedere {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_tag);
 			__args [1] = new JValue (native_msg);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_d_Ljava_lang_String_Ljava_lang_String_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_d_Ljava_lang_String_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_tag);
 			JNIEnv.DeleteLocalRef (native_msg);
 		}
@@ -124,7 +124,7 @@ namespace Com.Syravo.Belvedere {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_tag);
 			__args [1] = new JValue (native_msg);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_w_Ljava_lang_String_Ljava_lang_String_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_w_Ljava_lang_String_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_tag);
 			JNIEnv.DeleteLocalRef (native_msg);
 		}
