@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public ICallbackCompatInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -77,7 +77,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_onError == IntPtr.Zero)
 				id_onError = JNIEnv.GetMethodID (class_ref, "onError", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onError);
+			JNIEnv.CallVoidMethod (this.Handle, id_onError);
 		}
 
 		static Delegate cb_onSuccess;
@@ -101,7 +101,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_onSuccess == IntPtr.Zero)
 				id_onSuccess = JNIEnv.GetMethodID (class_ref, "onSuccess", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSuccess);
+			JNIEnv.CallVoidMethod (this.Handle, id_onSuccess);
 		}
 	}
 }

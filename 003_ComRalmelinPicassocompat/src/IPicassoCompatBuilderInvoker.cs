@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public IPicassoCompatBuilderInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -77,7 +77,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_build == IntPtr.Zero)
 				id_build = JNIEnv.GetMethodID (class_ref, "build", "()Lcom/ralmelin/picassocompat/PicassoCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_build), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompat> (JNIEnv.CallObjectMethod (this.Handle, id_build), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_defaultBitmapConfig_Landroid_graphics_Bitmap_Config_;
@@ -104,7 +104,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_defaultBitmapConfig_Landroid_graphics_Bitmap_Config_ = JNIEnv.GetMethodID (class_ref, "defaultBitmapConfig", "(Landroid/graphics/Bitmap$Config;)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_defaultBitmapConfig_Landroid_graphics_Bitmap_Config_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_defaultBitmapConfig_Landroid_graphics_Bitmap_Config_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_executor_Ljava_util_concurrent_ExecutorService_;
@@ -131,7 +131,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_executor_Ljava_util_concurrent_ExecutorService_ = JNIEnv.GetMethodID (class_ref, "executor", "(Ljava/util/concurrent/ExecutorService;)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_executor_Ljava_util_concurrent_ExecutorService_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_executor_Ljava_util_concurrent_ExecutorService_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_indicatorsEnabled_Z;
@@ -157,7 +157,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_indicatorsEnabled_Z = JNIEnv.GetMethodID (class_ref, "indicatorsEnabled", "(Z)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_indicatorsEnabled_Z, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_indicatorsEnabled_Z, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_listener_Lcom_ralmelin_picassocompat_PicassoCompat_Listener_;
@@ -184,7 +184,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_listener_Lcom_ralmelin_picassocompat_PicassoCompat_Listener_ = JNIEnv.GetMethodID (class_ref, "listener", "(Lcom/ralmelin/picassocompat/PicassoCompat$Listener;)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_listener_Lcom_ralmelin_picassocompat_PicassoCompat_Listener_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_listener_Lcom_ralmelin_picassocompat_PicassoCompat_Listener_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_loggingEnabled_Z;
@@ -210,7 +210,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_loggingEnabled_Z = JNIEnv.GetMethodID (class_ref, "loggingEnabled", "(Z)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_loggingEnabled_Z, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (JNIEnv.CallObjectMethod (this.Handle, id_loggingEnabled_Z, __args), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public IPicassoCompatInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -152,7 +152,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_cancelRequest_Landroid_widget_ImageView_ = JNIEnv.GetMethodID (class_ref, "cancelRequest", "(Landroid/widget/ImageView;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_cancelRequest_Landroid_widget_ImageView_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_cancelRequest_Landroid_widget_ImageView_, __args);
 		}
 
 		static Delegate cb_cancelRequest_Lcom_ralmelin_picassocompat_TargetCompat_;
@@ -179,7 +179,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_cancelRequest_Lcom_ralmelin_picassocompat_TargetCompat_ = JNIEnv.GetMethodID (class_ref, "cancelRequest", "(Lcom/ralmelin/picassocompat/TargetCompat;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_cancelRequest_Lcom_ralmelin_picassocompat_TargetCompat_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_cancelRequest_Lcom_ralmelin_picassocompat_TargetCompat_, __args);
 		}
 
 		static Delegate cb_cancelTag_Ljava_lang_Object_;
@@ -206,7 +206,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_cancelTag_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "cancelTag", "(Ljava/lang/Object;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_cancelTag_Ljava_lang_Object_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_cancelTag_Ljava_lang_Object_, __args);
 		}
 
 		static Delegate cb_invalidate_Landroid_net_Uri_;
@@ -233,7 +233,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_invalidate_Landroid_net_Uri_ = JNIEnv.GetMethodID (class_ref, "invalidate", "(Landroid/net/Uri;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_invalidate_Landroid_net_Uri_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_invalidate_Landroid_net_Uri_, __args);
 		}
 
 		static Delegate cb_invalidate_Ljava_io_File_;
@@ -260,7 +260,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_invalidate_Ljava_io_File_ = JNIEnv.GetMethodID (class_ref, "invalidate", "(Ljava/io/File;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_invalidate_Ljava_io_File_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_invalidate_Ljava_io_File_, __args);
 		}
 
 		static Delegate cb_invalidate_Ljava_lang_String_;
@@ -288,7 +288,7 @@ namespace Com.Ralmelin.Picassocompat {
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_invalidate_Ljava_lang_String_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_invalidate_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
@@ -316,7 +316,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_load_Landroid_net_Uri_ = JNIEnv.GetMethodID (class_ref, "load", "(Landroid/net/Uri;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_load_Landroid_net_Uri_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_load_Landroid_net_Uri_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_load_I;
@@ -342,7 +342,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_load_I = JNIEnv.GetMethodID (class_ref, "load", "(I)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_load_I, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_load_I, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_load_Ljava_io_File_;
@@ -369,7 +369,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_load_Ljava_io_File_ = JNIEnv.GetMethodID (class_ref, "load", "(Ljava/io/File;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_load_Ljava_io_File_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_load_Ljava_io_File_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_load_Ljava_lang_String_;
@@ -397,7 +397,7 @@ namespace Com.Ralmelin.Picassocompat {
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_load_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_load_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -426,7 +426,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_pauseTag_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "pauseTag", "(Ljava/lang/Object;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_pauseTag_Ljava_lang_Object_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_pauseTag_Ljava_lang_Object_, __args);
 		}
 
 		static Delegate cb_resumeTag_Ljava_lang_Object_;
@@ -453,7 +453,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_resumeTag_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "resumeTag", "(Ljava/lang/Object;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_resumeTag_Ljava_lang_Object_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_resumeTag_Ljava_lang_Object_, __args);
 		}
 
 		static Delegate cb_shutdown;
@@ -477,21 +477,21 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_shutdown == IntPtr.Zero)
 				id_shutdown = JNIEnv.GetMethodID (class_ref, "shutdown", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_shutdown);
+			JNIEnv.CallVoidMethod (this.Handle, id_shutdown);
 		}
 
 		public unsafe bool IndicatorsEnabled {
 			get {
 				if (id_getIndicatorsEnabled == IntPtr.Zero)
 					id_getIndicatorsEnabled = JNIEnv.GetMethodID (class_ref, "getIndicatorsEnabled", "()Z");
-				return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_getIndicatorsEnabled);
+				return JNIEnv.CallBooleanMethod (this.Handle, id_getIndicatorsEnabled);
 			}
 			set {
 				if (id_setIndicatorsEnabled_Z == IntPtr.Zero)
 					id_setIndicatorsEnabled_Z = JNIEnv.GetMethodID (class_ref, "setIndicatorsEnabled", "(Z)V");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setIndicatorsEnabled_Z, __args);
+				JNIEnv.CallVoidMethod (this.Handle, id_setIndicatorsEnabled_Z, __args);
 			}
 		}
 
@@ -499,14 +499,14 @@ namespace Com.Ralmelin.Picassocompat {
 			get {
 				if (id_isLoggingEnabled == IntPtr.Zero)
 					id_isLoggingEnabled = JNIEnv.GetMethodID (class_ref, "isLoggingEnabled", "()Z");
-				return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isLoggingEnabled);
+				return JNIEnv.CallBooleanMethod (this.Handle, id_isLoggingEnabled);
 			}
 			set {
 				if (id_setLoggingEnabled_Z == IntPtr.Zero)
 					id_setLoggingEnabled_Z = JNIEnv.GetMethodID (class_ref, "setLoggingEnabled", "(Z)V");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setLoggingEnabled_Z, __args);
+				JNIEnv.CallVoidMethod (this.Handle, id_setLoggingEnabled_Z, __args);
 			}
 		}
 	}

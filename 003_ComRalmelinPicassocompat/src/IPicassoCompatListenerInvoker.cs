@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public IPicassoCompatListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -82,7 +82,7 @@ namespace Com.Ralmelin.Picassocompat {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onImageLoadFailed_Landroid_net_Uri_Ljava_lang_Exception_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_onImageLoadFailed_Landroid_net_Uri_Ljava_lang_Exception_, __args);
 		}
 	}
 }

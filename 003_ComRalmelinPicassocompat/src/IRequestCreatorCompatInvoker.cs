@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public IRequestCreatorCompatInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -77,7 +77,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_centerCrop == IntPtr.Zero)
 				id_centerCrop = JNIEnv.GetMethodID (class_ref, "centerCrop", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_centerCrop), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_centerCrop), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_centerInside;
@@ -101,7 +101,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_centerInside == IntPtr.Zero)
 				id_centerInside = JNIEnv.GetMethodID (class_ref, "centerInside", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_centerInside), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_centerInside), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_config_Landroid_graphics_Bitmap_Config_;
@@ -128,7 +128,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_config_Landroid_graphics_Bitmap_Config_ = JNIEnv.GetMethodID (class_ref, "config", "(Landroid/graphics/Bitmap$Config;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_config_Landroid_graphics_Bitmap_Config_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_config_Landroid_graphics_Bitmap_Config_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_error_Landroid_graphics_drawable_Drawable_;
@@ -155,7 +155,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_error_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID (class_ref, "error", "(Landroid/graphics/drawable/Drawable;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_error_Landroid_graphics_drawable_Drawable_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_error_Landroid_graphics_drawable_Drawable_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_error_I;
@@ -181,7 +181,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_error_I = JNIEnv.GetMethodID (class_ref, "error", "(I)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_error_I, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_error_I, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_fetch;
@@ -205,7 +205,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_fetch == IntPtr.Zero)
 				id_fetch = JNIEnv.GetMethodID (class_ref, "fetch", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_fetch);
+			JNIEnv.CallVoidMethod (this.Handle, id_fetch);
 		}
 
 		static Delegate cb_fetch_Lcom_ralmelin_picassocompat_CallbackCompat_;
@@ -232,7 +232,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_fetch_Lcom_ralmelin_picassocompat_CallbackCompat_ = JNIEnv.GetMethodID (class_ref, "fetch", "(Lcom/ralmelin/picassocompat/CallbackCompat;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_fetch_Lcom_ralmelin_picassocompat_CallbackCompat_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_fetch_Lcom_ralmelin_picassocompat_CallbackCompat_, __args);
 		}
 
 		static Delegate cb_fit;
@@ -256,7 +256,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_fit == IntPtr.Zero)
 				id_fit = JNIEnv.GetMethodID (class_ref, "fit", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_fit), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_fit), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_get;
@@ -280,7 +280,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_get == IntPtr.Zero)
 				id_get = JNIEnv.GetMethodID (class_ref, "get", "()Landroid/graphics/Bitmap;");
-			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_get), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallObjectMethod (this.Handle, id_get), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_into_Landroid_widget_ImageView_;
@@ -307,7 +307,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_into_Landroid_widget_ImageView_ = JNIEnv.GetMethodID (class_ref, "into", "(Landroid/widget/ImageView;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_into_Landroid_widget_ImageView_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_into_Landroid_widget_ImageView_, __args);
 		}
 
 		static Delegate cb_into_Landroid_widget_ImageView_Lcom_ralmelin_picassocompat_CallbackCompat_;
@@ -336,7 +336,7 @@ namespace Com.Ralmelin.Picassocompat {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_into_Landroid_widget_ImageView_Lcom_ralmelin_picassocompat_CallbackCompat_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_into_Landroid_widget_ImageView_Lcom_ralmelin_picassocompat_CallbackCompat_, __args);
 		}
 
 		static Delegate cb_into_Landroid_widget_RemoteViews_IILandroid_app_Notification_;
@@ -367,7 +367,7 @@ namespace Com.Ralmelin.Picassocompat {
 			__args [1] = new JValue (p1);
 			__args [2] = new JValue (p2);
 			__args [3] = new JValue (p3);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_into_Landroid_widget_RemoteViews_IILandroid_app_Notification_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_into_Landroid_widget_RemoteViews_IILandroid_app_Notification_, __args);
 		}
 
 		static Delegate cb_into_Landroid_widget_RemoteViews_IarrayI;
@@ -400,7 +400,7 @@ namespace Com.Ralmelin.Picassocompat {
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 			__args [2] = new JValue (native_p2);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_into_Landroid_widget_RemoteViews_IarrayI, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_into_Landroid_widget_RemoteViews_IarrayI, __args);
 			if (p2 != null) {
 				JNIEnv.CopyArray (native_p2, p2);
 				JNIEnv.DeleteLocalRef (native_p2);
@@ -431,7 +431,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_into_Lcom_ralmelin_picassocompat_TargetCompat_ = JNIEnv.GetMethodID (class_ref, "into", "(Lcom/ralmelin/picassocompat/TargetCompat;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_into_Lcom_ralmelin_picassocompat_TargetCompat_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_into_Lcom_ralmelin_picassocompat_TargetCompat_, __args);
 		}
 
 		static Delegate cb_noFade;
@@ -455,7 +455,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_noFade == IntPtr.Zero)
 				id_noFade = JNIEnv.GetMethodID (class_ref, "noFade", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_noFade), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_noFade), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_noPlaceholder;
@@ -479,7 +479,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_noPlaceholder == IntPtr.Zero)
 				id_noPlaceholder = JNIEnv.GetMethodID (class_ref, "noPlaceholder", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_noPlaceholder), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_noPlaceholder), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_onlyScaleDown;
@@ -503,7 +503,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_onlyScaleDown == IntPtr.Zero)
 				id_onlyScaleDown = JNIEnv.GetMethodID (class_ref, "onlyScaleDown", "()Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_onlyScaleDown), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_onlyScaleDown), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_placeholder_Landroid_graphics_drawable_Drawable_;
@@ -530,7 +530,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_placeholder_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID (class_ref, "placeholder", "(Landroid/graphics/drawable/Drawable;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_placeholder_Landroid_graphics_drawable_Drawable_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_placeholder_Landroid_graphics_drawable_Drawable_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_placeholder_I;
@@ -556,7 +556,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_placeholder_I = JNIEnv.GetMethodID (class_ref, "placeholder", "(I)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_placeholder_I, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_placeholder_I, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_priority_Lcom_ralmelin_picassocompat_PicassoCompat_Priority_;
@@ -583,7 +583,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_priority_Lcom_ralmelin_picassocompat_PicassoCompat_Priority_ = JNIEnv.GetMethodID (class_ref, "priority", "(Lcom/ralmelin/picassocompat/PicassoCompat$Priority;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_priority_Lcom_ralmelin_picassocompat_PicassoCompat_Priority_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_priority_Lcom_ralmelin_picassocompat_PicassoCompat_Priority_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_resize_II;
@@ -610,7 +610,7 @@ namespace Com.Ralmelin.Picassocompat {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_resize_II, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_resize_II, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_resizeDimen_II;
@@ -637,7 +637,7 @@ namespace Com.Ralmelin.Picassocompat {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_resizeDimen_II, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_resizeDimen_II, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_rotate_F;
@@ -663,7 +663,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_rotate_F = JNIEnv.GetMethodID (class_ref, "rotate", "(F)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_rotate_F, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_rotate_F, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_rotate_FFF;
@@ -691,7 +691,7 @@ namespace Com.Ralmelin.Picassocompat {
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 			__args [2] = new JValue (p2);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_rotate_FFF, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_rotate_FFF, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_stableKey_Ljava_lang_String_;
@@ -719,7 +719,7 @@ namespace Com.Ralmelin.Picassocompat {
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_stableKey_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_stableKey_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -748,7 +748,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_tag_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "tag", "(Ljava/lang/Object;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_tag_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_tag_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_transform_Lcom_ralmelin_picassocompat_TransformationCompat_;
@@ -775,7 +775,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_transform_Lcom_ralmelin_picassocompat_TransformationCompat_ = JNIEnv.GetMethodID (class_ref, "transform", "(Lcom/ralmelin/picassocompat/TransformationCompat;)Lcom/ralmelin/picassocompat/RequestCreatorCompat;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_transform_Lcom_ralmelin_picassocompat_TransformationCompat_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_transform_Lcom_ralmelin_picassocompat_TransformationCompat_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_transform_Ljava_util_List_;
@@ -803,7 +803,7 @@ namespace Com.Ralmelin.Picassocompat {
 			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Com.Ralmelin.Picassocompat.ITransformationCompat>.ToLocalJniHandle (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_transform_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IRequestCreatorCompat> (JNIEnv.CallObjectMethod (this.Handle, id_transform_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}

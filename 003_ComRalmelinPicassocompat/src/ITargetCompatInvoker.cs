@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public ITargetCompatInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -80,7 +80,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_onBitmapFailed_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID (class_ref, "onBitmapFailed", "(Landroid/graphics/drawable/Drawable;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onBitmapFailed_Landroid_graphics_drawable_Drawable_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_onBitmapFailed_Landroid_graphics_drawable_Drawable_, __args);
 		}
 
 		static Delegate cb_onBitmapLoaded_Landroid_graphics_Bitmap_Lcom_ralmelin_picassocompat_PicassoCompat_LoadedFrom_;
@@ -109,7 +109,7 @@ namespace Com.Ralmelin.Picassocompat {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onBitmapLoaded_Landroid_graphics_Bitmap_Lcom_ralmelin_picassocompat_PicassoCompat_LoadedFrom_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_onBitmapLoaded_Landroid_graphics_Bitmap_Lcom_ralmelin_picassocompat_PicassoCompat_LoadedFrom_, __args);
 		}
 
 		static Delegate cb_onPrepareLoad_Landroid_graphics_drawable_Drawable_;
@@ -136,7 +136,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_onPrepareLoad_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID (class_ref, "onPrepareLoad", "(Landroid/graphics/drawable/Drawable;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPrepareLoad_Landroid_graphics_drawable_Drawable_, __args);
+			JNIEnv.CallVoidMethod (this.Handle, id_onPrepareLoad_Landroid_graphics_drawable_Drawable_, __args);
 		}
 	}
 }

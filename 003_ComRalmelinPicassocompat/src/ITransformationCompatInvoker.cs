@@ -51,7 +51,7 @@ namespace Com.Ralmelin.Picassocompat {
 
 		public ITransformationCompatInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -77,7 +77,7 @@ namespace Com.Ralmelin.Picassocompat {
 		{
 			if (id_key == IntPtr.Zero)
 				id_key = JNIEnv.GetMethodID (class_ref, "key", "()Ljava/lang/String;");
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_key), JniHandleOwnership.TransferLocalRef);
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (this.Handle, id_key), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_transform_Landroid_graphics_Bitmap_;
@@ -104,7 +104,7 @@ namespace Com.Ralmelin.Picassocompat {
 				id_transform_Landroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "transform", "(Landroid/graphics/Bitmap;)Landroid/graphics/Bitmap;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_transform_Landroid_graphics_Bitmap_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (JNIEnv.CallObjectMethod (this.Handle, id_transform_Landroid_graphics_Bitmap_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace Com.Ralmelin.Picassocompat {
 		public static unsafe global::Com.Ralmelin.Picassocompat.IPicassoCompat Init (global::Android.Content.Context context)
 		{
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			var __rm = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompat> (_members.StaticMethods.InvokeObjectMethod ("init.(Landroid/content/Context;)Lcom/ralmelin/picassocompat/PicassoCompat;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 			GC.KeepAlive (context);
 			return __rm;
@@ -42,7 +42,7 @@ namespace Com.Ralmelin.Picassocompat {
 		public static unsafe global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder Builder (global::Android.Content.Context context)
 		{
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 			var __rm = global::Java.Lang.Object.GetObject<global::Com.Ralmelin.Picassocompat.IPicassoCompatBuilder> (_members.StaticMethods.InvokeObjectMethod ("builder.(Landroid/content/Context;)Lcom/ralmelin/picassocompat/PicassoCompat$Builder;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 			GC.KeepAlive (context);
 			return __rm;
