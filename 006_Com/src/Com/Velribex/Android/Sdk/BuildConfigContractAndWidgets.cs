@@ -22,19 +22,19 @@ namespace Com.Velribex.Android.Sdk
 		/// library instead.
 		/// </summary>
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public 		const 		 		string 						ApplicationId = (string) "com.velribex.android.sdk";
+		public 		const 		 		string 						ApplicationId = "com.velribex.android.sdk";
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public 		const 		 		string 						BuildType = (string) "release";
+		public 		const 		 		string 						BuildType = "release";
 		[global::Android.Runtime.Register ("DEBUG")]
-		public 		const 		 		bool 						Debug = (bool) false;
+		public 		const 		 		bool 						Debug = false;
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public 		const 		 		string 						Flavor = (string) "";
+		public 		const 		 		string 						Flavor = "";
 		[global::Android.Runtime.Register ("SDK_NAME")]
-		public 		const 		 		string 						SdkName = (string) "Mobile Chat Android";
+		public 		const 		 		string 						SdkName = "Mobile Chat Android";
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public 		const 		 		int 						VersionCode = (int) 27;
+		public 		const 		 		int 						VersionCode = 27;
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public 		const 		 		string 						VersionName = (string) "1.4.8";
+		public 		const 		 		string 						VersionName = "1.4.8";
 
 
 		internal static IntPtr class_ref {
@@ -112,9 +112,9 @@ namespace Com.Velribex.Android.Sdk.Embeddable
 		/// Java library's constants exactly.
 		/// </summary>
 		[global::Android.Runtime.Register ("ACTION_RESUME_CHAT")]
-		public 		const 		 		string 						ActionResumeChat = (string) "velribex.action.RESUME_CHAT";
+		public 		const 		 		string 						ActionResumeChat = "velribex.action.RESUME_CHAT";
 		[global::Android.Runtime.Register ("ACTION_STOP_WIDGET_SERVICE")]
-		public 		const 		 		string 						ActionStopWidgetService = (string) "STOP_WIDGET_SERVICE";
+		public 		const 		 		string 						ActionStopWidgetService = "STOP_WIDGET_SERVICE";
 
 		/// <summary>
 		/// The internal constructor keeps this constants holder from being created or derived
@@ -150,13 +150,13 @@ namespace Com.Velribex.Android.Sdk.Embeddable
 		/// Extras are looked up by key, so these names must equal the keys the Java side reads.
 		/// </summary>
 		[global::Android.Runtime.Register ("ACTION_CREATE_REQUEST")]
-		public 		const 		 		string 						ActionCreateRequest = (string) "velribex.action.CREATE_REQUEST";
+		public 		const 		 		string 						ActionCreateRequest = "velribex.action.CREATE_REQUEST";
 		[global::Android.Runtime.Register ("EXTRA_EMAIL")]
-		public 		const 		 		string 						ExtraEmail = (string) "com.velribex.EXTRA_EMAIL";
+		public 		const 		 		string 						ExtraEmail = "com.velribex.EXTRA_EMAIL";
 		[global::Android.Runtime.Register ("EXTRA_MESSAGE")]
-		public 		const 		 		string 						ExtraMessage = (string) "com.velribex.EXTRA_MESSAGE";
+		public 		const 		 		string 						ExtraMessage = "com.velribex.EXTRA_MESSAGE";
 		[global::Android.Runtime.Register ("EXTRA_NAME")]
-		public 		const 		 		string 						ExtraName = (string) "com.velribex.EXTRA_NAME";
+		public 		const 		 		string 						ExtraName = "com.velribex.EXTRA_NAME";
 
 
 		internal static IntPtr class_ref {
