@@ -312,7 +312,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			const string __id = "onBind.(Landroid/content/Intent;)Landroid/os/IBinder;";
 
 			// A null intent reaches Java as a null reference.
-			var native_intent = (intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle;
+			var native_intent = (intent == null) ? IntPtr.Zero : intent.Handle;
 			try {
 				// The argument buffer lives on the stack for this call only and must not escape
 				// it.
@@ -362,7 +362,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			const string __id = "onStartCommand.(Landroid/content/Intent;II)I";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : intent.Handle);
 				__args [1] = new JniArgumentValue ((int) flags);
 				__args [2] = new JniArgumentValue (startId);
 				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
@@ -379,7 +379,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 
 			// A null context reaches Java as a null reference. As in OnBind, KeepAlive holds the
 			// wrapper until the call returns.
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
@@ -395,7 +395,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 		{
 			const string __id = "stopService.(Landroid/content/Context;)Z";
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
@@ -447,7 +447,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
@@ -468,7 +468,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_context);
@@ -490,7 +490,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_context);

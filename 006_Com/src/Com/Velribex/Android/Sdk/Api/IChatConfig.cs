@@ -79,7 +79,7 @@ namespace Com.Velribex.Android.Sdk.Api
 
         public IChatConfigInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
         {
-            IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+            IntPtr local_ref = JNIEnv.GetObjectClass (this.Handle);
             class_ref = JNIEnv.NewGlobalRef (local_ref);
             JNIEnv.DeleteLocalRef (local_ref);
         }
@@ -105,7 +105,7 @@ namespace Com.Velribex.Android.Sdk.Api
             get {
                 if (id_getEmailTranscript == IntPtr.Zero)
                     id_getEmailTranscript = JNIEnv.GetMethodID (class_ref, "getEmailTranscript", "()Lcom/velribex/android/sdk/prechat/EmailTranscript;");
-                return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Prechat.EmailTranscript> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getEmailTranscript), JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Prechat.EmailTranscript> (JNIEnv.CallObjectMethod (this.Handle, id_getEmailTranscript), JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -130,7 +130,7 @@ namespace Com.Velribex.Android.Sdk.Api
             get {
                 if (id_isFileSendingEnabled == IntPtr.Zero)
                     id_isFileSendingEnabled = JNIEnv.GetMethodID (class_ref, "isFileSendingEnabled", "()Z");
-                return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isFileSendingEnabled);
+                return JNIEnv.CallBooleanMethod (this.Handle, id_isFileSendingEnabled);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Com.Velribex.Android.Sdk.Api
             get {
                 if (id_getPreChatForm == IntPtr.Zero)
                     id_getPreChatForm = JNIEnv.GetMethodID (class_ref, "getPreChatForm", "()Lcom/velribex/android/sdk/prechat/PreChatForm;");
-                return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Prechat.PreChatForm> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getPreChatForm), JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Prechat.PreChatForm> (JNIEnv.CallObjectMethod (this.Handle, id_getPreChatForm), JniHandleOwnership.TransferLocalRef);
             }
         }
     }

@@ -299,7 +299,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 				var __args = stackalloc JniArgumentValue [1];
 				// Passing null sends a Java null; how the builder treats a null Field is up to the
 				// Java side.
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				// The Java builder returns a builder, so calls can be chained; the wrapper here is
 				// looked up from that returned handle and is not assumed to be this.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
@@ -333,7 +333,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "email.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -363,7 +363,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "message.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -393,7 +393,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "name.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -423,7 +423,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "phoneNumber.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);

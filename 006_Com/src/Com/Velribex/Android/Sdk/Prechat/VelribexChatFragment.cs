@@ -68,9 +68,9 @@ namespace Com.Velribex.Android.Sdk.Prechat
             const string __id = "onCreateView.(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;";
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-                __args [0] = new JniArgumentValue ((inflater == null) ? IntPtr.Zero : ((global::Java.Lang.Object) inflater).Handle);
-                __args [1] = new JniArgumentValue ((container == null) ? IntPtr.Zero : ((global::Java.Lang.Object) container).Handle);
-                __args [2] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : ((global::Java.Lang.Object) savedInstanceState).Handle);
+                __args [0] = new JniArgumentValue ((inflater == null) ? IntPtr.Zero : inflater.Handle);
+                __args [1] = new JniArgumentValue ((container == null) ? IntPtr.Zero : container.Handle);
+                __args [2] = new JniArgumentValue ((savedInstanceState == null) ? IntPtr.Zero : savedInstanceState.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
                 return global::Java.Lang.Object.GetObject<global::Android.Views.View> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
