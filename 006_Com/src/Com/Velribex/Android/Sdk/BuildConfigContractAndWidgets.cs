@@ -399,9 +399,8 @@ namespace Com.Velribex.Android.Sdk.Widget
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 				// Passes Java's boolean result through unchanged.
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				GC.KeepAlive (context);
 			}
@@ -631,8 +630,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 					const string __id = "getValue.()I";
 				
 					try {
-						var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
-						return __rm;
+						return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
 					} finally {
 					}
 				}
