@@ -331,7 +331,6 @@ namespace Com.Velribex.Android.Sdk.Widget
 			}
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='startService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='onCreate' and count(parameter)=0]"
 		[Register ("onCreate", "()V", "GetOnCreateHandler")]
 		public override unsafe void OnCreate ()
@@ -372,6 +371,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			}
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='startService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("startService", "(Landroid/content/Context;)V", "")]
 		public static unsafe void StartService (global::Android.Content.Context context)
 		{
