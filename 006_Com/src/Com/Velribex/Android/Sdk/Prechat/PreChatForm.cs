@@ -286,8 +286,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Department_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Department (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Department (field));
 			}
 #pragma warning restore 0169
 
@@ -322,8 +322,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Email_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Email (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Email (field));
 			}
 #pragma warning restore 0169
 
@@ -352,8 +352,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Message_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Message (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Message (field));
 			}
 #pragma warning restore 0169
 
@@ -382,8 +382,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Name_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Name (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Name (field));
 			}
 #pragma warning restore 0169
 
@@ -412,8 +412,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_PhoneNumber_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.PhoneNumber (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.PhoneNumber (field));
 			}
 #pragma warning restore 0169
 
