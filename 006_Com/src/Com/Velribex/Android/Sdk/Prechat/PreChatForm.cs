@@ -286,8 +286,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Department_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Department (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Department (field));
 			}
 #pragma warning restore 0169
 
@@ -299,7 +299,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 				var __args = stackalloc JniArgumentValue [1];
 				// Passing null sends a Java null; how the builder treats a null Field is up to the
 				// Java side.
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				// The Java builder returns a builder, so calls can be chained; the wrapper here is
 				// looked up from that returned handle and is not assumed to be this.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
@@ -322,8 +322,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Email_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Email (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Email (field));
 			}
 #pragma warning restore 0169
 
@@ -333,7 +333,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "email.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -352,8 +352,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Message_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Message (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Message (field));
 			}
 #pragma warning restore 0169
 
@@ -363,7 +363,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "message.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -382,8 +382,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_Name_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.Name (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.Name (field));
 			}
 #pragma warning restore 0169
 
@@ -393,7 +393,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "name.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);
@@ -412,8 +412,8 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			static IntPtr n_PhoneNumber_Lcom_velribex_android_sdk_prechat_PreChatForm_Field_ (IntPtr jnienv, IntPtr native__this, IntPtr native_field)
 			{
 				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field p0 = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.PhoneNumber (p0));
+				global::Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field field = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Field> (native_field, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.PhoneNumber (field));
 			}
 #pragma warning restore 0169
 
@@ -423,7 +423,7 @@ namespace Com.Velribex.Android.Sdk.Prechat
 			{
 				const string __id = "phoneNumber.(Lcom/velribex/android/sdk/prechat/PreChatForm$Field;)Lcom/velribex/android/sdk/prechat/PreChatForm$Builder;";
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
+				__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : field.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				var __r = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Prechat.PreChatForm.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				GC.KeepAlive (field);

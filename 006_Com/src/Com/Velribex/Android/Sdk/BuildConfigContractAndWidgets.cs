@@ -22,19 +22,19 @@ namespace Com.Velribex.Android.Sdk
 		/// library instead.
 		/// </summary>
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public 		const 		 		string 						ApplicationId = (string) "com.velribex.android.sdk";
+		public 		const 		 		string 						ApplicationId = "com.velribex.android.sdk";
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public 		const 		 		string 						BuildType = (string) "release";
+		public 		const 		 		string 						BuildType = "release";
 		[global::Android.Runtime.Register ("DEBUG")]
-		public 		const 		 		bool 						Debug = (bool) false;
+		public 		const 		 		bool 						Debug = false;
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public 		const 		 		string 						Flavor = (string) "";
+		public 		const 		 		string 						Flavor = "";
 		[global::Android.Runtime.Register ("SDK_NAME")]
-		public 		const 		 		string 						SdkName = (string) "Mobile Chat Android";
+		public 		const 		 		string 						SdkName = "Mobile Chat Android";
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public 		const 		 		int 						VersionCode = (int) 27;
+		public 		const 		 		int 						VersionCode = 27;
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public 		const 		 		string 						VersionName = (string) "1.4.8";
+		public 		const 		 		string 						VersionName = "1.4.8";
 
 
 		internal static IntPtr class_ref {
@@ -112,9 +112,9 @@ namespace Com.Velribex.Android.Sdk.Embeddable
 		/// Java library's constants exactly.
 		/// </summary>
 		[global::Android.Runtime.Register ("ACTION_RESUME_CHAT")]
-		public 		const 		 		string 						ActionResumeChat = (string) "velribex.action.RESUME_CHAT";
+		public 		const 		 		string 						ActionResumeChat = "velribex.action.RESUME_CHAT";
 		[global::Android.Runtime.Register ("ACTION_STOP_WIDGET_SERVICE")]
-		public 		const 		 		string 						ActionStopWidgetService = (string) "STOP_WIDGET_SERVICE";
+		public 		const 		 		string 						ActionStopWidgetService = "STOP_WIDGET_SERVICE";
 
 		/// <summary>
 		/// The internal constructor keeps this constants holder from being created or derived
@@ -150,13 +150,13 @@ namespace Com.Velribex.Android.Sdk.Embeddable
 		/// Extras are looked up by key, so these names must equal the keys the Java side reads.
 		/// </summary>
 		[global::Android.Runtime.Register ("ACTION_CREATE_REQUEST")]
-		public 		const 		 		string 						ActionCreateRequest = (string) "velribex.action.CREATE_REQUEST";
+		public 		const 		 		string 						ActionCreateRequest = "velribex.action.CREATE_REQUEST";
 		[global::Android.Runtime.Register ("EXTRA_EMAIL")]
-		public 		const 		 		string 						ExtraEmail = (string) "com.velribex.EXTRA_EMAIL";
+		public 		const 		 		string 						ExtraEmail = "com.velribex.EXTRA_EMAIL";
 		[global::Android.Runtime.Register ("EXTRA_MESSAGE")]
-		public 		const 		 		string 						ExtraMessage = (string) "com.velribex.EXTRA_MESSAGE";
+		public 		const 		 		string 						ExtraMessage = "com.velribex.EXTRA_MESSAGE";
 		[global::Android.Runtime.Register ("EXTRA_NAME")]
-		public 		const 		 		string 						ExtraName = (string) "com.velribex.EXTRA_NAME";
+		public 		const 		 		string 						ExtraName = "com.velribex.EXTRA_NAME";
 
 
 		internal static IntPtr class_ref {
@@ -312,7 +312,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			const string __id = "onBind.(Landroid/content/Intent;)Landroid/os/IBinder;";
 
 			// A null intent reaches Java as a null reference.
-			var native_intent = (intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle;
+			var native_intent = (intent == null) ? IntPtr.Zero : intent.Handle;
 			try {
 				// The argument buffer lives on the stack for this call only and must not escape
 				// it.
@@ -331,7 +331,6 @@ namespace Com.Velribex.Android.Sdk.Widget
 			}
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='startService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='onCreate' and count(parameter)=0]"
 		[Register ("onCreate", "()V", "GetOnCreateHandler")]
 		public override unsafe void OnCreate ()
@@ -362,7 +361,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			const string __id = "onStartCommand.(Landroid/content/Intent;II)I";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : intent.Handle);
 				__args [1] = new JniArgumentValue ((int) flags);
 				__args [2] = new JniArgumentValue (startId);
 				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
@@ -372,6 +371,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 			}
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.velribex.android.sdk.widget']/class[@name='ChatWidgetService']/method[@name='startService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("startService", "(Landroid/content/Context;)V", "")]
 		public static unsafe void StartService (global::Android.Content.Context context)
 		{
@@ -379,7 +379,7 @@ namespace Com.Velribex.Android.Sdk.Widget
 
 			// A null context reaches Java as a null reference. As in OnBind, KeepAlive holds the
 			// wrapper until the call returns.
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
@@ -395,13 +395,12 @@ namespace Com.Velribex.Android.Sdk.Widget
 		{
 			const string __id = "stopService.(Landroid/content/Context;)Z";
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 				// Passes Java's boolean result through unchanged.
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				GC.KeepAlive (context);
 			}
@@ -447,7 +446,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_context);
@@ -468,7 +467,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_context);
@@ -490,7 +489,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var native_context = (context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle;
+			var native_context = (context == null) ? IntPtr.Zero : context.Handle;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_context);
@@ -631,8 +630,7 @@ namespace Com.Velribex.Android.Sdk.Widget.View
 					const string __id = "getValue.()I";
 				
 					try {
-						var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
-						return __rm;
+						return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
 					} finally {
 					}
 				}
