@@ -92,7 +92,7 @@ namespace com.elvatec.android.Activities.Settings
             chkIcons.Checked = MasterClass.HomePageSetUp.PageDisplayType == PageDisplayType.Icons;
             chkShelves.Checked = !chkIcons.Checked;
             chkShelves.Click += homeStyleShelves_Click;
-            chkIcons.Click += homeStylePref_Click;
+            chkIcons.Click += homeStyleIcons_Click;
 
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace com.elvatec.android.Activities.Settings
 
                 // StartDragAndDrop exists from API 24. Older versions use the deprecated
                 // StartDrag.
-                if ((int)Build.VERSION.SdkInt >= 24)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                     v.StartDragAndDrop(clipd, shadowBuilder, v, 0);
                 else
                     v.StartDrag(clipd, shadowBuilder, v, 0);
@@ -149,7 +149,7 @@ namespace com.elvatec.android.Activities.Settings
                     int DraggedRowIndex = (base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).IndexOfChild(_trDragging);
                     (base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).RemoveViews(DraggedRowIndex, 1);
 
-                    _trDragging.Tag = (DraggedAppID).ToString();
+                    _trDragging.Tag = DraggedAppID;
 
                     if (DroppedRowIndex + 1 > (base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).ChildCount)
                         (base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).AddView(_trDragging, (base.FindViewById<Android.Widget.TableLayout>(Resource.Id.RLayout)).ChildCount);
@@ -243,7 +243,7 @@ namespace com.elvatec.android.Activities.Settings
             // Inflating without a parent drops the layout params from the root of the XML.
             vi = inflater.Inflate(Resource.Layout.HomePageDisplayRow, null);
 
-            Android.Views.View tblView = (Android.Views.View)vi.FindViewById<Android.Widget.TableRow>(Resource.Id.tblRowTag);
+            Android.Views.View tblView = vi.FindViewById<Android.Widget.TableRow>(Resource.Id.tblRowTag);
             tblView.Tag = AppId.ToString();
 
             TextView txtAppName = vi.FindViewById<Android.Widget.TextView>(Resource.Id.txtAppName);
@@ -272,7 +272,7 @@ namespace com.elvatec.android.Activities.Settings
             }
             return AppName.Replace("Pocket_Calendar", "Get_Started");
         }
-        private void homeStylePref_Click(object sender, System.EventArgs e)
+        private void homeStyleIcons_Click(object sender, System.EventArgs e)
         {
             MasterClass._sqlLite.DB_InsertOrUpdate_UserOption_PageDisplayType(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, PageDisplayType.Icons);
         }
