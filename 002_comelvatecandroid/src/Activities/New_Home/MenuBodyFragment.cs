@@ -702,10 +702,10 @@ namespace com.elvatec.android.Activities.New_Home
 
                             if (result.Cards != null)
                             {
-                                // Counts cards whose ViewStatus is not 0 plus the news-feed pushes
+                                // Counts cards whose ViewStatus is not Viewed plus the news-feed pushes
                                 // stored for the user. The badge then shows that count, and a
                                 // count of 0 hides it.
-                                newsFeedCount = result.Cards.Where(a => (int)a.ViewStatus != 0).Count() + MasterClass._sqlLite.DB_GetNewsFeedNotifications(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
+                                newsFeedCount = result.Cards.Where(a => a.ViewStatus != ViewStatuses.Viewed).Count() + MasterClass._sqlLite.DB_GetNewsFeedNotifications(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
                                 UpdateNewsFeedCount();
                             }
 
@@ -735,12 +735,12 @@ namespace com.elvatec.android.Activities.New_Home
                                 return;
                             }
                         }
-                        else if (((int)response.StatusCode) == 404)
+                        else if (response.StatusCode == HttpStatusCode.NotFound)
                         {
                             Activity?.RunOnUiThread(() => maintenance_banner_view.Visibility = ViewStates.Visible);
                             return;
                         }
-                        else if (((int)response.StatusCode) == 401)
+                        else if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             var message = "Your credentials have been changed. Please log in again!.";
                             hub.Publish(new LogoutMessage { Message = message });
@@ -890,12 +890,10 @@ namespace com.elvatec.android.Activities.New_Home
 
         public static MenuBodyFragment NewInstance()
         {
-            MenuBodyFragment fragment = new MenuBodyFragment
+            return new MenuBodyFragment
             {
                 Arguments = new Bundle()
             };
-
-            return fragment;
         }
 
         /// <summary>
@@ -955,39 +953,39 @@ namespace com.elvatec.android.Activities.New_Home
 
         private void LoadAppShelves()
         {
-            var appid = MasterClass._sqlLite.DB_HomeLayoutPreference_Get(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
+            MasterClass._sqlLite.DB_HomeLayoutPreference_Get(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
             var list = MasterClass.HomePageSetUp.AppList;
 
             // A shelf with no saved layout entry gets one built from its lowest-SortOrder item and
             // its default SortOrder, and that entry is persisted for the user. This means every
             // shelf has a position before the ordering pass below.
-            foreach (var item in viewModel.shelves)
+            foreach (var shelf in viewModel.shelves)
             {
-                var apps = list.FirstOrDefault(a => a.AppID == item.Id);
-                if (apps == null)
+                var appInfo = list.FirstOrDefault(a => a.AppID == shelf.Id);
+                if (appInfo == null)
                 {
                     // Assumes each shelf has at least one item. Otherwise shelfItem is null and
                     // the next statement throws.
-                    var shelfItem = item.items.OrderBy(a => a.SortOrder).FirstOrDefault();
-                    apps = new Models._AppInfo
+                    var shelfItem = shelf.items.OrderBy(a => a.SortOrder).FirstOrDefault();
+                    appInfo = new Models._AppInfo
                     {
-                        AppID = item.Id,
+                        AppID = shelf.Id,
                         AppName = shelfItem.CustomHeaderName ?? shelfItem.CustomName ?? shelfItem.Name,
-                        PositionID = item.SortOrder
+                        PositionID = shelf.SortOrder
                     };
-                    list.Add(apps);
+                    list.Add(appInfo);
 
-                    MasterClass._sqlLite.DB_InsertOrUpdate_HomeLayoutPreference(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, apps.AppID, apps.AppName, apps.PositionID);
+                    MasterClass._sqlLite.DB_InsertOrUpdate_HomeLayoutPreference(MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId, appInfo.AppID, appInfo.AppName, appInfo.PositionID);
                 }
             }
 
             // Saved positions override the SortOrder that came from the bundled JSON.
-            foreach (var item in list)
+            foreach (var appInfo in list)
             {
-                var apps = viewModel.shelves.FirstOrDefault(a => a.Id == item.AppID);
-                if (apps != null)
+                var shelf = viewModel.shelves.FirstOrDefault(a => a.Id == appInfo.AppID);
+                if (shelf != null)
                 {
-                    apps.SortOrder = item.PositionID;
+                    shelf.SortOrder = appInfo.PositionID;
                 }
             }
 
