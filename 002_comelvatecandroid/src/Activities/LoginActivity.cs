@@ -140,7 +140,7 @@ namespace com.elvatec.android.Activities
 
 
 
-			var value = MasterClass._sqlLite.DB_HomeLayoutPreference_Get(
+			MasterClass._sqlLite.DB_HomeLayoutPreference_Get(
 				MasterClass._settingsHandler.LoginSettings.CurrentUser.UserId);
 
 			RunOnUiThread (() =>
