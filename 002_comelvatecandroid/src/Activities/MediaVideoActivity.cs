@@ -143,7 +143,7 @@ namespace com.elvatec.android.Activities
                 _mItem.StockId.GetValueOrDefault());
 
             Console.WriteLine("PREPARED " + _currentPosition.ToString());
-            sendBufferCompleteBroadcast();
+            hideBuffering();
             _vidView.SeekTo(_currentPosition == 0 ? 1 : _currentPosition);
             _vidView.Start();
             _vidView.SetZOrderOnTop(true);
@@ -203,11 +203,10 @@ namespace com.elvatec.android.Activities
 
             }
 
-            var v = Intent.GetStringExtra("item");
-            _mItem = JsonConvert.DeserializeObject<NativeAppRequestItemInfo>(v);
+            _mItem = JsonConvert.DeserializeObject<NativeAppRequestItemInfo>(Intent.GetStringExtra("item"));
 
             _vidView = FindViewById<VideoView>(Resource.Id.myVv);
-            sendBufferingBroadcast();
+            showBuffering();
 
 
             var mediaID = _mItem.VzaarId;
@@ -316,7 +315,7 @@ namespace com.elvatec.android.Activities
             catch { }
         }
 
-        private void sendBufferingBroadcast()
+        private void showBuffering()
         {
             if (!_isBuffering)
             {
@@ -331,7 +330,7 @@ namespace com.elvatec.android.Activities
             }
         }
 
-        private void sendBufferCompleteBroadcast()
+        private void hideBuffering()
         {
             try
             {
