@@ -81,7 +81,7 @@ namespace com.elvatec.android.Activities
             }
         }
         GestureDetector gestureDetector;
-        public Controls.MyMediaController controller1;
+        public Controls.MyMediaController mediaController;
 
         protected PubSub.Hub hub = Utils.hub;
         public SwipeBaseActivity() { }
@@ -97,16 +97,16 @@ namespace com.elvatec.android.Activities
 
                 // The controller is kept across pause and resume and is only recreated after
                 // OnDestroy clears it.
-                if (controller1 == null)
+                if (mediaController == null)
                 {
-                    controller1 = new Controls.MyMediaController(this);
+                    mediaController = new Controls.MyMediaController(this);
                 }
 
                 // Re-anchored and re-bound on each resume so the controls attach to this screen's
                 // measuringView.
-                controller1.SetAnchorView(FindViewById<LinearLayout>(Resource.Id.measuringView));
-                controller1.SetMediaPlayer(this);
-                controller1.Enabled = true;
+                mediaController.SetAnchorView(FindViewById<LinearLayout>(Resource.Id.measuringView));
+                mediaController.SetMediaPlayer(this);
+                mediaController.Enabled = true;
             }
             catch { }
         }
@@ -114,7 +114,7 @@ namespace com.elvatec.android.Activities
         protected override void OnDestroy()
         {
             // Dropping these references lets the destroyed screen and its views be released.
-            controller1 = null;
+            mediaController = null;
             gestureDetector = null;
             if (_activity == this)
             {
