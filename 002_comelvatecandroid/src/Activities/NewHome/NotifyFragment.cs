@@ -180,8 +180,8 @@ namespace com.elvatec.android.Activities.NewHome
 
                 if (response.StatusCode == System.Net.HttpStatusCode.ServiceUnavailable)
                 {
-                    var b = "An unexpected error has been encountered. Please try again. If the problem continues, please contact Support.";
-                    var h = "Service Unavailable";
+                    var body = "An unexpected error has been encountered. Please try again. If the problem continues, please contact Support.";
+                    var header = "Service Unavailable";
                     try
                     {                        
                         // Template object only. It gives the shape that DeserializeAnonymousType
@@ -190,18 +190,18 @@ namespace com.elvatec.android.Activities.NewHome
                         var res = JsonConvert.DeserializeAnonymousType(response.Content, anon);
                         try
                         {
-                            h = res.header;
+                            header = res.header;
                         }
                         catch { }
                         try
                         { 
-                            b = res.body;
+                            body = res.body;
                         }
                         catch { }
                     }
                     catch { }
 
-                    (Activity as BaseActivityV2).showMessageAlert(h, b);
+                    (Activity as BaseActivityV2).showMessageAlert(header, body);
                     return;
                 }
 
