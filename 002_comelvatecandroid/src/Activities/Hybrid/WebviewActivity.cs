@@ -123,7 +123,6 @@ namespace com.elvatec.android.Activities.Hybrid
 				return;
 			}
 
-			NativeResponseTypes returnValue = new NativeResponseTypes();
 			NativeAppRequest nRequest = JsonConvert.DeserializeObject<NativeAppRequest>(json);
 
 			Console.WriteLine(nRequest.Type);
