@@ -91,7 +91,7 @@ namespace com.elvatec.android.Activities.New_Home
 
             // Fills slots up to 4 with empty items. Example: 1 visible item gives 3 empty slots,
             // and 5 items give none.
-            for (int item = items.Count; item < 4; item++)
+            for (int slot = items.Count; slot < 4; slot++)
             {
                 LoadEmptyShelfItem(shelfView);
             }
