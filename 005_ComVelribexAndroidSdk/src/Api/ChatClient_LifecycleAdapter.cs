@@ -72,9 +72,9 @@ namespace Com.Velribex.Android.Sdk.Api {
 			var __args = stackalloc JniArgumentValue [4];
 			// Null arguments become null Java references. onAny is passed as a plain boolean.
 			__args [0] = new JniArgumentValue ((owner == null) ? IntPtr.Zero : ((global::Java.Lang.Object) owner).Handle);
-			__args [1] = new JniArgumentValue ((e == null) ? IntPtr.Zero : ((global::Java.Lang.Object) e).Handle);
+			__args [1] = new JniArgumentValue ((e == null) ? IntPtr.Zero : e.Handle);
 			__args [2] = new JniArgumentValue (onAny);
-			__args [3] = new JniArgumentValue ((logger == null) ? IntPtr.Zero : ((global::Java.Lang.Object) logger).Handle);
+			__args [3] = new JniArgumentValue ((logger == null) ? IntPtr.Zero : logger.Handle);
 			try {
 				// Virtual invoke: a Java override of callMethods runs, not necessarily this
 				// class's own body.

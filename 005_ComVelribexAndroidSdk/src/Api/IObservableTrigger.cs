@@ -67,7 +67,7 @@ namespace Com.Velribex.Android.Sdk.Api {
 
 		public IObservableTriggerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			// The class reference is promoted to a global reference so it outlives this call. It
 			// is freed in Dispose.
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
@@ -98,7 +98,7 @@ namespace Com.Velribex.Android.Sdk.Api {
 			// takes no arguments, so no argument array is built.
 			if (id_trigger == IntPtr.Zero)
 				id_trigger = JNIEnv.GetMethodID (class_ref, "trigger", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_trigger);
+			JNIEnv.CallVoidMethod (Handle, id_trigger);
 		}
 
 	}

@@ -66,7 +66,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			// When Java constructs an instance of a managed subclass, the handle is set before
 			// this constructor body runs. Creating a second Java object at that point would orphan
 			// the first one.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Passing GetType() lets a managed subclass get its own Java type instantiated rather
@@ -475,7 +475,7 @@ namespace Com.Velribex.Android.Sdk.Data
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null observer is sent to Java as a null reference. How Java treats that cannot
 				// be seen from here.
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				// This is dispatched virtually or non-virtually according to ThresholdType, so a
 				// managed override is not re-entered.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
@@ -519,7 +519,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null observer becomes a Java null.
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -557,7 +557,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addChatLogObserver.(Lcom/velribex/android/sdk/data/observers/ChatLogObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -596,7 +596,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addChattingStatusObserver.(Lcom/velribex/android/sdk/data/observers/ChattingStatusObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -634,7 +634,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addConnectionObserver.(Lcom/velribex/android/sdk/data/observers/ConnectionObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -672,7 +672,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addDepartmentsObserver.(Lcom/velribex/android/sdk/data/observers/DepartmentsObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -710,7 +710,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addFileSendingObserver.(Lcom/velribex/android/sdk/data/observers/FileSendingObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -748,7 +748,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addFormsObserver.(Lcom/velribex/android/sdk/data/observers/FormsObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -786,7 +786,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "addProfileObserver.(Lcom/velribex/android/sdk/data/observers/ProfileObserver;)Lcom/velribex/android/sdk/api/ObservableTrigger;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Velribex.Android.Sdk.Api.IObservableTrigger> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -862,7 +862,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null observer is sent to Java as a null reference.
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -896,7 +896,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteAgentsObserver.(Lcom/velribex/android/sdk/data/observers/AgentsObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -930,7 +930,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteChatLogObserver.(Lcom/velribex/android/sdk/data/observers/ChatLogObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -965,7 +965,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteChattingStatusObserver.(Lcom/velribex/android/sdk/data/observers/ChattingStatusObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -999,7 +999,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteConnectionObserver.(Lcom/velribex/android/sdk/data/observers/ConnectionObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -1033,7 +1033,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteDepartmentsObserver.(Lcom/velribex/android/sdk/data/observers/DepartmentsObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -1067,7 +1067,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteFileSendingObserver.(Lcom/velribex/android/sdk/data/observers/FileSendingObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -1101,7 +1101,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteFormsObserver.(Lcom/velribex/android/sdk/data/observers/FormsObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.
@@ -1166,7 +1166,7 @@ namespace Com.Velribex.Android.Sdk.Data
 			const string __id = "deleteProfileObserver.(Lcom/velribex/android/sdk/data/observers/ProfileObserver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : ((global::Java.Lang.Object) observer).Handle);
+				__args [0] = new JniArgumentValue (observer == null ? IntPtr.Zero : observer.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This keeps the observer's peer alive until the Java call has returned.

@@ -221,8 +221,8 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 			const string __id = "update.(Ljava/util/Observable;Ljava/lang/Object;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			// A null observable becomes a null JNI reference rather than throwing.
-			__args [0] = new JniArgumentValue (observable == null ? IntPtr.Zero : ((global::Java.Lang.Object) observable).Handle);
-			__args [1] = new JniArgumentValue (@object == null ? IntPtr.Zero : ((global::Java.Lang.Object) @object).Handle);
+			__args [0] = new JniArgumentValue (observable == null ? IntPtr.Zero : observable.Handle);
+			__args [1] = new JniArgumentValue (@object == null ? IntPtr.Zero : @object.Handle);
 			// Virtual, so a Java subclass's override of update(Observable, Object) is the one that
 			// runs.
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -279,7 +279,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// A null context is passed to the Java constructor as a null reference, and the
 			// managed side does not check it.
-			__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 			// The same arguments go to both steps, since only the second one runs the Java
 			// constructor with them.
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
@@ -331,7 +331,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 			// lookup table.
 			const string __id = "update.(Ljava/util/LinkedHashMap;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (chatLog == null ? IntPtr.Zero : ((global::Java.Lang.Object) chatLog).Handle);
+			__args [0] = new JniArgumentValue (chatLog == null ? IntPtr.Zero : chatLog.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 		}
 

@@ -58,7 +58,7 @@ using Java.Interop;
 			{
 				// A handle here means Java created the object first and is activating this peer.
 				// Returning early avoids making a second Java instance.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				// GetType() rather than AccountObserver, so a managed subclass gets its own Java
@@ -96,8 +96,8 @@ using Java.Interop;
 				const string __id = "update.(Ljava/util/Observable;Ljava/lang/Object;)V";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observable).Handle);
-					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : ((global::Java.Lang.Object) @object).Handle);
+					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : observable.Handle);
+					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : @object.Handle);
 					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 				} finally {
 				}
@@ -130,7 +130,7 @@ using Java.Interop;
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// Null p0 becomes a Java null.
-					__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+					__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 					_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 				} finally {
 					// Holds p0 until Java returns, so its Java side is not released during the

@@ -55,7 +55,7 @@ using Java.Interop;
 				// A handle is already set when the Java side built the object first and is
 				// activating this peer. Creating another Java instance here would give one peer
 				// two Java objects.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				// Uses the runtime type, so a managed subclass gets its own Java class and Java
@@ -93,8 +93,8 @@ using Java.Interop;
 				const string __id = "update.(Ljava/util/Observable;Ljava/lang/Object;)V";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observable).Handle);
-					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : ((global::Java.Lang.Object) @object).Handle);
+					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : observable.Handle);
+					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : @object.Handle);
 					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 				} finally {
 				}

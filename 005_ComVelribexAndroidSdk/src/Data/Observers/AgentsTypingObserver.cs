@@ -51,7 +51,7 @@ using Java.Interop;
 			{
 				// Java already created the object and is activating this peer, so none is created
 				// here.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				const string __id = "(Landroid/content/Context;)V";
@@ -59,7 +59,7 @@ using Java.Interop;
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// A null context reaches the Java constructor as null.
-					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 					// Created from GetType(), so a managed subclass's Java class is the one built.
 					SetHandle (_members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __args).Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 					// Must follow SetHandle; it runs the Java (Context) constructor on the

@@ -67,7 +67,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 		{
 			const string __id = "update.(Ljava/util/LinkedHashMap;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (chatLog == null ? IntPtr.Zero : ((global::Java.Lang.Object) chatLog).Handle);
+			__args [0] = new JniArgumentValue (chatLog == null ? IntPtr.Zero : chatLog.Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			GC.KeepAlive (chatLog);
 		}

@@ -54,7 +54,7 @@ using Java.Interop;
 			{
 				// Already set when Java constructed the object and this managed peer is being
 				// activated for it, so no second Java object may be made.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				// Creating from GetType() rather than FormsObserver lets a managed subclass's Java
@@ -91,8 +91,8 @@ using Java.Interop;
 				const string __id = "update.(Ljava/util/Observable;Ljava/lang/Object;)V";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observable).Handle);
-					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : ((global::Java.Lang.Object) @object).Handle);
+					__args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : observable.Handle);
+					__args [1] = new JniArgumentValue ((@object == null) ? IntPtr.Zero : @object.Handle);
 					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 				} finally {
 					global::System.GC.KeepAlive (observable);
@@ -128,7 +128,7 @@ using Java.Interop;
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// A null p0 is sent as a Java null rather than failing.
-					__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+					__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 					// Abstract dispatch runs whatever update(Forms) the wrapped Java object
 					// implements.
 					_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);

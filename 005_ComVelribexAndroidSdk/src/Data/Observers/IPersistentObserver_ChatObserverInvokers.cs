@@ -75,7 +75,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 		{
 			// GetObjectClass gives a local reference that dies with the current JNI frame. It is
 			// promoted to a global one and the local is freed.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -104,7 +104,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 		{
 			const string __id = "update.(Lcom/velribex/android/sdk/model/ChattingStatus;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			// Keeps the status wrapper alive, and with it its handle, until the JNI call has
 			// returned.
@@ -137,7 +137,7 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 		{
 			const string __id = "updateChatItems.(Ljava/util/TreeMap;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			// Abstract dispatch, because only the concrete Java class implements updateChatItems.
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
 			// Stops the map wrapper from being finalized while Java is still using its handle.

@@ -80,7 +80,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 			// GetObjectClass returns a local reference that is valid only during this call. It is
 			// promoted to a global reference and the local one is released, so the local reference
 			// table does not fill up.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -115,7 +115,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 			// p0 is passed as its current handle. No local reference is made, so none is deleted
 			// afterwards.
 			__args [0] = new JValue (p0);
-			bool __ret = JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_canBeCastTo_Ljava_lang_Object_, __args);
+			bool __ret = JNIEnv.CallBooleanMethod  (Handle, id_canBeCastTo_Ljava_lang_Object_, __args);
 			return __ret;
 		}
 
@@ -146,7 +146,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_update_Ljava_lang_Object_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_update_Ljava_lang_Object_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 

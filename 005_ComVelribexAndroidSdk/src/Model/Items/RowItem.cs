@@ -68,7 +68,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 		{
 			const string __id = "compareTo.(Ljava/lang/Object;)I";
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((o == null) ? IntPtr.Zero : ((global::Java.Lang.Object) o).Handle);
+			__args [0] = new JniArgumentValue ((o == null) ? IntPtr.Zero : o.Handle);
 			try {
 				return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, __args);
 			} finally {

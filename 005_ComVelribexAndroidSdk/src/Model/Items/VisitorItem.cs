@@ -212,7 +212,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 
 			var __args = stackalloc JniArgumentValue [1];
 			// A null argument is passed as a null Java reference rather than throwing.
-			__args [0] = new JniArgumentValue ((o == null) ? IntPtr.Zero : ((global::Java.Lang.Object) o).Handle);
+			__args [0] = new JniArgumentValue ((o == null) ? IntPtr.Zero : o.Handle);
 			try {
 				var __rm = _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, __args);
 				return __rm;
