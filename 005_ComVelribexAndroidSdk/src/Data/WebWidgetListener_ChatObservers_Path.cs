@@ -355,7 +355,7 @@ namespace Com.Velribex.Android.Sdk.Data {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.velribex.android.sdk.data']/class[@name='Path']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		protected const bool Debug = (bool) false;
+		protected const bool Debug = false;
 
 		static Delegate cb_getData;
 #pragma warning disable 0169
@@ -520,8 +520,7 @@ namespace Com.Velribex.Android.Sdk.Data {
 		{
 			var __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Data.Path> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var json = global::Android.Runtime.JNIEnv.GetString (native_json, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.IsClearRequired (json);
-			return __ret;
+			return __this.IsClearRequired (json);
 		}
 #pragma warning restore 0169
 

@@ -99,8 +99,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 			Com.Velribex.Android.Sdk.Model.Items.IUpdatable __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Model.Items.IUpdatable> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// A null Java argument arrives here as null.
 			global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.CanBeCastTo (p0);
-			return __ret;
+			return __this.CanBeCastTo (p0);
 		}
 #pragma warning restore 0169
 
@@ -115,8 +114,7 @@ namespace Com.Velribex.Android.Sdk.Model.Items {
 			// p0 is passed as its current handle. No local reference is made, so none is deleted
 			// afterwards.
 			__args [0] = new JValue (p0);
-			bool __ret = JNIEnv.CallBooleanMethod  (Handle, id_canBeCastTo_Ljava_lang_Object_, __args);
-			return __ret;
+			return JNIEnv.CallBooleanMethod  (Handle, id_canBeCastTo_Ljava_lang_Object_, __args);
 		}
 
 		static Delegate cb_update_Ljava_lang_Object_;
