@@ -205,8 +205,8 @@ namespace Com.Velribex.Android.Sdk.Data.Observers {
 		{
 			var __this = global::Java.Lang.Object.GetObject<Com.Velribex.Android.Sdk.Data.Observers.ChattingStatusObserver> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var observable = global::Java.Lang.Object.GetObject<Java.Util.Observable> (native_observable, JniHandleOwnership.DoNotTransfer);
-			var p1 = global::Java.Lang.Object.GetObject<Java.Lang.Object> (native__object, JniHandleOwnership.DoNotTransfer);
-			__this.Update (observable, p1);
+			var @object = global::Java.Lang.Object.GetObject<Java.Lang.Object> (native__object, JniHandleOwnership.DoNotTransfer);
+			__this.Update (observable, @object);
 		}
 #pragma warning restore 0169
 
