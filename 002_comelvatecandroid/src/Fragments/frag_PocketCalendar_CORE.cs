@@ -20,7 +20,7 @@ namespace com.elvatec.android.Fragments
     public class frag_PocketCalendar_CORE : Fragment
     {
         private View _view;
-        private LinearLayout _layQualificationHolder;
+        private LinearLayout _layContainer;
         private LinearLayout _layHolder;
 
         private Button cmdCore;
@@ -36,7 +36,7 @@ namespace com.elvatec.android.Fragments
             // Inflated with attachToRoot false because the fragment manager attaches the returned
             // view itself.
             _view = inflater.Inflate(Resource.Layout.frag_PocketCalendar_Core, container, false);
-            _layQualificationHolder = _view.FindViewById<LinearLayout>(Resource.Id.layContainer);
+            _layContainer = _view.FindViewById<LinearLayout>(Resource.Id.layContainer);
             _layHolder = _view.FindViewById<LinearLayout>(Resource.Id.layHolder);
 
             cmdCore = _view.FindViewById<Button>(Resource.Id.cmdCore);
@@ -55,7 +55,7 @@ namespace com.elvatec.android.Fragments
         /// </summary>
         private void loadWebView(bool blnCore)
         {
-            _layQualificationHolder.RemoveAllViews();
+            _layContainer.RemoveAllViews();
             // The style block is prepended ahead of the asset text so body text is black and list
             // items get indent and spacing.
             string strStyle = "<style>body { color: black; } ul, ol  {  padding-left: 2em;  } li  {  margin-bottom: 0.5em;  }</style>";
@@ -64,7 +64,7 @@ namespace com.elvatec.android.Fragments
             // A null base URL gives the page no origin, so relative links or images in the asset
             // have nothing to resolve against.
             web.LoadDataWithBaseURL(null, strTest, "text/html; charset=UTF-8", null, null);
-            _layQualificationHolder.AddView(web);
+            _layContainer.AddView(web);
         }
 
         public string GetTextFromAsset(bool blnCore)

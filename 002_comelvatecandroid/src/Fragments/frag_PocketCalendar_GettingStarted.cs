@@ -36,8 +36,8 @@ namespace com.elvatec.android.Fragments
             cmdProcess = _view.FindViewById<Button>(Resource.Id.cmdProcess);
             _layHolder = _view.FindViewById<LinearLayout>(Resource.Id.layHolder);
 
-            // The process button is wired to CmdStandFor_Click, which loads the process page.
-            cmdProcess.Click += CmdStandFor_Click;
+            // The process button is wired to CmdProcess_Click, which loads the process page.
+            cmdProcess.Click += CmdProcess_Click;
             cmdBasics.Click += CmdBasics_Click;
             // Basics is the default page, so its button is selected first.
             loadWebView(true);
@@ -66,7 +66,7 @@ namespace com.elvatec.android.Fragments
             ((PocketCalendarActivity)Activity).selectButton(cmdBasics, cmdProcess);
         }
 
-        private void CmdStandFor_Click(object sender, System.EventArgs e)
+        private void CmdProcess_Click(object sender, System.EventArgs e)
         {
             loadWebView(false);
             ((PocketCalendarActivity)Activity).selectButton(cmdProcess, cmdBasics);

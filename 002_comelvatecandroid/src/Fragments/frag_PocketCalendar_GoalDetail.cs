@@ -268,7 +268,7 @@ namespace com.elvatec.android.Fragments
             _goalDate = Arguments.GetString("goalDate");
             _inflater = inflater;
             _view = inflater.Inflate(Resource.Layout.frag_Pocketcalendar_GoalDetail, container, false);
-            _view.FindViewById<TextView>(Resource.Id.lblDate).Click += frag_PocketCalendar_Goals_setDate_Click;
+            _view.FindViewById<TextView>(Resource.Id.lblDate).Click += frag_PocketCalendar_GoalDetail_setDate_Click;
             _layDetails = _view.FindViewById<LinearLayout>(Resource.Id.layDetails);
             _txtDateGoal = _view.FindViewById<TextView>(Resource.Id.lblDate);
 
@@ -342,7 +342,7 @@ namespace com.elvatec.android.Fragments
         }
 
 
-        private void frag_PocketCalendar_Goals_setDate_Click(object sender, System.EventArgs e)
+        private void frag_PocketCalendar_GoalDetail_setDate_Click(object sender, System.EventArgs e)
         {
             showDateDialog();
         }

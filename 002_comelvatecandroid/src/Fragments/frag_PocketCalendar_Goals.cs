@@ -132,10 +132,10 @@ namespace com.elvatec.android.Fragments
 
         private void lin_Click(object sender, EventArgs e)
         {
-            LinearLayout imgViewDetails = (LinearLayout)sender;
+            LinearLayout layGoalRow = (LinearLayout)sender;
             // Each row's Tag must hold the numeric GoalType value; a missing or non-numeric tag
             // throws here.
-            var item = tblGoals.Where(p => (int)p.Goal == Convert.ToInt32(imgViewDetails.Tag.ToString())).FirstOrDefault();
+            var item = tblGoals.Where(p => (int)p.Goal == Convert.ToInt32(layGoalRow.Tag.ToString())).FirstOrDefault();
             string tempGoalDate = "";
             try
             {
@@ -148,7 +148,7 @@ namespace com.elvatec.android.Fragments
                 tempGoalDate = "Click here" + System.Environment.NewLine + "to enter a date";
             }
             var ft = Activity.SupportFragmentManager.BeginTransaction();
-            frg = new frag_PocketCalendar_GoalDetail((GoalType)Convert.ToInt32(imgViewDetails.Tag.ToString()), tempGoalDate);
+            frg = new frag_PocketCalendar_GoalDetail((GoalType)Convert.ToInt32(layGoalRow.Tag.ToString()), tempGoalDate);
             ft.Replace(Resource.Id.layContainer, frg);
             // Allowing state loss lets the swap go through even after the activity has saved its
             // state, at the cost of the change being lost on restore.
