@@ -105,7 +105,7 @@ namespace com.elvatec.android.Fragments.Home
 
                 // An AppID with no branch keeps the slot's layout image and text and gets no click
                 // handler.
-                if (app.AppID == 1)
+                if (app.AppID == (int)AppType.Pocket_Calendar)
                 {
                     icon_img.SetImageResource(Resource.Drawable.icon_learn_badge);
                     // Click handlers are added on each view build and not removed.
@@ -118,7 +118,7 @@ namespace com.elvatec.android.Fragments.Home
                     icon_txt.Text = "Get Started";
 
                 }
-                else if (app.AppID == 4)
+                else if (app.AppID == (int)AppType.Digital_Delivery)
                 {
                     icon_img.SetImageResource(Resource.Drawable.icon_title_store);
                     icon_img.Click += (se, ea) =>
@@ -127,7 +127,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "QUALENIA Store";
                 }
-                else if (app.AppID == 5)
+                else if (app.AppID == (int)AppType.Eat_Drink_Duplicate)
                 {
                     // Edibles
                     icon_img.SetImageResource(Resource.Drawable.icon_edibles);
@@ -139,7 +139,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Edibles";
                 }
-                else if (app.AppID == 3)
+                else if (app.AppID == (int)AppType.Community)
                 {
                     // Community
                     icon_img.SetImageResource(Resource.Drawable.icon_community);
@@ -149,7 +149,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Community";
                 }
-                else if (app.AppID == 6)
+                else if (app.AppID == (int)AppType.Functions)
                 {
                     icon_img.SetImageResource(Resource.Drawable.icon_speaking);
                     icon_img.Click += (se, ea) =>
@@ -158,7 +158,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Events";
                 }
-                else if (app.AppID == 7)
+                else if (app.AppID == (int)AppType.Prospecting)
                 {
                     icon_img.SetImageResource(Resource.Drawable.icon_pcxfirst);
                     icon_img.Click += (se, ea) =>
@@ -167,7 +167,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Prospects";
                 }
-                else if (app.AppID == 8)
+                else if (app.AppID == (int)AppType.Web_Training)
                 {
                     icon_img.SetImageResource(Resource.Drawable.icon_computer);
                     icon_img.Click += (se, ea) =>
@@ -176,7 +176,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Web Training";
                 }
-                else if (app.AppID == 2)
+                else if (app.AppID == (int)AppType.Function_Calendar)
                 {
                     // Calendar
                     icon_img.SetImageResource(Resource.Drawable.icon_calendar);
@@ -186,7 +186,7 @@ namespace com.elvatec.android.Fragments.Home
                     };
                     icon_txt.Text = "Calendar";
                 }
-                else if (app.AppID == 10)
+                else if (app.AppID == (int)AppType.MyBusiness)
                 {
                     // My Business
                     icon_img.SetImageResource(Resource.Drawable.icon_mybusiness_arrow);
