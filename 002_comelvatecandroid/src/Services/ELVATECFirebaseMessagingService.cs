@@ -142,7 +142,7 @@ namespace com.elvatec.android.Services
                     }
                     try
                     {
-                        if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+                        if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
                         {
                             builder.SetChannelId(MasterClass._settingsHandler.message_CHANNEL);
                         }
@@ -150,9 +150,8 @@ namespace com.elvatec.android.Services
                     catch (Exception) { }
                     builder.Build();
 
-                    int notificationId = id;
                     NotificationManagerCompat notificationManagerCompat = NotificationManagerCompat.From(this);
-                    notificationManagerCompat.Notify(notificationId, builder.Build());
+                    notificationManagerCompat.Notify(id, builder.Build());
                 }
             }
             catch (Exception) { }

@@ -62,7 +62,7 @@ namespace com.elvatec.android.Views
 
                         // API 24 and above need an explicit mode for Html.FromHtml; legacy mode
                         // keeps the older parsing.
-                        if ((int)Build.VERSION.SdkInt >= 24)
+                        if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                         {
                             body.TextFormatted = Html.FromHtml("<b>"+Title+"</b><br/><br/>"+(string.IsNullOrWhiteSpace(Content) ? "": "")+Content+"<br/><br/><br/>"+a.Date, FromHtmlOptions.ModeLegacy);
                         }
