@@ -113,14 +113,12 @@ namespace com.elvatec.android.Views
             if (!string.IsNullOrWhiteSpace(product.image.thumbnail))
             {
                 var strPath = "ProductImages/Thumbs/";
-                Bitmap bitmap = await Task.Run(() => data.GetBitmapFromAssetPathAsync(strPath + product.image.thumbnail, ".jpg"));
-                this.bitmap = bitmap;
+                bitmap = await Task.Run(() => data.GetBitmapFromAssetPathAsync(strPath + product.image.thumbnail, ".jpg"));
             }
             else if (!string.IsNullOrWhiteSpace(product.image.full))
             {
                 var strPath = "ProductImages/Full/";
-                Bitmap bitmap = await Task.Run(() => data.GetBitmapFromAssetPathAsync(strPath + product.image.full, ".jpg"));
-                this.bitmap = bitmap;
+                bitmap = await Task.Run(() => data.GetBitmapFromAssetPathAsync(strPath + product.image.full, ".jpg"));
             }
             if (bitmap == null)
             {
