@@ -24,10 +24,10 @@ namespace com.elvatec.android.Receivers
 
                     while (MasterClass._settingsHandler.isConnected() == false && QUALENIAApplication.Media_mItem != null)
                     {
-                        var qualeniaUseThisOnce = QUALENIAApplication.binder.GetMediaPlayerService().Position;
-                        if (qualeniaUseThisOnce > lastPosition)
+                        var currentPosition = QUALENIAApplication.binder.GetMediaPlayerService().Position;
+                        if (currentPosition > lastPosition)
                         {
-                            lastPosition = qualeniaUseThisOnce;
+                            lastPosition = currentPosition;
                             Console.WriteLine("still playing..continue to watch.:" + lastPosition.ToString());
                         }
 
@@ -49,8 +49,8 @@ namespace com.elvatec.android.Receivers
                 {
                     if (intent.Action.Equals("android.net.conn.CONNECTIVITY_CHANGE"))
                     {
-                        var ni = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
-                        var networkInfo = ni.ActiveNetworkInfo;
+                        var connectivityManager = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
+                        var networkInfo = connectivityManager.ActiveNetworkInfo;
 
                         if (networkInfo != null)
                         {
@@ -67,11 +67,11 @@ namespace com.elvatec.android.Receivers
                         {
                             if (_isWorking) return;
 
-                            bool noConnectivity = (bool)intent.GetBooleanExtra(ConnectivityManager.ExtraNoConnectivity, false);
+                            bool noConnectivity = intent.GetBooleanExtra(ConnectivityManager.ExtraNoConnectivity, false);
                             Console.WriteLine("connect receive");
                             if (noConnectivity)
                             {
-                                if (QUALENIAApplication.Media_mItem.DownloadInfo == null || QUALENIAApplication.Media_mItem.DownloadInfo.Download_Status != 8)
+                                if (QUALENIAApplication.Media_mItem.DownloadInfo == null || QUALENIAApplication.Media_mItem.DownloadInfo.Download_Status != (int)Android.App.DownloadStatus.Successful)
                                 {
                                     _isWorking = true;
                                     Console.WriteLine(" DO WORK - connectivity");
