@@ -54,7 +54,7 @@ namespace com.elvatec.android.Services
                 MasterClass._sqlLite.DB_Download_Que(row);
                 context.StartService(new Intent(context, typeof(StreamingDownloadService)).SetAction(ActionQueKickStart));
             }
-            Utils.hub.Publish(new NativeBsmDownload { StockId = row.StockId, Status = row.Download_Status == 8 ? "downloaded" : row.Download_Status == 1 ? "downloading" : "queued" });
+            Utils.hub.Publish(new NativeBsmDownload { StockId = row.StockId, Status = row.Download_Status == (int)DownloadStatus.Successful ? "downloaded" : row.Download_Status == 1 ? "downloading" : "queued" });
         }
 
         public override void OnCreate()
@@ -190,7 +190,7 @@ namespace com.elvatec.android.Services
             }
             try
             {
-                int stockId = (int)MasterClass.Item_NowDownloading.StockId;
+                int stockId = MasterClass.Item_NowDownloading.StockId;
                 int statusValue = cursor.GetInt(cursor.GetColumnIndex("status"));
                 int bytesDownloadedSoFar= cursor.GetInt(cursor.GetColumnIndex("bytes_so_far"));
                 string reasonValue = cursor.GetString(cursor.GetColumnIndex("reason"));
@@ -209,8 +209,8 @@ namespace com.elvatec.android.Services
                     else if (statusValue == (int)DownloadStatus.Successful)
                     {
                         //store to sql status 8 and localURI
-                        MasterClass._sqlLite.DB_Download_ProgressUpdateV2(stockId, this_uri, (int)statusValue, MasterClass.Item_NowDownloading.Download_ReferenceID);
-                        hub.Publish(new DigitalItemDownloadFinished() { StatusId = (int)statusValue, StockId = stockId });
+                        MasterClass._sqlLite.DB_Download_ProgressUpdateV2(stockId, this_uri, statusValue, MasterClass.Item_NowDownloading.Download_ReferenceID);
+                        hub.Publish(new DigitalItemDownloadFinished() { StatusId = statusValue, StockId = stockId });
                         hub.Publish(new NativeBsmDownload { StockId = stockId, Status = "downloaded" });
                         hub.Publish(new ErrorMessage() { Details = "Download finished", Message = MasterClass.Item_NowDownloading.Title + " has finished downloading." });
                         MasterClass.Item_NowDownloading = null;
@@ -221,7 +221,7 @@ namespace com.elvatec.android.Services
                     {
                         Console.WriteLine("download error REASON:" + reasonText);
                         MasterClass._sqlLite.DB_Download_ProgressUpdateV2(stockId, "", statusValue, MasterClass.Item_NowDownloading.Download_ReferenceID);
-                        hub.Publish(new DigitalItemDownloadFinished() { StatusId = (int)statusValue, StockId = stockId });
+                        hub.Publish(new DigitalItemDownloadFinished() { StatusId = statusValue, StockId = stockId });
                         hub.Publish(new NativeBsmDownload { StockId = stockId, Status = "failed" });
                         hub.Publish(new ErrorMessage() { Details = "Unable to download ", Message = "Unable to download " + MasterClass.Item_NowDownloading.Title + " Reason:" + reasonText });
                         MasterClass.Item_NowDownloading = null;
@@ -277,19 +277,19 @@ namespace com.elvatec.android.Services
 
         }
 
-        static long getAvailableSpaceInBytes()
+        static long getAvailableSpaceInMegabytes()
         {
             try
             {
                 var stat = new Android.OS.StatFs(QUALENIAApplication._context.GetExternalFilesDir(Android.OS.Environment.DirectoryDownloads).AbsolutePath);
-                return (long)stat.AvailableBlocksLong * (long)stat.BlockSizeLong / 1024 / 1024;
+                return stat.AvailableBlocksLong * stat.BlockSizeLong / 1024 / 1024;
             }
             catch (Exception ex0)
             {
                 try
                 {
                     var stat = new Android.OS.StatFs(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath);
-                    long ret = (long)stat.AvailableBlocksLong * (long)stat.BlockSizeLong;
+                    long ret = stat.AvailableBlocksLong * stat.BlockSizeLong;
                     System.Console.WriteLine(ex0.ToString());
                     return ret / 1024 / 1024;
                 }
