@@ -15,9 +15,9 @@ namespace com.elvatec.android.ServiceConnections
     {
         private QUALENIAApplication instance;
         protected PubSub.Hub hub = Utils.hub;
-        public MediaPlayerServiceConnection(QUALENIAApplication mediaPlayer)
+        public MediaPlayerServiceConnection(QUALENIAApplication application)
         {
-            this.instance = mediaPlayer;
+            this.instance = application;
         }
 
         public void OnBindingDied(ComponentName name)
