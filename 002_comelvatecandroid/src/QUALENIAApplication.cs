@@ -139,7 +139,7 @@ namespace com.elvatec.android
                 }).ConfigureAwait(false).GetAwaiter().GetResult();
 
 
-                if((int) Build.VERSION.SdkInt >= 24)
+                if(Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 {
                     Console.WriteLine("setting policy- uri exposed exception");
                     Android.OS.StrictMode.SetVmPolicy(new Android.OS.StrictMode.VmPolicy.Builder().Build()); 

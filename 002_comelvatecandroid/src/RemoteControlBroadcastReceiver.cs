@@ -33,7 +33,7 @@ namespace com.elvatec.android
 
 			var keyEvent = (KeyEvent)intent.GetParcelableExtra(Intent.ExtraKeyEvent);
 			// Acts only on key-down (action 0), so each press sends one command, not two.
-			if (keyEvent.Action != 0)
+			if (keyEvent.Action != KeyEventActions.Down)
 			{
 				return;
 			}

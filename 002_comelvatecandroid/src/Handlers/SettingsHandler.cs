@@ -109,7 +109,7 @@ namespace com.elvatec.android.Handlers
                 MasterClass._settingsHandler.ClearUnviewedMessages();
                 var r = await Task.Run(() => MasterClass._notifyData.Messages());
 
-                if ((int)r.StatusCode == 200)
+                if (r.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     UserNotifySettings settings = MasterClass._settingsHandler.GetNotifyUserSettings();
                     foreach (MessageDto m in r.Data)
@@ -137,7 +137,7 @@ namespace com.elvatec.android.Handlers
 
         public void CreateNotificationChannels()
         {
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 var nm = (NotificationManager)Android.App.Application.Context.GetSystemService(Android.App.Application.NotificationService);
 
@@ -307,7 +307,7 @@ namespace com.elvatec.android.Handlers
         public async Task<List<CategoryDto>> GetNotifyCategoriesForUser()
         {
             var r = await MasterClass._notifyData.Settings();
-            if ((int)r.StatusCode == 200)
+            if (r.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 //success
 
@@ -326,7 +326,7 @@ namespace com.elvatec.android.Handlers
 
                 return r.Data;
             }
-            else if((int)r.StatusCode == 500)
+            else if(r.StatusCode == System.Net.HttpStatusCode.InternalServerError)
             {
                 //server error
                 return new List<CategoryDto>();
@@ -406,7 +406,7 @@ namespace com.elvatec.android.Handlers
                     Tags = topics
                 });
 
-                if ((int)r.StatusCode == 503)
+                if (r.StatusCode == System.Net.HttpStatusCode.ServiceUnavailable)
                 {
                     var err = JsonConvert.DeserializeAnonymousType(r.Content, new { body = "" });
 

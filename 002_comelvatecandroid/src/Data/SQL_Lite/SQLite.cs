@@ -8,7 +8,7 @@ namespace com.elvatec.android.Data.SQL_Lite
 {
     public class SQLite
     {
-        const int DownloadSuccessful = 8;
+        const int DownloadSuccessful = (int)Android.App.DownloadStatus.Successful;
         readonly SQLiteConnection db;
         readonly object gate = new object();
 
