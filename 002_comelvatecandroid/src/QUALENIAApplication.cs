@@ -150,11 +150,11 @@ namespace com.elvatec.android
 
             if (MasterClass._settingsHandler.LoginSettings.CurrentUser != null)
             {
-                var _currentUser = MasterClass._settingsHandler.LoginSettings.CurrentUser;
-                RaygunClient.Current.UserInfo = new RaygunIdentifierMessage("UserId: " + _currentUser.UserId.ToString())
+                var currentUser = MasterClass._settingsHandler.LoginSettings.CurrentUser;
+                RaygunClient.Current.UserInfo = new RaygunIdentifierMessage("UserId: " + currentUser.UserId.ToString())
                 {
                     IsAnonymous = false,
-                    FullName = _currentUser.Name
+                    FullName = currentUser.Name
                 };
             }
 

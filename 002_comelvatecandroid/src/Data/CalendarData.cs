@@ -285,11 +285,11 @@ namespace com.elvatec.android.Data
 		/// The event id comes after the token in the parameter order, unlike the other methods
 		/// here.
 		/// </summary>
-		public async Task UpdateEventSharing(int diamondListId, string update, CancellationToken cancelToken, int lngEventID)
+		public async Task UpdateEventSharing(int diamondListId, string update, CancellationToken cancelToken, int eventId)
 		{
 			var request = GetRequest("/calendarmonth/updateevent", Method.POST);
 
-			request.AddParameter("eventID"		 , lngEventID);
+			request.AddParameter("eventID"		 , eventId);
 			request.AddParameter("diamondListId" , diamondListId);
 			request.AddParameter("update"		 , update);
 

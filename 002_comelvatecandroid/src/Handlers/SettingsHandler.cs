@@ -507,7 +507,7 @@ namespace com.elvatec.android.Handlers
                 JArray a = JArray.Parse(new StreamReader(stream).ReadToEnd());
                 foreach (JObject o in a.Children())
                 {
-                    EventType at = new EventType()
+                    EventType eventType = new EventType()
                     {
                         Abbreviations = o["abbreviations"].Values<string>().ToList(),
                         IconResourceId = QUALENIAApplication._context.Resources.GetIdentifier(o["icon"].Value<string>(), "drawable", QUALENIAApplication._context.PackageName),
@@ -516,7 +516,7 @@ namespace com.elvatec.android.Handlers
                         Value = o["value"].Value<int>()
                     };
 
-                    eventTypes.Add(at);
+                    eventTypes.Add(eventType);
                 }
             }
 
@@ -632,9 +632,7 @@ namespace com.elvatec.android.Handlers
 
             try
             {
-                IdCardDto l = JsonConvert.DeserializeObject<IdCardDto>(_prefs.GetString("IdCard", null), MasterClass.serializerSettings);
-
-                return l;
+                return JsonConvert.DeserializeObject<IdCardDto>(_prefs.GetString("IdCard", null), MasterClass.serializerSettings);
             }
             catch
             {
