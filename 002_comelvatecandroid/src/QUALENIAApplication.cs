@@ -139,7 +139,7 @@ namespace com.elvatec.android
                 }).ConfigureAwait(false).GetAwaiter().GetResult();
 
 
-                if((int) Build.VERSION.SdkInt >= 24)
+                if(Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 {
                     Console.WriteLine("setting policy- uri exposed exception");
                     Android.OS.StrictMode.SetVmPolicy(new Android.OS.StrictMode.VmPolicy.Builder().Build()); 
@@ -150,11 +150,11 @@ namespace com.elvatec.android
 
             if (MasterClass._settingsHandler.LoginSettings.CurrentUser != null)
             {
-                var _currentUser = MasterClass._settingsHandler.LoginSettings.CurrentUser;
-                RaygunClient.Current.UserInfo = new RaygunIdentifierMessage("UserId: " + _currentUser.UserId.ToString())
+                var currentUser = MasterClass._settingsHandler.LoginSettings.CurrentUser;
+                RaygunClient.Current.UserInfo = new RaygunIdentifierMessage("UserId: " + currentUser.UserId.ToString())
                 {
                     IsAnonymous = false,
-                    FullName = _currentUser.Name
+                    FullName = currentUser.Name
                 };
             }
 

@@ -109,7 +109,7 @@ namespace com.elvatec.android.Handlers
                 MasterClass._settingsHandler.ClearUnviewedMessages();
                 var r = await Task.Run(() => MasterClass._notifyData.Messages());
 
-                if ((int)r.StatusCode == 200)
+                if (r.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     UserNotifySettings settings = MasterClass._settingsHandler.GetNotifyUserSettings();
                     foreach (MessageDto m in r.Data)
@@ -137,7 +137,7 @@ namespace com.elvatec.android.Handlers
 
         public void CreateNotificationChannels()
         {
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 var nm = (NotificationManager)Android.App.Application.Context.GetSystemService(Android.App.Application.NotificationService);
 
@@ -307,7 +307,7 @@ namespace com.elvatec.android.Handlers
         public async Task<List<CategoryDto>> GetNotifyCategoriesForUser()
         {
             var r = await MasterClass._notifyData.Settings();
-            if ((int)r.StatusCode == 200)
+            if (r.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 //success
 
@@ -326,7 +326,7 @@ namespace com.elvatec.android.Handlers
 
                 return r.Data;
             }
-            else if((int)r.StatusCode == 500)
+            else if(r.StatusCode == System.Net.HttpStatusCode.InternalServerError)
             {
                 //server error
                 return new List<CategoryDto>();
@@ -406,7 +406,7 @@ namespace com.elvatec.android.Handlers
                     Tags = topics
                 });
 
-                if ((int)r.StatusCode == 503)
+                if (r.StatusCode == System.Net.HttpStatusCode.ServiceUnavailable)
                 {
                     var err = JsonConvert.DeserializeAnonymousType(r.Content, new { body = "" });
 
@@ -507,7 +507,7 @@ namespace com.elvatec.android.Handlers
                 JArray a = JArray.Parse(new StreamReader(stream).ReadToEnd());
                 foreach (JObject o in a.Children())
                 {
-                    EventType at = new EventType()
+                    EventType eventType = new EventType()
                     {
                         Abbreviations = o["abbreviations"].Values<string>().ToList(),
                         IconResourceId = QUALENIAApplication._context.Resources.GetIdentifier(o["icon"].Value<string>(), "drawable", QUALENIAApplication._context.PackageName),
@@ -516,7 +516,7 @@ namespace com.elvatec.android.Handlers
                         Value = o["value"].Value<int>()
                     };
 
-                    eventTypes.Add(at);
+                    eventTypes.Add(eventType);
                 }
             }
 
@@ -632,9 +632,7 @@ namespace com.elvatec.android.Handlers
 
             try
             {
-                IdCardDto l = JsonConvert.DeserializeObject<IdCardDto>(_prefs.GetString("IdCard", null), MasterClass.serializerSettings);
-
-                return l;
+                return JsonConvert.DeserializeObject<IdCardDto>(_prefs.GetString("IdCard", null), MasterClass.serializerSettings);
             }
             catch
             {
