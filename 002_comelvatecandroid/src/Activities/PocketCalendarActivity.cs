@@ -25,7 +25,7 @@ namespace com.elvatec.android.Activities
             MasterClass.Current_IsViewingV2.ViewingTypeOf = ViewingTypeOf.PocketCalendar;
             _tabs = new HybridTabScrollView();
             FindViewById<FrameLayout>(Resource.Id.pocketCalendarTabs).AddView(_tabs);
-            hub.Subscribe<TabChange1>(this, a => ShowTab(a.TabIndex));
+            hub.Subscribe<TabChange>(this, a => ShowTab(a.TabIndex));
             ShowTab(MasterClass.Current_IsViewingV2.TabIndex);
         }
 

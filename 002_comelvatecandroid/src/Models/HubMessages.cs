@@ -25,7 +25,7 @@ namespace com.elvatec.android.Models
         public NativeAppRequestItemInfo mItem { get; set; }
     }
 
-    public class TabChange1
+    public class TabChange
     {
         public int TabIndex { get; set; }
         public string AppShelfName { get; set; }

@@ -98,7 +98,7 @@ namespace com.elvatec.android.Views
             LoadItem();
             // Other screens learn of the change only through this message; the shelf name is null
             // when no shelf was assigned.
-            hub.Publish(new TabChange1
+            hub.Publish(new TabChange
             {
                 TabIndex = tabIndex,
                 AppShelfName = appShelf?.ShelfName
@@ -108,7 +108,7 @@ namespace com.elvatec.android.Views
         {
             MasterClass.Current_IsViewingV2.TabIndex = tabIndex;
             LoadItem();
-            hub.Publish(new TabChange1 { TabIndex = tabIndex, AppShelfName = appShelf?.ShelfName });
+            hub.Publish(new TabChange { TabIndex = tabIndex, AppShelfName = appShelf?.ShelfName });
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace com.elvatec.android.Views
             int tabIndex = Convert.ToInt32(((sender as LinearLayout).Tag).ToString());
             MasterClass.Current_IsViewingV2.TabIndex = tabIndex; 
 
-            hub.Publish(new TabChange1
+            hub.Publish(new TabChange
             {
                 TabIndex = tabIndex,
                 AppShelfName = appShelf?.ShelfName

@@ -93,7 +93,7 @@ namespace com.elvatec.android.Activities
             {
                 return;
             }
-            hub.Subscribe<TabChange1>(this, a => RunOnUiThread(() =>
+            hub.Subscribe<TabChange>(this, a => RunOnUiThread(() =>
             {
                 ((MyWebViewClient)webview.WebViewClient).TabIndex = a.TabIndex;
                 webview.LoadUrl(PageUrl(a.TabIndex));
@@ -104,7 +104,7 @@ namespace com.elvatec.android.Activities
 
         protected override void OnPause()
         {
-            hub.Unsubscribe<TabChange1>(this);
+            hub.Unsubscribe<TabChange>(this);
             hub.Unsubscribe<NativeAppRequest>(this);
             hub.Unsubscribe<NativeBsmDownload>(this);
             base.OnPause();
